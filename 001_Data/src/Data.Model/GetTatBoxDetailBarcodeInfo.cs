@@ -1,0 +1,9 @@
+namespace Data.Model
+{
+    public class GetTatBoxDetailBarcodeInfo
+    {
+        public long BoxId { get; set; }
+
+        public string BoxName { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Data.Model
+{
+    public class GetYesShareAndTatConfig
+    {
+        public long Id { get; set; }
+
+        public string ShareName { get; set; }
+    }
+}

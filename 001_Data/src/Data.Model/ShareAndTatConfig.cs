@@ -1,0 +1,7 @@
+namespace Data.Model
+{
+    public class ShareAndTatConfig
+    {
+        public long ShareId { get; set; }
+    }
+}

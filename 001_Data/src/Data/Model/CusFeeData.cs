@@ -1,0 +1,11 @@
+namespace Data.Model
+{
+    using System;
+
+    public class CusFeeData
+    {
+        public short Type { get; set; }
+
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Data.Model {
+    public class GermMediIdList {
+        public string GermMediId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Data.Model
+{
+    public class GetCenterFeeId
+    {
+        public long CenterFeeId { get; set; }
+
+        public long FeeId { get; set; }
+    }
+}

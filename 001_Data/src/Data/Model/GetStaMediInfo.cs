@@ -1,0 +1,102 @@
+using System;
+
+namespace Data.Model
+{
+	/// <summary>
+    /// 统计报告药敏结果信息（药敏用）
+	/// </summary>
+    public class GetStaMediInfo
+    {
+        /// <summary>
+        /// 病原体
+        /// </summary>
+        public String Id
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 病原体Id
+        /// </summary>
+        public int GermId
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 病原体名称
+        /// </summary>
+        public string GermName
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药物Id
+        /// </summary>
+        public int MediId
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药物名称
+        /// </summary>
+        public string MediName
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏总数
+        /// </summary>
+        public int AllSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏结果R总数
+        /// </summary>
+        public int RSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏结果I总数
+        /// </summary>
+        public int ISum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏结果S总数
+        /// </summary>
+        public int SSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏结果NS总数
+        /// </summary>
+        public int NSSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏阴性总数
+        /// </summary>
+        public int YinSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏阳性总数
+        /// </summary>
+        public int YangSum
+        {
+            set; get;
+        }
+        /// <summary>
+        /// 药敏0%总数
+        /// </summary>
+        public int SDDSum
+        {
+            set; get;
+        }
+    }
+}

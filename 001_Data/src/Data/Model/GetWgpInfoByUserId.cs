@@ -1,0 +1,6 @@
+namespace Data.Model {
+    public class GetWgpInfoByUserId {
+        public string WgpName { get; set; }
+        public int WgpId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Data.Model
+{
+    public partial class GetGroupInfoByFeeId
+    {
+        public long FeeId { get; set; }
+
+        public string GroupAlias { get; set; }
+    }
+}

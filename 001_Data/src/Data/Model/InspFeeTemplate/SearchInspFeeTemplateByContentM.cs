@@ -1,0 +1,25 @@
+namespace Data.Model
+{
+    public partial class SearchInspFeeTemplateByContentM
+    {
+        public SearchInspFeeTemplateByContentM()
+        {
+            Id = -1;
+            Status = -1;
+            OwnId = -1;
+            Level = -1;
+        }
+
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public short Status { get; set; }
+
+        public long OwnId { get; set; }
+
+        public int Level { get; set; }
+
+        public string OwnName { get; set; }
+    }
+}

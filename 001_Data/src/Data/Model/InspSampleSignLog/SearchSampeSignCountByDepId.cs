@@ -1,0 +1,10 @@
+namespace Data.Model
+{
+    public partial class SearchSampeSignCountByDepId
+    {
+        public int DepId { get; set; }
+
+        public int Count { get; set;}
+
+    }
+}

@@ -1,0 +1,5 @@
+namespace Data.Model {
+    public class MaxNumber {
+        public int MaxNum { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Data.Model {
+    public class RBasNumberUpdateBatch {
+        public long SerialNumber { get; set; }
+    }
+}

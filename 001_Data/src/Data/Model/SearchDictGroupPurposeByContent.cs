@@ -1,0 +1,36 @@
+namespace Data.Model
+{
+    public class SearchDictGroupPurposeByContent
+    {
+        public SearchDictGroupPurposeByContent()
+        {
+            this.Id = -1;
+            this.SampleId = -1;
+            this.GroupId = -1;
+            this.Status = -1;
+        }
+
+
+
+        public int Id { get; set; }
+
+    	
+	    public int SampleId { get; set; }
+
+    	
+	    public long GroupId { get; set; }
+
+    	
+	    public string Name { get; set; }
+
+    	
+	    public short Status { get; set; }
+
+        public string SempleName { get; set; }
+
+        public string GroupName { get; set; }
+        public string DefaultResults { get; set; }
+
+        public short AutoPrint { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Data.Model {
+    public class SearchUserNameIdByReceiveId {
+        public long UserId { get; set; }
+        public string Name { get; set; }
+    }
+}

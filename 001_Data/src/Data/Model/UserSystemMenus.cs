@@ -1,0 +1,5 @@
+namespace Data.Model {
+    public class UserSystemMenus {
+        public string NameId { get; set; }
+    }
+}

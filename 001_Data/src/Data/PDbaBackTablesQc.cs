@@ -1,0 +1,11 @@
+using System;
+
+namespace Data.Model
+{
+    public class PDbaBackTablesQc
+    {
+        public Int64 BeginPointId { get; set; }
+        public PDbaBackTablesQc(){
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace Data.Model
+{
+    public class QcItemResultLog : Object
+    {
+        public QcItemResultLog(){
+            Id=-1;
+            ItemResultId=-1;
+            Status=-1;
+            OperaName="";
+            OperaId=-1;
+            OperaDepId=-1;
+            DayId=-1;
+        }
+        public Int64 Id { get; set; }
+        public Int64 ItemResultId { get; set; }
+        public Int16 Status { get; set; }
+        public DateTime OperaTime { get; set; }
+        public String OperaName { get; set; }
+        public Int64 OperaId { get; set; }
+        public Int32 OperaDepId { get; set; }
+        public Int64 DayId { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace Data.Model
+{
+    public class SearchEasyApplyInfo
+    {
+        public long Id { get; set; }
+        public DateTime CreateTime { get; set; }
+        public string PatientIdCard { get; set; }
+        public string ApplyDepName { get; set; }
+        public string ApplyDoc { get; set; }
+        public short AgeUnit { get; set; }
+        public short Age { get; set; }
+        public short Sex { get; set; }
+        public string PatientName { get; set; }
+        public DateTime ApplyTime { get; set; }
+        public string IdHspOut { get; set; }
+        public string IdCard { get; set; }
+    }
+}

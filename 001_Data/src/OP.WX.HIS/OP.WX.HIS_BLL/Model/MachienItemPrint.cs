@@ -1,0 +1,11 @@
+using System;
+
+namespace Data.Model
+{
+    public class MachienItemPrint
+    {
+        public Int64 ItemId { get; set; }
+        public Int32 MachineId { get; set; }
+        public Int16 IsPrint { get; set; }
+    }
+}

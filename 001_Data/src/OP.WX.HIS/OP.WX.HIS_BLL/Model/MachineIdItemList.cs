@@ -1,0 +1,9 @@
+using System;
+
+namespace Data.Model
+{
+    public class MachineIdItemList
+    {
+        public String MachineItemId { get; set; }
+    }
+}

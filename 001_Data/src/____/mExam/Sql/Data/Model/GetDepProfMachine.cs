@@ -1,0 +1,27 @@
+using System;
+
+namespace Data.Model
+{
+    public class GetDepProfMachine
+    {
+        /// <summary>
+        /// 设备类型
+        /// </summary>
+        public string   TypeName { get; set; }
+
+        /// <summary>
+        /// 设备型号
+        /// </summary>
+        public string MachineCode { get; set; }
+
+        /// <summary>
+        /// 设备名称
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// ID
+        /// </summary>
+        public Int64 Id { get; set; }
+    }
+}

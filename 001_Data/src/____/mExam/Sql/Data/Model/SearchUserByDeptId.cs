@@ -1,0 +1,17 @@
+using System;
+
+namespace Data.Model
+{
+    public class SearchUserByDeptId
+    {
+        /// <summary>
+        /// ID
+        /// </summary>
+        public Int64 Id { get; set; }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public string Name { get; set; }
+    }
+}

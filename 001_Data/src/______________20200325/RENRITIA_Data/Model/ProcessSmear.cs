@@ -1,0 +1,57 @@
+using System;
+
+namespace Data.Model
+{
+    /// <summary>
+    /// 涂片染色流程处理表
+    /// </summary>
+    public class ProcessSmear
+    {
+        public ProcessSmear()
+        {
+            Id = -1;
+            ReportProcessId = -1;
+            Remarks = "";
+        }
+
+        /// <summary>
+        /// ID
+        /// </summary>
+        public long Id { get; set; }
+        /// <summary>
+        /// 检验流程ID
+        /// </summary>
+        public long ReportProcessId { get; set; }
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Remarks { get; set; }
+    }
+    /// <summary>
+    /// 获取流程报告涂片染色所有信息
+    /// </summary>
+    public class GetProcessSmearAllInfo
+    {
+        public GetProcessSmearAllInfo() { }
+        /// <summary>
+        /// 涂片结果处理表得ID
+        /// </summary>
+        public long Id { get; set; }
+        /// <summary>
+        /// 检验流程ID
+        /// </summary>
+        public long ReportProcessId { get; set; }
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Remarks { get; set; }
+        /// <summary>
+        /// 当前操作时间
+        /// </summary>
+        public DateTime OperaTime { get; set; }
+        /// <summary>
+        /// 当前操作人名字
+        /// </summary>
+        public string OperaName { get; set; }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+
+namespace Data.Model
+{
+    public class SearchImgeResultLogAll
+    {
+        /// <summary>
+        /// 主键
+        /// </summary>	
+        public Int64 Id
+        {
+            get;
+            set;
+        }
+        /// <summary>
+        /// 图像内容
+        /// </summary>
+        public string ImgeContent
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 操作时间
+        /// </summary>
+        public DateTime OperaTime
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 操作人
+        /// </summary>
+        public string OperaName
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 名称
+        /// </summary>
+        public string Name
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 是否显示 1 显示 0 不显示
+        /// </summary>
+        public Int16 FlagDisplay
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Web;
+
+namespace Interface.Example
+{
+    class CenterBarcodeImageUpdateInfoExample : IExamplesProvider
+    {
+        #region Implementation of IExamplesProvider
+
+        public object GetExamples()
+        {
+            return new CenterBarcodeImageUpdateInfo();
+        }
+
+        #endregion
+    }
+
+    public class CenterBarcodeImageUpdateInfo
+    {
+        public string ImgeContent { get; set; }
+    }
+}

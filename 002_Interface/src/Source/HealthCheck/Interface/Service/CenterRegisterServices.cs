@@ -1,0 +1,153 @@
+using Interface.Models;
+using Interface.Service.Model;
+using Model.Client.Book;
+using Model.Client.Result;
+using Model.Component;
+using Model.Components.File;
+using Model.Components.Sms;
+using Model.EF;
+using Model.Examination;
+using Model.HealthExamination.Menu;
+using Model.ProjectModel;
+using Model.Resource;
+using Model.Rhin;
+using Model.Session;
+using Model.TranModel;
+using Model.Tran_Model;
+using Newtonsoft.Json;
+using RepData.Service;
+using RepData.Service.Model;
+using RepData.Service.Reports;
+using Service.Control.Center.PrintModel;
+using Service.Control.Center.PrintModel.QRCode;
+using Service.Control.Center.PrintModel.TranModel;
+using Service.Table.BaseModel;
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Net.Http;
+using System.Web.Http;
+using System.Web.Http.Description;
+using System.Web.UI;
+using static Model.Client.Data.ReportForYW_Construct;
+using static Service.Control.Center.ComprehensiveDiagnosis.NinSearchDiagnosisChangeModel;
+using VerificationSystem = Model.Client.Result.VerificationSystem;
+
+namespace Interface.Service
+{
+    public partial class CenterRegisterService
+    {
+        private static List<string> GetPathIdInfo(string Reproductive, string Lymph, string Digestive, string Urinary, string Bones,
+            string Nervous, string Respiratory, string Skin, string Other)
+        {
+            List<string> result = new List<string>();
+
+            bool temp = false;
+            string PathId = string.Empty;
+            string PathName = string.Empty;
+            if (Reproductive.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Reproductive, PathReproductiveSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (Lymph.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Lymph, PathLymphSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+            if (Digestive.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Digestive, PathDigestiveSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (Urinary.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Urinary, PathUrinarySet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+            if (Bones.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Bones, PathBonesSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (Nervous.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Nervous, PathNervousSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+            if (Respiratory.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Respiratory, PathRespiratorySet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (Skin.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Skin, PathSkinSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (Other.Trim() != string.Empty)
+            {
+                List<string> temp_path = GetPathIdOnyInfo(Other, PathOtherSet);
+                if (temp_path.Count == 2)
+                {
+                    PathId += temp_path[0];
+                    PathName += temp_path[1];
+                    temp = true;
+                }
+            }
+
+            if (temp)
+            {
+                result.Add("[" + PathId.TrimEnd(',') + "]");
+                result.Add("[" + PathName.TrimEnd(',') + "]");
+            }
+
+            return result;
+        }
+    }
+}
