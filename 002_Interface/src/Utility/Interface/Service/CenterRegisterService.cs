@@ -13,7 +13,7 @@ using System.Configuration;
 
 namespace Interface.Service
 {
-    public class CenterRegisterService
+    public partial class CenterRegisterService
     {
         /// <summary>
         /// 获取检验中心送检申请机构信息
