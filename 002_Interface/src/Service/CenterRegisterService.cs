@@ -7,7 +7,6 @@ using Data.DAO;
 using Data.Model;
 using Interface.Utility;
 using Interface.Example;
-using Interface.ModelView;
 using Interface.Common;
 using Newtonsoft.Json;
 using System.Configuration;

@@ -150,7 +150,7 @@ namespace Interface.Controllers
             
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return BasService.GetInspFeeInfo(soft, HospitalId);
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace Interface.Controllers
             
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return BasService.GetInfoDep(soft, HospitalId);
         }
         /// <summary>
@@ -182,7 +182,7 @@ namespace Interface.Controllers
             
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return BasService.GetInfoUser(soft, HospitalId);
         }
 
@@ -194,7 +194,7 @@ namespace Interface.Controllers
             
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return BasService.GetSql(HospitalId, Type, PageIndex, PageSize);
         }
         /// <summary>

@@ -331,7 +331,7 @@ namespace Interface.Service
             {
                 HspIds.Add(hid);
             }
-            IList<InfoHsp> InfoHsps = new InfoHspDAO().GetInfoHspInfo(HspIds, Types);
+            IList<InfoHsp> InfoHsps = new InfoHspDAO().GetInfoHspInfo(HspIds, Types, null, null, null);
             var EAUList = InfoHsps.GroupJoin(CenterBarcodeRules, key3 => key3.Id, key1 => key1.HspId, (key3, temp) => new { key3, temp }).SelectMany(a => a.temp.DefaultIfEmpty(), (a, tt) => new
             {
                 Id = a.key3.Id,

@@ -40,7 +40,7 @@ namespace Interface.Controllers
             var RelHspId = Info.RelHspId;
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return DictService.UpdateDictInfo(soft, HospitalId, DepartmentId,Info.Info, Info.Type);
         }
         /// <summary>
@@ -58,7 +58,7 @@ namespace Interface.Controllers
             var RelHspId = Info.RelHspId;
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             var rtnInfo = DictService.UpdateBaseInfo(soft, HospitalId, DepartmentId, Info.Info, Info.Type);
             BasCommon.InsertLog(rtnInfo, soft.ToString(), Info, 47);
             return rtnInfo;
@@ -79,7 +79,7 @@ namespace Interface.Controllers
             var RelHspId = Info.RelHspId;
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
 
             return DictService.UpdateComplexInfo(soft, HospitalId, DepartmentId, Info.Info, Info.Type);
         }
@@ -98,7 +98,7 @@ namespace Interface.Controllers
             
             var CenterHspId = "-1";
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, CenterHspId, ref DepartmentId, RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, CenterHspId, out DepartmentId, RelHspId, out HospitalId);
             return DictService.GetComplexInfo(soft, HospitalId, Type, RelId);
         }
         

@@ -67,7 +67,7 @@ namespace Interface.Controllers
                 var RelHspId = IInfo.RelHspId;
                 var CenterHspId = "-1";
                 int HospitalId = -1,DepartmentId=-1;
-                BasCommon.GetBasRealId(soft, CenterHspId,ref DepartmentId,RelHspId,ref HospitalId);
+                BasCommon.GetBasRealId(soft, CenterHspId,out DepartmentId,RelHspId,out HospitalId);
                 var rtnInfo = PatientService.UpdateInspInfo(soft,HospitalId, IInfo.Info);
 
                 BasCommon.InsertLog(rtnInfo, IInfo.Info[0].RelBarcode,IInfo,50);
@@ -116,7 +116,7 @@ namespace Interface.Controllers
             var soft = Convert.ToInt32(Request.Headers["Soft"]);
 
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, "0", ref DepartmentId, RelHspId,ref HospitalId);
+            BasCommon.GetBasRealId(soft, "0", out DepartmentId, RelHspId,out HospitalId);
             return PatientService.GetMicrobePatientInfo(HospitalId);
         }
 
@@ -133,7 +133,7 @@ namespace Interface.Controllers
             var soft = Convert.ToInt32(Request.Headers["Soft"]);
 
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, "0", ref DepartmentId, requestMicrobePatientInfo.RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, "0", out DepartmentId, requestMicrobePatientInfo.RelHspId, out HospitalId);
             ReturnDTO rtnInfo = new ReturnDTO();
             rtnInfo = PatientService.UpdateMicrobePatientInfo(HospitalId, requestMicrobePatientInfo.Info);
             return rtnInfo;
@@ -151,7 +151,7 @@ namespace Interface.Controllers
             int soft = Convert.ToInt32(Request.Headers["Soft"]);
 
             int HospitalId = -1, DepartmentId = -1;
-            BasCommon.GetBasRealId(soft, "0", ref DepartmentId, requestUpdateHospitalInfo.RelHspId, ref HospitalId);
+            BasCommon.GetBasRealId(soft, "0", out DepartmentId, requestUpdateHospitalInfo.RelHspId, out HospitalId);
             ReturnDTO rtnInfo = new ReturnDTO();
             rtnInfo = PatientService.UpdateHospitalInfo(soft, HospitalId, requestUpdateHospitalInfo.Info);
             return rtnInfo;

@@ -9,7 +9,6 @@ using Interface.Utility;
 using System.Web;
 using System.Net.Http.Formatting;
 using Data.Common;
-using Data.Models;
 using RestSharp;
 using System.Security.Cryptography;
 using System.Web.UI;

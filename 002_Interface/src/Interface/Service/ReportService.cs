@@ -1566,7 +1566,7 @@ namespace Interface.Service
             }
             if (!RelHspId.Equals(""))
             {
-                BasCommon.GetBasRealId(Soft, RelApplyDepId, ref ApplyDepRealId, "-1", ref ApplyDoctorIdDoc, "-1", ref ApplyDoctorNameDoc, RelHspId, ref RelRealHspId);
+                BasCommon.GetBasRealId(Soft, RelApplyDepId, out ApplyDepRealId, "-1", out ApplyDoctorIdDoc, "-1", out ApplyDoctorNameDoc, RelHspId, out RelRealHspId);
             }
 
             ReportBarcodeDAO TReportBarcodeDAO = new ReportBarcodeDAO();

@@ -712,7 +712,7 @@ namespace Interface.Service
 
             aIList = aICenterBarcodeList.Select(key => key.Id).ToList();
             string Message = "";
-            result.State = new CenterBatchDAO().DelCenterBatch(aIList, CenterBatchId, ref Message);
+            result.State = new CenterBatchDAO().DelCenterBatch(aIList, CenterBatchId, out Message);
             result.Message = Message;
 
             return result;

@@ -2,10 +2,8 @@ using Barcode;
 using Data.Common;
 using Data.DAO;
 using Data.Model;
-using Interface.Class;
 using Interface.Example;
 using Interface.Utility;
-using LocalizationResult;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -126,7 +124,7 @@ namespace Interface.Service
                 sampleInfoData.Diagnosis = tempApply.Diagnosis;
                 List<SampleFeeData> FeeInfo = new List<SampleFeeData>();
                 sampleInfoData.FeeInfo = FeeInfo;
-                IList<GetInspFeeByRegisterId> tempSearchFeeInfo = dao.GetInspFeeByRegisterId(tempRegister.Id, CacheOrFormal);
+                IList<GetInspFeeByRegisterId> tempSearchFeeInfo = dao.GetInspFeeByRegisterId(tempRegister.Id, CacheOrFormal, "", "");
                 foreach (GetInspFeeByRegisterId tempInspFee in tempSearchFeeInfo)
                 {
                     SampleFeeData tempData = new SampleFeeData();

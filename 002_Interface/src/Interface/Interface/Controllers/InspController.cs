@@ -32,7 +32,7 @@ namespace Interface.Controllers
                 object cache = CacheHelper.GetCache("SubmitApply_Key_" + RequestSubmitApply.RelLisId);
                 if (cache == null)
                 {
-                    CacheHelper.SetCache("SubmitApply_Key_" + RequestSubmitApply.RelLisId, 1, DateTime.Now.AddMinutes(3));
+                    CacheHelper.SetCache("SubmitApply_Key_" + RequestSubmitApply.RelLisId, 1, DateTime.Now.AddMinutes(3), new TimeSpan());
 
                     #region  sign  获取签名  hospitalid   检验医院id验证
                     var context = Request.Properties["MS_HttpContext"] as HttpContextWrapper;
@@ -161,7 +161,7 @@ namespace Interface.Controllers
                 string InspCode = "-1";
                 int HIPId = -1;
                 int InspItem = -1;
-                BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, HspId, ref HIPId);
+                BasCommon.GetBasRealId(Soft, InspCode, out InspItem, HspId, out HIPId);
                 #endregion
                 listData = InspService.SynchResultInfo(Soft, HIPId, Info.BeginTime, Info.EndTime, Info.RelBarcode,Info.Barcode);
                 BasCommon.InsertLog(JsonConvert.SerializeObject(listData), Info.Barcode.ToString(), JsonConvert.SerializeObject(Info), (int)LogType.报告信息同步接口);
@@ -186,7 +186,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchApplyInfo(Soft, HIPId);
         }
@@ -203,7 +203,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchCancelInfo(Soft, HIPId);
         }
@@ -218,7 +218,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchPrintInfo(Soft, HIPId);
         }
@@ -233,7 +233,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchCollectInfo(Soft, HIPId);
         }
@@ -249,7 +249,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchRefundInfo(Soft, HIPId);
         }
@@ -264,7 +264,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
 
             #endregion
             return InspService.SynchSignFeeInfo(Soft, HIPId);
@@ -280,7 +280,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchInspAddFeeInfo(Soft, HIPId);
         }
@@ -295,7 +295,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.SynchInspDelFeeInfo(Soft, HIPId);
         }
@@ -357,7 +357,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             #endregion
             return InspService.ApplyPatientType(RelApplyGroupId, Soft, HIPId);
         }
@@ -374,7 +374,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
 
             #endregion
             return InspService.ReportFeePatientType(RelReportFeeId, Soft, HIPId);
@@ -443,7 +443,7 @@ namespace Interface.Controllers
                 string InspCode = "-1";
                 int HIPId = -1;
                 int InspItem = -1;
-                BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, requestGetApplyShareList.RelHspId, ref HIPId);
+                BasCommon.GetBasRealId(Soft, InspCode, out InspItem, requestGetApplyShareList.RelHspId, out HIPId);
                 ReturnDTO<IList<InspService.ApplyShareData>> returnDTO = InspService.GetApplyShare(HIPId, Soft, requestGetApplyShareList.listRequestGetApplyShare);
                 BasCommon.InsertLog(returnDTO, Soft.ToString(), JsonConvert.SerializeObject(requestGetApplyShareList), (int)LogType.传看标本接口);
                 return returnDTO;
@@ -469,7 +469,7 @@ namespace Interface.Controllers
                 object cache = CacheHelper.GetCache("RegisterSample_Key_" + RequestRegisterSample.RelBarcode);
                 if (cache == null)
                 {
-                    CacheHelper.SetCache("RegisterSample_Key_" + RequestRegisterSample.RelBarcode, 1, DateTime.Now.AddMinutes(3));
+                    CacheHelper.SetCache("RegisterSample_Key_" + RequestRegisterSample.RelBarcode, 1, DateTime.Now.AddMinutes(3), new TimeSpan());
                     #region  sign  获取签名  hospitalid   检验医院id验证
 
                     string LogContent = "【" + Soft.ToString() + "】" + JsonConvert.SerializeObject(RequestRegisterSample);
@@ -536,7 +536,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, HspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, HspId, out HIPId);
 
 
             return InspService.ReportPdf(HIPId, Info.BeginTime, Info.EndTime, Info.Barcode, Info.RelBarcode);
@@ -558,7 +558,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, HspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, HspId, out HIPId);
 
             return InspService.ReportImage(HIPId, Info.BeginTime, Info.EndTime, Info.Barcode, Info.RelBarcode);
         }
@@ -572,7 +572,7 @@ namespace Interface.Controllers
             string InspCode = "-1";
             int HIPId = -1;
             int InspItem = -1;
-            BasCommon.GetBasRealId(Soft, InspCode, ref InspItem, RelHspId, ref HIPId);
+            BasCommon.GetBasRealId(Soft, InspCode, out InspItem, RelHspId, out HIPId);
             return InspService.GetRelBarcodeList(HIPId, BeginTime, EndTime);
         }
         /// <summary>

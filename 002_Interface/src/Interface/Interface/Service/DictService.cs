@@ -184,7 +184,7 @@ namespace Interface.Service
             BasDictDAO basDAO = new BasDictDAO();
             IList<DictMethod> MethodInfo = daoMethod.SearchAllDictMethod();
             IList<SearchBasDictByClassNoM> SubClassInfo = basDAO.SearchBasDictByClassNo(1007, 1);
-            return (from a in dao.GetItemInfo()
+            return (from a in dao.GetItemInfo(null)
                     join b in MethodInfo on a.MethodId equals b.Id
                     join c in SubClassInfo on a.Type equals c.SubClassNo
                     where a.Status.Equals((short)1)

@@ -361,7 +361,7 @@ namespace Interface.Service
             long DealId = 0;
             string DealName = "";
             int AdminFlag = 0;
-            BasCommon.GetBasRealId(Soft, RelDepId, ref DealDepId, RelDocId, ref DealId, "", ref DealName, "-1", ref AdminFlag);
+            BasCommon.GetBasRealId(Soft, RelDepId, out DealDepId, RelDocId, out DealId, "", out DealName, "-1", out AdminFlag);
 
             //获取
             ReportDangerDAO SingleDAO = new ReportDangerDAO();
@@ -415,7 +415,7 @@ namespace Interface.Service
             long tempRelDocId = 0;
             string tempRelDocName = "";
             int tempAdminFlag = 0;
-            BasCommon.GetBasRealId(Soft, RelDepId, ref tempRelDepId, RelDocId, ref tempRelDocId, "", ref tempRelDocName, "-1", ref tempAdminFlag);
+            BasCommon.GetBasRealId(Soft, RelDepId, out tempRelDepId, RelDocId, out tempRelDocId, "", out tempRelDocName, "-1", out tempAdminFlag);
             IList<int> DepInfoList = new List<int>();
             if (!tempRelDepId.Equals(-1))
             {

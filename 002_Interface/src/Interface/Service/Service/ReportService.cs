@@ -1,8 +1,6 @@
 using Data.Model;
 using Data.Common;
 using Data.DAO;
-using Data.Fax;
-using Data.Service;
 
 using System;
 using System.Collections;
@@ -240,7 +238,7 @@ namespace Interface.Service
                     markTypeTrue.Add((short)Data.Common.BasCommon.MarkStatus.记录);
                     IList<short> markTypehunan = new List<short>();
                     markTypehunan.Add((short)Data.Common.BasCommon.MarkType.仪器危机值);
-                    if (_ReportMarkDAO.CheckReportMarkExists(-1, markTypeTrue, markTypehunan, TemplateId) .Equals(0))
+                    if (_ReportMarkDAO.CheckReportMarkExists(-1, markTypeTrue, markTypehunan, TemplateId, -1, null) .Equals(0))
                     {
                         FlagMarkHhType = false;
                     }

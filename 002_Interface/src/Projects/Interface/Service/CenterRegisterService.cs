@@ -1,9 +1,7 @@
 using DAO = Data.DAO;
 using Model = Data.Model;
-using SQL = Data.DAO.SQL;
 using Utility = Interface.Utility;
 using Util = Data.Common.Util;
-using RepData = global::RepData;
 using System;
 using System.Collections.Generic;
 using System.Linq;

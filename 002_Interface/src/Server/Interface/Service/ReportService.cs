@@ -1,6 +1,6 @@
 using Barcode;
 using Data.Common;
-using Data.Common.CacheInfo;
+using static Data.Common.CacheInfo;
 using Data.DAO;
 using Data.Model;
 using Interface.Example;
@@ -458,7 +458,7 @@ namespace Interface.Service
                     if (animalSample == null) animalSample = new AnimalSample();
 
                     ReortTools.ChangeAgeScope(ref reportItemResultLogDAO, ref lcxMachineid, ref samp, ref sampFormart, ref reportSample, ref lcxtemplateid, ref resultItemIds, ref ReportItemResultLogs, reportBarcode.DepId, -1, "auto",
-                            ref ReportItemResults, ref reportItemRetestLogDAO, ref retestLogId, ref ReportItemRetestLogs, ref ReportItemRetests, ref reportDelays, ref animalSample);
+                            ref ReportItemResults, ref reportItemRetestLogDAO, ref retestLogId, ref ReportItemRetestLogs, ref ReportItemRetests, ref animalSample);
                    
                     int lcx1 = reportSampleDAO.UpdateReportSample(null, null, reportBarcode, ReportItemResultLogs, ReportItemResults, resultItemIds, ReportItemRetestLogs, ReportItemRetests, retestLogId, null, 0, null);
                     if (!lcx1.Equals(1))

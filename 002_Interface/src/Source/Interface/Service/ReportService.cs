@@ -275,7 +275,7 @@ namespace Interface.Service {
             if (RelApplyDepId.Equals(""))
                 RelApplyDepId = "-1";
             if (!RelHspId.Equals(""))
-                Data.Common.BasCommon.GetBasRealId(Soft, RelApplyDepId, ref ApplyDepId, "-1", ref PerId, "-1", ref ApplyDepName, RelHspId, ref HspId);
+                Data.Common.BasCommon.GetBasRealId(Soft, RelApplyDepId, out ApplyDepId, "-1", out PerId, "-1", out ApplyDepName, RelHspId, out HspId);
 
             ReportItemResultDAO tempReportItemResultDAO = new ReportItemResultDAO();
             ReportBarcodeDAO tempReportBarcodeDAO = new ReportBarcodeDAO();

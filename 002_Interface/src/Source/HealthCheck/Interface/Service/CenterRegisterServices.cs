@@ -1,27 +1,7 @@
-using Interface.Models;
-using Interface.Service.Model;
-using Model.Client.Book;
-using Model.Client.Result;
-using Model.Component;
-using Model.Components.File;
-using Model.Components.Sms;
-using Model.EF;
-using Model.Examination;
-using Model.HealthExamination.Menu;
-using Model.ProjectModel;
-using Model.Resource;
-using Model.Rhin;
-using Model.Session;
-using Model.TranModel;
-using Model.Tran_Model;
 using Newtonsoft.Json;
 using RepData.Service;
 using RepData.Service.Model;
 using RepData.Service.Reports;
-using Service.Control.Center.PrintModel;
-using Service.Control.Center.PrintModel.QRCode;
-using Service.Control.Center.PrintModel.TranModel;
-using Service.Table.BaseModel;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
@@ -29,9 +9,6 @@ using System.Net.Http;
 using System.Web.Http;
 using System.Web.Http.Description;
 using System.Web.UI;
-using static Model.Client.Data.ReportForYW_Construct;
-using static Service.Control.Center.ComprehensiveDiagnosis.NinSearchDiagnosisChangeModel;
-using VerificationSystem = Model.Client.Result.VerificationSystem;
 
 namespace Interface.Service
 {
