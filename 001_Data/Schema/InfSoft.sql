@@ -1,0 +1,7 @@
+CREATE TABLE InfSoft (
+  Id integer PRIMARY KEY,
+  Name varchar,
+  Status smallint,
+  Key varchar,
+  Description varchar
+);

@@ -1,0 +1,6 @@
+CREATE TABLE InfSoftInterface (
+  Id bigint PRIMARY KEY,
+  Type smallint,
+  SoftId integer,
+  Status smallint
+);

@@ -1,0 +1,72 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+using Npgsql;
+
+namespace Tests
+{
+    /// <summary>The running site (scripts/start.sh) and its database, as callers reach them.</summary>
+    public static class Site
+    {
+        public static readonly string BaseUrl = Environment.GetEnvironmentVariable("BACKEND_URL") ?? "http://127.0.0.1:58080/";
+        static readonly HttpClient Http = new HttpClient { BaseAddress = new Uri(BaseUrl), Timeout = TimeSpan.FromMinutes(3) };
+        static readonly Random Rnd = new Random();
+
+        /// <summary>A number no other test uses, for ids of the test's own rows.</summary>
+        public static int NewId() { lock (Rnd) return Rnd.Next(100000, 2000000000); }
+
+        public static string ConnectionString
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
+                var config = File.ReadAllText(Path.Combine(dir.FullName, "002_Interface", "Web.config"));
+                return Regex.Match(config, "key=\"ConnectionString\" value=\"([^\"]*)\"").Groups[1].Value;
+            }
+        }
+
+        /// <summary>Runs SQL with @p0, @p1 ... parameters on the site's database.</summary>
+        public static void Sql(string sql, params object[] values)
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>Registers a calling system (InfSoft) and returns its id, for the Soft header.</summary>
+        public static int NewSoft()
+        {
+            int id = NewId();
+            Sql("INSERT INTO InfSoft (Id, Name, Status, Key, Description) VALUES (@p0, 'test', 1, '', '')", id);
+            return id;
+        }
+
+        public static HttpResponseMessage Send(HttpMethod method, string path, int soft, object body = null)
+        {
+            var request = new HttpRequestMessage(method, path);
+            request.Headers.Add("Soft", soft.ToString());
+            if (body != null) request.Content = new StringContent(body is string s ? s : Newtonsoft.Json.JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+            return Http.SendAsync(request).Result;
+        }
+
+        public static JToken Get(string path, int soft)
+        {
+            var response = Send(HttpMethod.Get, path, soft);
+            var text = response.Content.ReadAsStringAsync().Result;
+            if (response.StatusCode != HttpStatusCode.OK) throw new Exception(response.StatusCode + ": " + text);
+            return JToken.Parse(text);
+        }
+    }
+}
