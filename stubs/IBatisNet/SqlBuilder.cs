@@ -17,7 +17,7 @@ namespace IBatisNet.DataMapper
 {
     class SqlBuilder
     {
-        static readonly Regex token = new Regex(@"#([A-Za-z_\[][^#\s]*)#|\$([A-Za-z_\[][\w.\[\]]*)\$");
+        static readonly Regex token = new Regex(@"#([A-Za-z_\[][^#\s]*)#|(?<!\$)\$([A-Za-z_\[][\w.\[\]]*)\$(?!\$)");
         readonly Statement st;
         readonly object param;
         readonly List<KeyValuePair<string, int>> frames = new List<KeyValuePair<string, int>>();   // open iterates: property, index

@@ -51,7 +51,12 @@ namespace IBatisNet.DataMapper
         public ISqlMapSession BeginTransaction(bool openConnection)
         {
             var s = LocalSession as SqlMapSession;
-            if (s != null && s.Depth > 0) { s.Depth++; return s; }
+            if (s != null && s.Depth > 0)
+            {
+                s.Depth++;
+                if (s.Transaction == null) { s.Transaction = s.Connection.BeginTransaction(); s.TxDepth = s.Depth; }
+                return s;
+            }
             s = new SqlMapSession(this);
             SessionStore.Store(s);
             return s;
@@ -116,7 +121,7 @@ namespace IBatisNet.DataMapper
                     return body(st, conn);
                 }
             }
-            catch (DataMapperException) { throw; }
+            catch (DataMapperException e) when (e.Message.Contains(st.Name)) { throw; }
             catch (Exception e) { throw new DataMapperException("Error executing SqlMap statement '" + st.Name + "': " + e.Message, e); }
         }
 
@@ -173,13 +178,14 @@ namespace IBatisNet.DataMapper
         }
     }
 
-    /// <summary>One connection with (while not committed/rolled back) one transaction; Depth counts nested BeginTransaction calls.</summary>
+    /// <summary>One connection with (while not committed/rolled back) one transaction; Depth counts nested BeginTransaction calls,
+    /// only the level that began the transaction (TxDepth) commits it.</summary>
     class SqlMapSession : ISqlMapSession
     {
         readonly SqlMapper mapper;
         internal NpgsqlConnection Connection;
         internal NpgsqlTransaction Transaction;
-        internal int Depth = 1;
+        internal int Depth = 1, TxDepth = 1;
 
         internal SqlMapSession(SqlMapper mapper)
         {
@@ -192,7 +198,7 @@ namespace IBatisNet.DataMapper
         public void CommitTransaction() { CommitTransaction(true); }
         public void CommitTransaction(bool closeConnection)
         {
-            if (Depth != 1 || Transaction == null) return;   // an inner (nested) commit leaves the outer transaction open
+            if (Depth != TxDepth || Transaction == null) return;   // an inner (nested) commit leaves the outer transaction open
             try { Transaction.Commit(); }
             finally { Transaction.Dispose(); Transaction = null; }
         }
@@ -207,8 +213,9 @@ namespace IBatisNet.DataMapper
 
         public void Complete()
         {
-            if (Depth <= 0 || --Depth > 0) return;
-            RollBackTransaction();
+            if (Depth <= 0) return;
+            if (Depth == TxDepth) RollBackTransaction();   // begun here and not committed
+            if (--Depth > 0) return;
             Connection.Dispose();
             if (mapper.LocalSession == this) mapper.SessionStore.Store(null);
         }

@@ -27,11 +27,13 @@ namespace IBatisNet.DataMapper
 
         static string Norm(string name) { return name.Replace("_", "").ToLowerInvariant(); }
 
+        static readonly ConcurrentDictionary<Tuple<Type, string>, MemberInfo> members = new ConcurrentDictionary<Tuple<Type, string>, MemberInfo>();
         static MemberInfo Member(Type t, string name)
         {
             const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase;
-            return (MemberInfo)t.GetProperties(flags).FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && p.GetIndexParameters().Length == 0)
-                ?? t.GetField(name, flags);
+            return members.GetOrAdd(Tuple.Create(t, name.ToLowerInvariant()), k =>
+                (MemberInfo)t.GetProperties(flags).FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && p.GetIndexParameters().Length == 0)
+                ?? t.GetField(name, flags));
         }
 
         static object DictGet(IDictionary d, string key)
