@@ -1,0 +1,69 @@
+// Stand-in for Swashbuckle.Core, namespace Swashbuckle.Swagger: the Swagger 2.0 document model and filter interfaces
+// that the Interface's filters use (Utility/HttpHeaderFilter.cs, Utility/UploadFilter.cs, Utility/PaperType.cs).
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Http.Description;
+using Newtonsoft.Json;
+
+namespace Swashbuckle.Swagger
+{
+    public class SwaggerDocument
+    {
+        public IDictionary<string, PathItem> paths = new Dictionary<string, PathItem>();
+    }
+
+    public class PathItem
+    {
+        public Operation get, put, post, delete;
+    }
+
+    public class Operation
+    {
+        public IList<string> consumes = new List<string>();
+        public IList<Parameter> parameters;
+    }
+
+    public class Parameter
+    {
+        public string name;
+        [JsonProperty("in")] public string @in;
+        public string description;
+        public bool? required;
+        public string type;
+    }
+
+    /// <summary>The schemas of the document, handed to the filters.</summary>
+    public class SchemaRegistry { }
+
+    public interface IOperationFilter
+    {
+        void Apply(Operation operation, SchemaRegistry schemaRegistry, ApiDescription apiDescription);
+    }
+
+    public interface IDocumentFilter
+    {
+        void Apply(SwaggerDocument swaggerDoc, SchemaRegistry schemaRegistry, IApiExplorer apiExplorer);
+    }
+
+    public static class ApiDescriptionExtensions
+    {
+        /// <summary>Attributes of type T on the action's controller, then on the action.</summary>
+        public static IEnumerable<T> GetControllerAndActionAttributes<T>(this ApiDescription apiDescription) where T : class
+        {
+            var action = apiDescription.ActionDescriptor;
+            return action.ControllerDescriptor.GetCustomAttributes<T>().Concat(action.GetCustomAttributes<T>());
+        }
+    }
+}
+
+namespace Swashbuckle.Swagger.Annotations
+{
+    // The Interface only imports this namespace; the type keeps it present in the assembly.
+    internal static class NamespaceMarker { }
+}
+
+namespace Swashbuckle.Examples
+{
+    // The Interface only imports this namespace (its example types live in Interface.Example); the type keeps it present.
+    internal static class NamespaceMarker { }
+}
