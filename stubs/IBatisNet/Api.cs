@@ -1,16 +1,16 @@
 // Stand-in for the public types of IBatisNet.Common and IBatisNet.DataMapper (not served on NuGet here):
-// only the members that the project calls. The implementation is in SqlMapper.cs.
+// only the members that the project calls (namespaces that the code only imports hold a marker, so that they exist). The implementation is in SqlMapper.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace IBatisNet { }
-namespace IBatisNet.Common.Utilities { }
-namespace IBatisNet.Common.Exceptions { }
-namespace IBatisNet.Common.Transaction { }
-namespace IBatisNet.DataMapper.Configuration.Serializers { }
+namespace IBatisNet { internal static class NamespaceMarker { } }
+namespace IBatisNet.Common.Utilities { internal static class NamespaceMarker { } }
+namespace IBatisNet.Common.Exceptions { internal static class NamespaceMarker { } }
+namespace IBatisNet.Common.Transaction { internal static class NamespaceMarker { } }
+namespace IBatisNet.DataMapper.Configuration.Serializers { internal static class NamespaceMarker { } }
 namespace IBatisNet.DataMapper.Exceptions { }
-namespace IBatisNet.DataMapper.MappedStatements { }
+namespace IBatisNet.DataMapper.MappedStatements { internal static class NamespaceMarker { } }
 
 namespace IBatisNet.Common
 {
