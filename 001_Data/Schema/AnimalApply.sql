@@ -1,0 +1,20 @@
+CREATE TABLE AnimalApply (
+  Id bigint PRIMARY KEY,
+  AgeDisplay varchar,
+  PetType smallint,
+  BreedType bigint,
+  FlagNeuter smallint,
+  FlagMediHistory smallint,
+  MediHistory varchar,
+  MediStop timestamp,
+  FlagStone smallint,
+  StoneSize varchar,
+  StoneNumber varchar,
+  StonePosition varchar,
+  FlagStoneHistory smallint,
+  StoneDiseaseTime timestamp,
+  StoneDiseaseIngredient varchar,
+  Email varchar,
+  Phone varchar,
+  PetOwnerName varchar
+);

@@ -1,0 +1,6 @@
+CREATE TABLE BasDealersHsp (
+  Id bigint PRIMARY KEY,
+  DealersId bigint,
+  HspId integer,
+  Status smallint
+);

@@ -1,0 +1,5 @@
+CREATE TABLE BasNumber (
+  NumType smallint,
+  NumDate timestamp,
+  Number bigint
+);

@@ -1,0 +1,5 @@
+CREATE TABLE CenterLogistics (
+  Id bigint PRIMARY KEY,
+  Number varchar,
+  RegisterId bigint
+);

@@ -1,0 +1,7 @@
+CREATE TABLE DomFileApply (
+  Id bigint PRIMARY KEY,
+  FileCode bigint,
+  ApplyId bigint,
+  Status smallint,
+  CreateTime timestamp
+);

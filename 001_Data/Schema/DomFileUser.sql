@@ -1,0 +1,9 @@
+CREATE TABLE DomFileUser (
+  Id bigint PRIMARY KEY,
+  Status smallint,
+  FileCode bigint,
+  UserId bigint,
+  Type smallint,
+  RelId bigint,
+  CreateTime timestamp
+);

@@ -1,0 +1,23 @@
+CREATE TABLE EasyAnimalApply (
+  Id bigint PRIMARY KEY,
+  HspId integer,
+  CenterHspId integer,
+  DealersId bigint,
+  AgeDisplay varchar,
+  PetType smallint,
+  BreedType bigint,
+  FlagNeuter smallint,
+  FlagMediHistory smallint,
+  MediHistory varchar,
+  MediStop timestamp,
+  FlagStone smallint,
+  StoneSize varchar,
+  StoneNumber varchar,
+  StonePosition varchar,
+  FlagStoneHistory smallint,
+  StoneDiseaseTime timestamp,
+  StoneDiseaseIngredient varchar,
+  Email varchar,
+  Phone varchar,
+  PetOwnerName varchar
+);

@@ -1,0 +1,5 @@
+CREATE TABLE InspGroupMain (
+  Id bigint PRIMARY KEY,
+  ApplyGroupId bigint,
+  EasyApplyGroupId bigint
+);

@@ -1,0 +1,6 @@
+CREATE TABLE LogError (
+  Id bigint PRIMARY KEY,
+  RelationId varchar,
+  CreateTime timestamp,
+  ErrorInfo varchar
+);
