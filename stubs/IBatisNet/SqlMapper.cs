@@ -144,8 +144,12 @@ namespace IBatisNet.DataMapper
                     var map = Values.RowMapper(type, r);
                     while (r.Read())
                     {
-                        if (result.Count == 0 && st.Kind == "procedure") Values.WriteBack(param, r);
-                        result.Add(map(r));
+                        if (result.Count == 0 && st.Kind == "procedure")
+                        {   // the out values are what the caller reads; its result type may not fit the row
+                            Values.WriteBack(param, r);
+                            try { result.Add(map(r)); } catch (FormatException) { result.Add(null); } catch (InvalidCastException) { result.Add(null); }
+                        }
+                        else result.Add(map(r));
                         if (first) break;
                     }
                 }
