@@ -22,7 +22,7 @@ if ! runuser -u postgres -- "$PGBIN/pg_ctl" -D "$RUN/pg" status >/dev/null 2>&1;
   runuser -u postgres -- "$PGBIN/initdb" -D "$RUN/pg" -U postgres -A trust -E UTF8 >"$RUN/initdb.log"
   runuser -u postgres -- "$PGBIN/pg_ctl" -D "$RUN/pg" -l "$RUN/pg.log" -o "-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1" -w start >/dev/null
   psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "CREATE DATABASE lis"
-  cat "$ROOT"/001_Data/Schema/*.sql | psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d lis -q -v ON_ERROR_STOP=1 >/dev/null
+  cat $(ls "$ROOT"/001_Data/Schema/*.sql | grep -v '\.data\.sql$') $(ls "$ROOT"/001_Data/Schema/*.data.sql 2>/dev/null) | psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d lis -q -v ON_ERROR_STOP=1 >/dev/null
 fi
 
 # Redis
