@@ -1,4 +1,3 @@
-using Data.App;
 using IBatisNet.DataMapper.Configuration.Serializers;
 using IBatisNet.DataMapper.Exceptions;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Data.Model;
 using Data.Common;
-using Tools;
 
 using IBatisNet.Common;
 using IBatisNet.DataMapper;

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Data.Model;
 using Data.Common;
-using Tools;
 
 using IBatisNet.Common;
 using IBatisNet.DataMapper;

@@ -5,7 +5,6 @@ using Data.Common;
 using Data.Model;
 using System.Linq;
 using Newtonsoft.Json;
-using Data.Utility;
 
 namespace Data.DAO
 {

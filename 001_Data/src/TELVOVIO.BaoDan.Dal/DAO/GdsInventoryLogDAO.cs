@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Data.Common;
 using Data.Model;
 using Newtonsoft.Json;
-using Data.Utility;
 
 namespace Data.DAO
 {

@@ -2,7 +2,6 @@ using Data.Model;
 using System.Collections.Generic;
 using System;
 using Data.Common;
-using Data.Common.AttributeHelp;
 using System.Collections;
 
 namespace Data.DAO

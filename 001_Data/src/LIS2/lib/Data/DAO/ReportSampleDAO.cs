@@ -1,6 +1,5 @@
 using Data.Common;
 using Data.Model;
-using Data.RedisSer;
 using IBatisNet.DataMapper;
 using System;
 using System.Collections;
