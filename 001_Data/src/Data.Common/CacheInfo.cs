@@ -1315,11 +1315,11 @@ namespace Data.Common
             foreach (Data.Model.MachineItemValues itemValuesData in MachineItemValues)
             {
                 bool Scala = true;
-                foreach (Data.Model.MachineItemValuesSearch result in searchItemValues)
+                foreach (Data.Model.MachineItemValuesSearch itemSearch in searchItemValues)
                 {
-                    if (itemValuesData.MachineId.Equals(result.MachineId) && itemValuesData.ItemId.Equals(result.ItemId))
+                    if (itemValuesData.MachineId.Equals(itemSearch.MachineId) && itemValuesData.ItemId.Equals(itemSearch.ItemId))
                     {
-                        result.Values.Add(new Data.Model.ValuesData(itemValuesData.Values, itemValuesData.WbCode, itemValuesData.PyCode));
+                        itemSearch.Values.Add(new Data.Model.ValuesData(itemValuesData.Values, itemValuesData.WbCode, itemValuesData.PyCode));
                         Scala = false;
                     }
                 }

@@ -15,7 +15,7 @@ using System.Text.RegularExpressions;
 
 namespace Data.Common
 {
-    public static class BasCommon
+    public static partial class BasCommon
     {
         /// <summary>
         /// 获取流水号
@@ -2251,7 +2251,7 @@ namespace Data.Common
         {
             if (Soft.Equals(9999)) { return true; }//主程序默认不判断权限
 
-            Int16 CheckHspId = new InfSoftDAO().CheckAuthByHspId(Soft, HspId, Type, TypeName);
+            Int16 CheckHspId = (Int16)new InfSoftDAO().CheckAuthByHspId(Soft, HspId, Type, TypeName);
             if (CheckHspId.Equals(1))
             {
                 return true;

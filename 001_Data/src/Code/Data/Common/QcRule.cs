@@ -717,7 +717,7 @@ namespace Data.Common
                 int i = -1;
                 if (addBool)
                 {
-                    i = qdld.UpdateInfo(id, qdl);
+                    i = qdld.UpdateInfo(id, qdl, null);
                 }
                 else
                 {
