@@ -14,6 +14,7 @@ using System.Globalization;
 using Data.Model;
 using System.Data;
 using System.Collections;
+using Ref;
 using Interface.Example;
 using static Data.Common.CacheInfo;
 
