@@ -10,8 +10,8 @@ namespace Interface.Service
     public enum LogStatus : short { Valid = 1 }
     /// <summary>审批流水类型（chosen，同结果生成 0）</summary>
     public enum ReportResultType : short { Approve = 0 }
-    /// <summary>对照类型：InfInspRel 1 报告（chosen）；InfBasRel 4 费用（chosen，1 科室 2 人员 3 医院）</summary>
-    public enum RelType : short { ReBusiness = 1, InspFee = 4 }
+    /// <summary>对照类型：InfInspRel 1 报告（chosen）；InfBasRel 5 费用（chosen，1 科室 2 人员 3 医院 4 采购单位）</summary>
+    public enum RelType : short { ReBusiness = 1, InspFee = 5 }
     /// <summary>报告单状态（chosen：0 未上样 1 上机 2 已出结果 3 阳性）</summary>
     public enum ReportTemplateLogStatus : short { NoSamp = 0 }
     public enum TemplateLogStatus : short { Untreated = 1 }
