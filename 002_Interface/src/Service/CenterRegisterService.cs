@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Common;
 using Data.Common;
 using Data.DAO;
 using Data.Model;
@@ -653,7 +652,7 @@ namespace Interface.Service
                     tempOpenLog.OpenTime = Data.Common.BasCommon.GetCurrentDateTime();
                     inspOpenLogList.Add(tempOpenLog);
                 }
-                result = centerRegisterDao.UpdateRegister(inspApplyGroupList, centerRegisterInfo, inspOpenLogList, inspBarcodeInfo, null, centerApplyPriceList, null, null, null, null, -1L, ref err);
+                result = centerRegisterDao.UpdateRegister(inspApplyGroupList, centerRegisterInfo, inspOpenLogList, inspBarcodeInfo, null, centerApplyPriceList, null, null, null, null, -1L, out err);
                 //条码返回
                 if (!result.Equals(-1))
                 {
@@ -781,7 +780,7 @@ namespace Interface.Service
                         }
                     }
                     err = "";
-                    result = domFileDAO.UploadFileByApply(fileList, fileLogList, fileUserList, fileApplyList, updateFileApplyList, ref err);
+                    result = domFileDAO.UploadFileByApply(fileList, fileLogList, fileUserList, fileApplyList, updateFileApplyList, out err);
                     
                     //返回的条码信息
                     List<BarcodeDetail> sendData = new List<BarcodeDetail>();

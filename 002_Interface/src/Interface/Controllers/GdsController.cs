@@ -1,5 +1,4 @@
 using Data.Common;
-using Data.Enum;
 using Interface.Example;
 using Interface.Service;
 using Swashbuckle.Swagger.Annotations;

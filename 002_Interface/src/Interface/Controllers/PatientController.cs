@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
-using RepData.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System.Data.SqlClient;

@@ -128,7 +128,7 @@ namespace Interface.Service
                         s.DisPrice = Convert.ToDecimal(JiaGe);
                     }
                     string Message = "";
-                    ret.State = deal.UpdateYueJieTiaoJiaByBarcode(listCenterApplyPrice, listEasyApplyGroup, ref Message);
+                    ret.State = deal.UpdateYueJieTiaoJiaByBarcode(listCenterApplyPrice, listEasyApplyGroup, out Message);
                     ret.Message = Message;
                 }
             }

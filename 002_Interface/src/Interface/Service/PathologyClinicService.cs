@@ -78,7 +78,7 @@ namespace Interface.Service
                 }
             }
             string Error1 = "";
-            result.State = new ReportPathologyDAO().UpdateReportPathology(Info.ReportId, reportPathology, reportPathologyLog, ref Error1);
+            result.State = new ReportPathologyDAO().UpdateReportPathology(Info.ReportId, reportPathology, reportPathologyLog, out Error1);
             result.Message = Error1;
             return result;
         }
@@ -167,7 +167,7 @@ namespace Interface.Service
                     filePathologysEdit.Add(new DomFilePathology { Id = item1.Id, Status = 1, Type = PicType });
                 };
             }
-            int result = new DomFileDAO().UploadFileByPathology(domFileAdd, domFileLogAdd, domFileUserAdd, filePathologysEdit, FilePathologysAdd, ref Error);
+            int result = new DomFileDAO().UploadFileByPathology(domFileAdd, domFileLogAdd, domFileUserAdd, filePathologysEdit, FilePathologysAdd, out Error);
             return result;
         }
 
@@ -323,7 +323,7 @@ namespace Interface.Service
                 reportPathologyLog.LogId = reportPathology.Id;
                 reportPathologyLog.Content = "确认传输";
                 string Error1 = "";
-                Count += reportPathologyDAO.UpdateReportPathology(item, reportPathology, reportPathologyLog, ref Error1);
+                Count += reportPathologyDAO.UpdateReportPathology(item, reportPathology, reportPathologyLog, out Error1);
                 Error += Error1;
             };
             if (Count > 0)

@@ -833,7 +833,7 @@ namespace Interface.Service
                         ritem.MachineData = stResult;
                         ritem.Remarks = Remarks;
                         var remsg = new Hashtable();
-                        var ReturnResult = BasCommon.GetBoundType(item.Bound, Result, sExistNum, item.ScopeType, ref remsg);
+                        var ReturnResult = BasCommon.GetBoundType(item.Bound, Result, sExistNum, item.ScopeType, out remsg);
                         if (ReturnResult.State.Equals(1))
                         {
                             if (item.ScopeType.Equals((short)2))
@@ -1500,7 +1500,7 @@ namespace Interface.Service
                 TReportConfirmLog_Opt_Insert,
                 TReportSendLog_Opt_Insert,
                 TReportBarcodeLog_Opt_Insert,
-                TUpdateApplyIds, ref operStatusName);
+                TUpdateApplyIds, out operStatusName);
             if(updateState.Equals((short)Enums.FeeUpdateStatus.Update)){
                 if (bflagError)
                 {
@@ -1515,7 +1515,7 @@ namespace Interface.Service
                 short dangContent_int = (short)Enums.DangerContent.noVaule;
                 short dangValue_int = (short)Enums.DangerValue.noVaule;
                 TReportItemResultLog_Old = TReportItemResultLogDAO.GetReportItemResultLogAllByReport(templateId, "Cache");
-                ReortTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", ref dangValue_int, ref dangContent_int);
+                ReortTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangValue_int, out dangContent_int);
             }
             else 
             {
@@ -1676,7 +1676,7 @@ namespace Interface.Service
                 TReportList_Item_1.PatientType = item.PatientType;
                 //字典转化
                 string RelApplyDep = "";
-                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Department.GetHashCode(), TReportList_Item_1.ApplyDep, ref RelApplyDep);//申请科室
+                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Department.GetHashCode(), TReportList_Item_1.ApplyDep, out RelApplyDep);//申请科室
                 TReportList_Item_1.RelApplyDep = RelApplyDep;
                 
                 TReportList_Item_1.InspName = item.InspName;
@@ -1686,17 +1686,17 @@ namespace Interface.Service
 
                 TReportList_Item_1.InspNameId = item.InspNameId;
                 string RelInspNameId = "";
-                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.InspNameId, ref RelInspNameId);//检验者id
+                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.InspNameId, out RelInspNameId);//检验者id
                 TReportList_Item_1.RelInspNameId = RelInspNameId;
 
                 TReportList_Item_1.ReportNameId = item.ReportNameId;
                 string RelReportNameId = "";
-                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.ReportNameId, ref RelReportNameId);//报告，审核id
+                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.ReportNameId, out RelReportNameId);//报告，审核id
                 TReportList_Item_1.RelReportNameId = RelReportNameId;
 
                 TReportList_Item_1.ApplyNameId = item.ApplyNameId;
                 string RelApplyNameId = "";
-                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.ApplyNameId, ref RelApplyNameId);//申请医生
+                BasCommon.GetBasRelId(Soft, (short)Enums.ColumnConstantNo.Dictionary.GetHashCode(), TReportList_Item_1.ApplyNameId, out RelApplyNameId);//申请医生
                 TReportList_Item_1.RelApplyNameId = RelApplyNameId;
 
 
@@ -1708,7 +1708,7 @@ namespace Interface.Service
                 TReportList_Item_1.RelBarcode = item.RelBarcode;
                 //样本类型ID
                 string RelSampleId = "";
-                BasCommon.GetDictRelId(Soft, (short)Enums.ColumnConstantNo.Department.GetHashCode(), item.SampleId, ref RelSampleId);
+                BasCommon.GetDictRelId(Soft, (short)Enums.ColumnConstantNo.Department.GetHashCode(), item.SampleId, out RelSampleId);
                 TReportList_Item_1.RelSampleId = RelSampleId;
 
                 TReportList_Item_1.CollectTime = item.CollectTime.ToString("yyyy-MM-dd HH:mm"); //采样时间

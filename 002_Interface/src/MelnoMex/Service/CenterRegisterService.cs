@@ -621,7 +621,7 @@ namespace Interface.Service
                     edmaupdate.Add(new Data.Model.DomFileApply() { Id = item.Id, Status = 1 });
                 }
             }
-            int result = domfilecol.UploadFileByApply(domfilelist, domfilelog, domfileuser, edmaupdate, edmainsert, ref ErrorMessage);
+            int result = domfilecol.UploadFileByApply(domfilelist, domfilelog, domfileuser, edmaupdate, edmainsert, out ErrorMessage);
 
             if (BackMessage.Trim() == string.Empty)
             {

@@ -385,7 +385,7 @@ namespace Interface.Service
             }
 
             string strUpdateCenterGroupInfo = "";
-            redt.State = temCenterBarcodeGroupDAO.UpdateCenterGroupInfo(req.CenterBatchId, req.CenterBarcodeGroupId.Equals(-1), tempCenterBarcodeGroupId, addCenterBarcodes, addCenterBarcodeFees, addCenterRegisterImges, rtemCenterBarcodeGroup, updateCenterRegisterImges, ref strUpdateCenterGroupInfo);
+            redt.State = temCenterBarcodeGroupDAO.UpdateCenterGroupInfo(req.CenterBatchId, req.CenterBarcodeGroupId.Equals(-1), tempCenterBarcodeGroupId, addCenterBarcodes, addCenterBarcodeFees, addCenterRegisterImges, rtemCenterBarcodeGroup, updateCenterRegisterImges, out strUpdateCenterGroupInfo);
             if(redt.State.Equals(1))
             {
                 redt.Message = rtemCenterBarcodeGroup.Id.ToString();
@@ -429,7 +429,7 @@ namespace Interface.Service
             }
 
             string tempStrCenterGroupInfoDel = "";
-            redt.State = temCenterBarcodeGroupDAO.DeleteCenterGroupInfo(new List<Int64> { CenterBarcodeGroupId }, ref tempStrCenterGroupInfoDel);
+            redt.State = temCenterBarcodeGroupDAO.DeleteCenterGroupInfo(new List<Int64> { CenterBarcodeGroupId }, out tempStrCenterGroupInfoDel);
             redt.Message = tempStrCenterGroupInfoDel;
 
             return redt;

@@ -53,7 +53,7 @@ namespace Interface.Service
                 ReportInfo.PrintFlag = singleReportInfo.PrintFlag;
                 ReportInfo.ApplyDepName = singleReportInfo.ApplyDepName;
                 string DepRelId = "";
-                BasCommon.GetBasRelId(Soft, 1, ReportInfo.ApplyDep, ref DepRelId);
+                BasCommon.GetBasRelId(Soft, 1, ReportInfo.ApplyDep, out DepRelId);
                 ReportInfo.RelApplyDep = DepRelId;
                 ReportInfo.InspName = singleReportInfo.InspName;
                 ReportInfo.ReportName = singleReportInfo.ReportName;
@@ -61,21 +61,21 @@ namespace Interface.Service
                 ReportInfo.ApplyName = singleReportInfo.ApplyName;
                 ReportInfo.InspNameId = singleReportInfo.InspNameId;
                 string InspectionDocRelId = "";
-                BasCommon.GetBasRelId(Soft, 2, ReportInfo.InspNameId, ref InspectionDocRelId);
+                BasCommon.GetBasRelId(Soft, 2, ReportInfo.InspNameId, out InspectionDocRelId);
                 ReportInfo.RelInspNameId = InspectionDocRelId;
                 ReportInfo.ReportNameId = singleReportInfo.ReportNameId;
                 string AuditDocRelId = "";
-                BasCommon.GetBasRelId(Soft, 2, ReportInfo.ReportNameId, ref AuditDocRelId);
+                BasCommon.GetBasRelId(Soft, 2, ReportInfo.ReportNameId, out AuditDocRelId);
                 ReportInfo.RelReportNameId = AuditDocRelId;
                 ReportInfo.ApplyNameId = singleReportInfo.ApplyNameId;
                 string ApplyDocRelId = "";
-                BasCommon.GetBasRelId(Soft, 2, ReportInfo.ApplyNameId, ref ApplyDocRelId);
+                BasCommon.GetBasRelId(Soft, 2, ReportInfo.ApplyNameId, out ApplyDocRelId);
                 ReportInfo.RelApplyNameId = ApplyDocRelId;
                 ReportInfo.Comment = singleReportInfo.CommentContent;
                 ReportInfo.Barcode = singleReportInfo.Barcode;
                 ReportInfo.RelBarcode = singleReportInfo.RelBarcode;
                 string SampleRelId = "";
-                BasCommon.GetDictRelId(Soft, 1, singleReportInfo.SampleId, ref SampleRelId);
+                BasCommon.GetDictRelId(Soft, 1, singleReportInfo.SampleId, out SampleRelId);
                 ReportInfo.RelSampleId = SampleRelId;
                 ReportInfo.CollectTime = singleReportInfo.CollectTime.ToString("yyyy-MM-dd HH:mm");
                 ReportInfo.MachineName = new InfoMachineDAO().SearchSingleInfoMachineNameById(singleReportInfo.MachineId);
@@ -247,11 +247,11 @@ namespace Interface.Service
                                     FeeGroupInfo singleFeeGroupInfo = new FeeGroupInfo();
                                     var singleFeeName1 = singleFeeName[0];
                                     string RelFeeId = "";
-                                    BasCommon.GetBasRelId(Soft, 3, single.Key, ref RelFeeId);
+                                    BasCommon.GetBasRelId(Soft, 3, single.Key, out RelFeeId);
 
                                     if (RelFeeId.Equals(single.Key.ToString()))
                                     {
-                                        BasCommon.GetComplexRelId(Soft, (short)IDC.FeeSample, single.Key.ToString() + "|" + singleReportInfo.SampleId.ToString(), ref RelFeeId);
+                                        BasCommon.GetComplexRelId(Soft, (short)IDC.FeeSample, single.Key.ToString() + "|" + singleReportInfo.SampleId.ToString(), out RelFeeId);
                                     }
 
                                     singleFeeGroupInfo.FeeName = singleFeeName1;

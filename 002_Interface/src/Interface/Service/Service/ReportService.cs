@@ -125,7 +125,7 @@ namespace Interface.Service
                     string calResult = BasCommon.GetItemResult(_ReportItemResultLogAll, cal, machId);
                     if (calResult.Equals("")) continue;
                     Hashtable hashtable = new Hashtable();
-                    ReturnData Bounddata = BasCommon.GetBoundType(cal.Bound, calResult, calResult, cal.ScopeType, ref hashtable);
+                    ReturnData Bounddata = BasCommon.GetBoundType(cal.Bound, calResult, calResult, cal.ScopeType, out hashtable);
                     if (!Bounddata.State.Equals((int)Data.Common.BasCommon.BoundType.大于等于正常值下限及小于等于正常值上限))
                     {
                         InterfaceReturnMessage _InterfaceReturnMessage = new InterfaceReturnMessage();
@@ -181,7 +181,7 @@ namespace Interface.Service
                             _updateRetestLog.Result = updateItem.Result;
                             _updateRetestLog.NumberResult = updateItem.NumberResult;
                             Hashtable hashtable = new Hashtable();
-                            ReturnData Bounddata = BasCommon.GetBoundType(bound, _updateRetestLog.Result, _updateRetestLog.NumberResult, _updateRetestLog.ScopeType, ref hashtable);
+                            ReturnData Bounddata = BasCommon.GetBoundType(bound, _updateRetestLog.Result, _updateRetestLog.NumberResult, _updateRetestLog.ScopeType, out hashtable);
                             if (Bounddata.State.Equals((int)Data.Common.BasCommon.BoundType.大于等于正常值下限及小于等于正常值上限))
                             {
                                 _updateRetestLog.ResultStatus = Convert.ToInt16(hashtable["BoundType"]);

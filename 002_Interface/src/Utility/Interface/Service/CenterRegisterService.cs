@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using Tools.Tools;
 using Interface.Example;
 using Interface.Utility;
 using Data.Common;

@@ -254,7 +254,7 @@ namespace Interface.Service
                         string Description = "";
                         if (MediResult.Equals((short)-2))
                         {
-                            BasCommon.GetMediResult(MediLog.Bound, Medi.TestResult, (short)1, GermInfo.Id, ref MediResult, ref Description);
+                            BasCommon.GetMediResult(MediLog.Bound, Medi.TestResult, (short)1, GermInfo.Id, out MediResult, out Description);
                         }
                         MediLog.MediResult = MediResult;
                         MediLog.Description = Description;
@@ -335,7 +335,7 @@ namespace Interface.Service
             #region 更新事务
 
             string ReturnMessage = "";
-            int state = _ReportMicrobeLogDAO.UpdateMicrobe(TemplateId, _Checked, _Pending, _NewLog, listGermLog, listChange, listNoChange, listMediLog, listMediChange, listMediNoChange, ref ReturnMessage);
+            int state = _ReportMicrobeLogDAO.UpdateMicrobe(TemplateId, _Checked, _Pending, _NewLog, listGermLog, listChange, listNoChange, listMediLog, listMediChange, listMediNoChange, out ReturnMessage);
             if (state.Equals(1))
             {
                 if (!Property.Equals((short)-1))
@@ -523,7 +523,7 @@ namespace Interface.Service
                     }
 
                     long GroupAllId = -1;
-                    _ReturnDTO.State = ReortTools.UpdatePurpose(TemplateId, listP[0].GroupId, listP[0].SampleId, _GetDepHspByMachineId.HspId, _GetDepHspByMachineId.DepId, -1, "", ref GroupAllId); //给培养目的并判断是否申请
+                    _ReturnDTO.State = ReortTools.UpdatePurpose(TemplateId, listP[0].GroupId, listP[0].SampleId, _GetDepHspByMachineId.HspId, _GetDepHspByMachineId.DepId, -1, "", out GroupAllId); //给培养目的并判断是否申请
                     #endregion
                     if (!_ReturnDTO.State.Equals(1))
                     {
@@ -735,7 +735,7 @@ namespace Interface.Service
             }
 
             string _ReturnMessage = "";
-            int state = _ReportBarcodeDAO.UpdateReportInfo(ReportId, _SampleInfo, _BarCodeInfo, _ReviewLog, _SendLog,  _pdfNewLog1, _pdfNewLog, _BarCodeLogs, _TestIds, MachineId, ref _ReturnMessage);
+            int state = _ReportBarcodeDAO.UpdateReportInfo(ReportId, _SampleInfo, _BarCodeInfo, _ReviewLog, _SendLog,  _pdfNewLog1, _pdfNewLog, _BarCodeLogs, _TestIds, MachineId, out _ReturnMessage);
 
             if (state.Equals(1))
             {

@@ -1,7 +1,4 @@
 using Newtonsoft.Json;
-using RepData.Service;
-using RepData.Service.Model;
-using RepData.Service.Reports;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
