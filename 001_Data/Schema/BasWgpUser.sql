@@ -1,0 +1,6 @@
+CREATE TABLE BasWgpUser (
+  Id bigint PRIMARY KEY,
+  Status smallint,
+  WgpId integer,
+  UserId bigint
+);

@@ -1,0 +1,8 @@
+CREATE TABLE CenterGdis (
+  Id bigint PRIMARY KEY,
+  CenterHspId integer,
+  HspId integer,
+  Name varchar,
+  Status smallint,
+  Rate numeric
+);

@@ -1,0 +1,7 @@
+CREATE TABLE CenterHspFee (
+  Id bigint PRIMARY KEY,
+  FeeId bigint,
+  Status smallint,
+  HspId integer,
+  DictFeeId bigint
+);

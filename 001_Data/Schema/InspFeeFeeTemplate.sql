@@ -1,0 +1,6 @@
+CREATE TABLE InspFeeFeeTemplate (
+  Id bigint PRIMARY KEY,
+  TemplateId integer,
+  FeeId bigint,
+  Status bigint
+);

@@ -1,0 +1,6 @@
+CREATE TABLE SampleShareFee (
+  Id bigint PRIMARY KEY,
+  ShareId bigint,
+  FeeId bigint,
+  Status smallint
+);
