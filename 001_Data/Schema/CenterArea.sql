@@ -1,0 +1,5 @@
+CREATE TABLE CenterArea (
+  Id bigint PRIMARY KEY,
+  Name varchar,
+  Status smallint
+);

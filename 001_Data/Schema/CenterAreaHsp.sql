@@ -1,0 +1,6 @@
+CREATE TABLE CenterAreaHsp (
+  Id bigint PRIMARY KEY,
+  AreaId bigint,
+  Status smallint,
+  HspId integer
+);

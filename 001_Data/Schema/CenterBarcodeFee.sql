@@ -1,0 +1,9 @@
+CREATE TABLE CenterBarcodeFee (
+  Id bigint PRIMARY KEY,
+  CenterBarcodeId bigint,
+  Status smallint,
+  FeeId bigint,
+  InspPrice numeric,
+  DisPrice numeric,
+  FeeName varchar
+);

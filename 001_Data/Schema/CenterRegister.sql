@@ -1,0 +1,23 @@
+CREATE TABLE CenterRegister (
+  Id bigint PRIMARY KEY,
+  BarcodeId bigint,
+  RelBarcode varchar,
+  HspId integer,
+  CenterHspId integer,
+  CreateTime timestamp,
+  CreateId bigint,
+  CreateName varchar,
+  ApplyId bigint,
+  Status smallint,
+  DiseasesId integer,
+  ApplyDep integer,
+  ApplyDoc varchar,
+  ApplyDocId bigint,
+  DepId integer,
+  ChargeMethod smallint,
+  RecordId bigint,
+  NeedApproval smallint,
+  BarcodeGroupId bigint,
+  PreGenerate smallint,
+  DealersId bigint
+);

@@ -1,0 +1,6 @@
+CREATE TABLE CenterRegisterImge (
+  Id bigint PRIMARY KEY,
+  ImgeContent varchar,
+  RegisterId bigint,
+  BarcodeGroupId bigint
+);

@@ -1,0 +1,6 @@
+CREATE TABLE ColdBatchRel (
+  Id bigint PRIMARY KEY,
+  BatchId bigint,
+  ColdNumber varchar,
+  Status smallint
+);

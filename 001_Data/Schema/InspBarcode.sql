@@ -1,0 +1,21 @@
+CREATE TABLE InspBarcode (
+  Id bigint PRIMARY KEY,
+  Barcode varchar,
+  PrintFlag integer,
+  Status smallint,
+  SampleShareId bigint,
+  SampleId integer,
+  SampleFomartId integer,
+  ExcuteDep integer,
+  IdHspOut varchar,
+  PatientType smallint,
+  CollectLogId bigint,
+  DeliverLogId bigint,
+  SignLogId bigint,
+  SignDep integer,
+  SignTime timestamp,
+  CollectTime timestamp,
+  PrintLogId bigint,
+  PrintTime timestamp,
+  HealthCode smallint
+);

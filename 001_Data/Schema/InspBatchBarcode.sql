@@ -1,0 +1,7 @@
+CREATE TABLE InspBatchBarcode (
+  Id bigint PRIMARY KEY,
+  BatchId bigint,
+  BarcodeId bigint,
+  Status smallint,
+  Description varchar
+);
