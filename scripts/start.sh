@@ -30,7 +30,10 @@ redis-cli -p "$REDIS_PORT" ping >/dev/null 2>&1 || redis-server --bind 127.0.0.1
 
 # fastcgi-mono-server4 (working directory = site root, so the relative folders of Web.config land there)
 if [ ! -f "$RUN/fcgi.pid" ] || ! kill -0 "$(cat "$RUN/fcgi.pid")" 2>/dev/null; then
-  (cd "$ROOT/002_Interface" && nohup fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:$FCGI_PORT >"$RUN/fcgi.log" 2>&1 & echo $! >"$RUN/fcgi.pid")
+  cd "$ROOT/002_Interface"
+  nohup fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:$FCGI_PORT >"$RUN/fcgi.log" 2>&1 </dev/null &
+  echo $! >"$RUN/fcgi.pid"
+  cd "$ROOT"
 fi
 
 # nginx
@@ -64,7 +67,7 @@ if [ -f "$RUN/nginx.pid" ] && kill -0 "$(cat "$RUN/nginx.pid")" 2>/dev/null; the
 
 # wait until the site answers (the first request starts the application)
 for i in $(seq 1 120); do
-  code=$(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$WEB_PORT/api/PathologyClinic/ClinicList?SynchStatus=0" || true)
+  code=$(curl -s -m 30 -o /dev/null -w '%{http_code}' "http://127.0.0.1:$WEB_PORT/api/PathologyClinic/ClinicList?SynchStatus=0" || true)
   [ "$code" != "000" ] && [ "$code" != "502" ] && [ "$code" != "504" ] && break
   sleep 1
 done

@@ -30,6 +30,12 @@ namespace Swashbuckle.Swagger
         public string description;
         public bool? required;
         public string type;
+        public Schema schema;
+    }
+
+    public class Schema
+    {
+        public object example;
     }
 
     /// <summary>The schemas of the document, handed to the filters.</summary>

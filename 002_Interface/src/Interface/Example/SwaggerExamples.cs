@@ -1,6 +1,4 @@
 using Data.Common;
-using Data.Enum;
-using Data.VIEW;
 using Interface.Controllers;
 using Interface.Example;
 using Interface.Service;

@@ -6,11 +6,8 @@ using System.Web;
 using Code128Convert;
 using Data.Common;
 using Data.DAO;
-using RepData.BuyBarcode;
 using System.Data;
 using Data.Model;
-using RepData.PrintExpress;
-using RepData.Statistic;
 using RepData.PrintBarcode;
 
 namespace Interface.Utility
@@ -40,7 +37,7 @@ namespace Interface.Utility
                 ds._申请_仪器组合.Clear();
 
                 List<long> barcodeId = new List<long>() { barcode };
-                IList<InspApplyPrintPatient> result = new InspApplyDAO().ApplyPrintPatient(barcodeId);
+                IList<InspApplyPrintPatient> result = new InspApplyDAO().ApplyPrintPatient(barcodeId, null);
                 foreach (InspApplyPrintPatient item in result)
                 {
                     ds.患者基本信息.Add患者基本信息Row

@@ -232,7 +232,7 @@ namespace Interface.Service
                 tempBarcode.Status = BasCommon.InspBarcodeState.NewBorn;
                 InspDeliverLog tempLog = new InspDeliverLog();
                 tempLog.BarcodeId = barcodeId;
-                tempLog.DeliverType = InterfaceBasCommon.DeliverType.Cancel;
+                tempLog.DeliverType = BasCommon.DeliverType.Cancel;
                 tempLog.Id = BasCommon.GetSerialNumber(BasCommon.DeliverLog);
                 tempLog.DepId = depId;
                 tempLog.CreateTime = DateTime.Parse("2000-01-01 23:59:59.000");
