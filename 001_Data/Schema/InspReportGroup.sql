@@ -1,0 +1,5 @@
+CREATE TABLE InspReportGroup (
+  Id bigint PRIMARY KEY,
+  ApplyGroupId bigint,
+  ReportBarcodeId bigint
+);

@@ -1,0 +1,22 @@
+CREATE TABLE ReportDelay (
+  Id bigint PRIMARY KEY,
+  BarcodeId bigint,
+  ReportBarcodeId bigint,
+  ApplyGroupId bigint,
+  IdHspOut varchar,
+  IdCard varchar,
+  PatientType smallint,
+  Type smallint,
+  Content varchar,
+  OperaTime timestamp,
+  OperaName varchar,
+  OperaId bigint,
+  OperaDepId integer,
+  PatientPhone varchar,
+  TimeUnit smallint,
+  Time smallint,
+  ReportTime timestamp,
+  StageType smallint,
+  Status smallint,
+  PatientDep integer
+);

@@ -1,0 +1,6 @@
+CREATE TABLE ReportPdfLog (
+  Id bigint PRIMARY KEY,
+  ReportBarcodeId bigint,
+  LocalFile varchar,
+  ExternalFile varchar
+);
