@@ -1,0 +1,11 @@
+CREATE TABLE QcMachineItem (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  ItemId bigint,
+  Name varchar,
+  Status smallint,
+  Formula varchar,
+  ChannelNumber varchar,
+  Type smallint,
+  ExtractNumber smallint
+);

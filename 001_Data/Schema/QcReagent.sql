@@ -1,0 +1,23 @@
+CREATE TABLE QcReagent (
+  Id bigint PRIMARY KEY,
+  Name varchar,
+  BatchNumber varchar,
+  Factory varchar,
+  Method integer,
+  Type smallint,
+  StartDate timestamp,
+  EndDate timestamp,
+  Unit varchar,
+  Wavelength varchar,
+  Temperature varchar,
+  Note varchar,
+  Status smallint,
+  LastReagentId bigint,
+  LevelNumber smallint,
+  Analysis smallint,
+  AnalysisType smallint,
+  RegisterTime timestamp,
+  MachineId integer,
+  FlagReceive smallint,
+  ReceiveType smallint
+);

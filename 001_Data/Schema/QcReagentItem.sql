@@ -1,0 +1,7 @@
+CREATE TABLE QcReagentItem (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  ItemId integer,
+  Status smallint,
+  ReagentId bigint
+);
