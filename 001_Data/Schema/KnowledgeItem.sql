@@ -1,0 +1,5 @@
+CREATE TABLE KnowledgeItem (
+  Id bigint PRIMARY KEY,
+  ItemId bigint,
+  Content varchar
+);

@@ -1,0 +1,6 @@
+CREATE TABLE ReportImageTextLog (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  Content varchar,
+  ReportBarcodeId bigint
+);

@@ -1,0 +1,8 @@
+CREATE TABLE ReportImgeResultLog (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  ImgeContent varchar,
+  ReportBarcodeId bigint,
+  Name varchar,
+  FlagDisplay smallint
+);
