@@ -1,0 +1,20 @@
+CREATE TABLE AnimalSample (
+  Id bigint PRIMARY KEY,
+  AgeDisplay varchar,
+  PetType smallint,
+  BreedType bigint,
+  FlagNeuter smallint,
+  FlagMediHistory smallint,
+  MediHistory varchar,
+  MediStop timestamp,
+  FlagStone smallint,
+  StoneSize varchar,
+  StoneNumber varchar,
+  StonePosition varchar,
+  StoneDiseaseTime timestamp,
+  StoneDiseaseIngredient varchar,
+  FlagStoneHistory smallint,
+  Email varchar,
+  Phone varchar,
+  PetOwnerName varchar
+);

@@ -1,0 +1,6 @@
+CREATE TABLE BasProfMachine (
+  Id bigint PRIMARY KEY,
+  ProfId integer,
+  MachineId integer,
+  Status smallint
+);

@@ -1,0 +1,9 @@
+CREATE TABLE DictAge (
+  Id integer PRIMARY KEY,
+  Sex smallint,
+  AgeUnit smallint,
+  AgeUpbound smallint,
+  AgeLowbound smallint,
+  Status smallint,
+  PetType smallint
+);

@@ -1,0 +1,6 @@
+CREATE TABLE DictGermMedi (
+  GermId integer,
+  Id bigint PRIMARY KEY,
+  MediId integer,
+  Status smallint
+);

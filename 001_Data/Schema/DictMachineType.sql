@@ -1,0 +1,7 @@
+CREATE TABLE DictMachineType (
+  Id integer PRIMARY KEY,
+  Status smallint,
+  Name varchar,
+  Type smallint,
+  Validity integer
+);

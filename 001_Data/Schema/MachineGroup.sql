@@ -1,0 +1,23 @@
+CREATE TABLE MachineGroup (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  GroupId integer,
+  MethodId integer,
+  GroupAlias varchar,
+  GroupPrice numeric,
+  WbCode varchar,
+  PyCode varchar,
+  GroupReportId smallint,
+  GroupOrder integer,
+  Status smallint,
+  ItemId bigint,
+  MachineGroupItemId bigint,
+  Type smallint,
+  PaperType varchar,
+  PrintOrder smallint,
+  LeftCount integer,
+  ChannelNumber varchar,
+  SampleId integer,
+  NoMachinePrint smallint,
+  MachinePrintCount smallint
+);

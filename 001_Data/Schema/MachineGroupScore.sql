@@ -1,0 +1,6 @@
+CREATE TABLE MachineGroupScore (
+  GroupId bigint,
+  AddFormula varchar,
+  SubtractFormula varchar,
+  Total integer
+);

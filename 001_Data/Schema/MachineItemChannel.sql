@@ -1,0 +1,6 @@
+CREATE TABLE MachineItemChannel (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  ItemId integer,
+  ChannelNumber varchar
+);

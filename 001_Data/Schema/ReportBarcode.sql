@@ -1,0 +1,21 @@
+CREATE TABLE ReportBarcode (
+  Id bigint PRIMARY KEY,
+  MachineId integer,
+  BarcodeId bigint,
+  Status smallint,
+  PrintFlag integer,
+  OperName varchar,
+  OperId bigint,
+  CreateTime timestamp,
+  DepId integer,
+  SampleLogId bigint,
+  ConfirmLogId bigint,
+  SendLogId bigint,
+  GroupNameAll varchar,
+  GroupIdAll varchar,
+  Purpose varchar,
+  OldGroupNameAll varchar,
+  OldGroupIdAll varchar,
+  DangerSure smallint,
+  HelpPrintFlag smallint
+);

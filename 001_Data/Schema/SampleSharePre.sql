@@ -1,0 +1,6 @@
+CREATE TABLE SampleSharePre (
+  Id bigint PRIMARY KEY,
+  PreId bigint,
+  ShareId bigint,
+  Status smallint
+);
