@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
-using Tools.Tools;
 using Interface.Example;
 using Interface.Utility;
 using Data.Common;
@@ -13,7 +12,7 @@ using System.Configuration;
 
 namespace Interface.Service
 {
-    public class CenterRegisterService
+    public partial class CenterRegisterService
     {
         /// <summary>
         /// 获取检验中心送检申请机构信息
