@@ -482,6 +482,7 @@ namespace Interface.Controllers
                 {
                     returnDTO.State = -84;
                     returnDTO.Message = "并发调用";
+                    return returnDTO;
                 }
                 #endregion
             }
