@@ -3,7 +3,6 @@ using Data.DAO;
 using Data.Model;
 using Interface.Example;
 using Interface.Utility;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,8 +26,8 @@ namespace Interface.Service
         const short GroupCancel = 0, GroupApply = 1, GroupFee = 2, GroupExcute = 3, GroupCollect = 4, GroupDeliver = 5, GroupSign = 6;
         /// <summary>条码状态：0 已生成 1 已采集 2 送检中</summary>
         const short BarcodeNew = 0, BarcodeCollect = 1, BarcodeDeliver = 2;
-        /// <summary>冷链日志流水（chosen）；签收类型 2002 样本签收（InspSignLogDAO）</summary>
-        const short SerialColdLog = 161, SignTypeSign = 2002;
+        /// <summary>冷链日志、同步记录流水（chosen）；签收类型 2002 样本签收（InspSignLogDAO）</summary>
+        const short SerialColdLog = 161, SerialInfInspSynch = 162, SignTypeSign = 2002;
         const string F = "yyyy-MM-dd HH:mm:ss";
         #endregion
 
@@ -211,9 +210,12 @@ namespace Interface.Service
             if (id.Equals(0L)) id = new InspBarcodeDAO().GetIdByBarcode(new List<string> { RelBarcodeNo }).FirstOrDefault();
             return id > 0 ? id : -1;
         }
-        static IList<long> Synched(int Soft, SynchType Type)
+        /// <summary>已确认同步的本系统ID（InfInspSynch.RelationId）</summary>
+        static IList<long> Synched(int Soft, short Type)
         {
-            return new InfInspSynchDAO().GetInfInspSynchInfo(-1, new List<int> { Soft }, new List<short> { (short)Type }, BasCommon.GetCurrentDateTime().AddMonths(-3)).Select(key => key.Id).ToList();
+            long id;
+            return new InfInspSynchDAO().GetInfInspSynchInfo(-1, new List<int> { Soft }, new List<short> { Type }, BasCommon.GetCurrentDateTime().AddMonths(-3))
+                .Where(key => long.TryParse(key.RelationId, out id)).Select(key => long.Parse(key.RelationId)).ToList();
         }
         static InspApply NewApply(int HspId, int PatientDep, DateTime UpdateTime, string PatientName, short Sex, string IdCard, string IdHspOut, short PatientType, string BedNo,
             string PatientPhone, short CardType, string BirthDate, string PatientId, string PatientIdCard, string Diagnosis, string Remarks, string Address, short Age = -1, short AgeUnit = -1)
@@ -670,7 +672,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchApplyData> SynchApplyInfo(int Soft, int HIPId)
         {
-            return new InspApplyDAO().GetApplyInfoHis(HIPId, Synched(Soft, SynchType.Apply)).Select(key => new SynchApplyData
+            return new InspApplyDAO().GetApplyInfoHis(HIPId, Synched(Soft, (short)SynchType.Apply)).Select(key => new SynchApplyData
             {
                 ApplyGroupId = key.ApplyGroupId, PatientId = key.PatientId, IdHspOut = key.IdHspOut, PatientType = key.PatientType, RelApplyDep = BasRel(Soft, (short)infBasRelType.dept, key.ApplyDep),
                 RelApplyDocId = BasRel(Soft, (short)infBasRelType.user, key.ApplyDocId), ApplyTime = key.ApplyTime.ToString(F), RelFeeId = BasRel(Soft, (short)infBasRelType.feeItemId, key.FeeId),
@@ -733,7 +735,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchFeeData> SynchInspAddFeeInfo(int Soft, int HIPId)
         {
-            return new ReportFeeLogDAO().GetReportAddFeeInfo(HIPId, Synched(Soft, SynchType.AddFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
+            return new ReportFeeLogDAO().GetReportAddFeeInfo(HIPId, Synched(Soft, (short)SynchType.AddFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
                 k.ApplyTime, k.InspPrice, k.InspFeeId, k.Number, k.ExcuteDocId, k.ExcuteDep, k.CreateTime, k.SampleId)).ToList();
         }
         /// <summary>
@@ -741,7 +743,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchFeeData> SynchInspDelFeeInfo(int Soft, int HIPId)
         {
-            return new ReportFeeLogDAO().GetReportDelFeeInfo(HIPId, Synched(Soft, SynchType.DelFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
+            return new ReportFeeLogDAO().GetReportDelFeeInfo(HIPId, Synched(Soft, (short)SynchType.DelFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
                 k.ApplyTime, k.InspPrice, k.InspFeeId, k.Number, k.ExcuteDocId, k.ExcuteDep, k.CreateTime, k.SampleId)).ToList();
         }
         /// <summary>
@@ -763,33 +765,28 @@ namespace Interface.Service
         /// </summary>
         public static ReturnDTO SynchCallBack(int Soft, short Type, IList<string> Id)
         {
-            return SynchKeyCallBack(Soft, Type, (Id ?? new List<string>()).Select(key => { long id; long.TryParse(key, out id); return new SynchKeyData { Id = id, RelId = key }; }).ToList(), false);
+            return SynchKeyCallBack(Soft, Type, (Id ?? new List<string>()).Select(key => { long id; long.TryParse(key, out id); return new SynchKeyData { Id = id }; }).ToList());
         }
         /// <summary>
-        /// 同步确认（带外部数据ID）：记下已同步的本系统ID及对方的数据ID
+        /// 同步确认（带外部数据ID）：记下已同步的本系统ID，及对方的数据ID（本系统ID 尚无外部关联时）
         /// </summary>
         public static ReturnDTO SynchKeyCallBack(int Soft, short Type, IList<SynchKeyData> Key)
         {
-            return SynchKeyCallBack(Soft, Type, Key, true);
-        }
-        static ReturnDTO SynchKeyCallBack(int Soft, short Type, IList<SynchKeyData> Key, bool Rel)
-        {
-            ReturnDTO ret = new ReturnDTO();
-            InfInspSynchDAO synchDAO = new InfInspSynchDAO();
             InfInspRelDAO relDAO = new InfInspRelDAO();
             DateTime now = BasCommon.GetCurrentDateTime();
+            IList<long> done = Synched(Soft, Type);
             IList<InfInspSynch> synchs = new List<InfInspSynch>();
             IList<InfInspRel> rels = new List<InfInspRel>();
-            short relType = (short)(RelKey + Type);
             foreach (SynchKeyData key in (Key ?? new List<SynchKeyData>()).Where(k => k.Id > 0))
             {
-                if (synchDAO.CheckInfInspSynchExists(key.Id, new List<int> { Soft }, new List<short> { Type }).Equals(0) && !synchs.Any(k => k.Id.Equals(key.Id)))
-                    synchs.Add(new InfInspSynch { Id = key.Id, SoftId = Soft, Type = Type, RelationId = N(key.RelId), CreateTime = now });
-                if (Rel && !string.IsNullOrEmpty(key.RelId) && relDAO.CheckInfInspRelExists(key.Id, new List<short> { relType }, new List<int> { Soft }, new List<string> { key.RelId }).Equals(0))
-                    rels.Add(new InfInspRel { Id = key.Id, RelId = key.RelId, Type = relType, SoftId = Soft, CreateTime = now });
+                if (!done.Contains(key.Id) && !synchs.Any(k => k.RelationId.Equals(key.Id.ToString())))
+                    synchs.Add(new InfInspSynch { Id = BasCommon.GetSerialNumber(SerialInfInspSynch), SoftId = Soft, Type = Type, RelationId = key.Id.ToString(), CreateTime = now });
+                if (!string.IsNullOrEmpty(key.RelId) && !rels.Any(k => k.Id.Equals(key.Id)) && relDAO.CheckInfInspRelExists(key.Id, null, null, null).Equals(0))
+                    rels.Add(new InfInspRel { Id = key.Id, RelId = key.RelId, Type = (short)(RelKey + Type), SoftId = Soft, CreateTime = now });
             }
-            synchDAO.InsertInfInspSynch(synchs);
+            new InfInspSynchDAO().InsertInfInspSynch(synchs);
             relDAO.InsertInfInspRel(rels);
+            ReturnDTO ret = new ReturnDTO();
             ret.State = 1;
             ret.Message = "确认成功";
             return ret;
