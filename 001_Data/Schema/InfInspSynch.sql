@@ -1,0 +1,7 @@
+CREATE TABLE InfInspSynch (
+  Id bigint PRIMARY KEY,
+  SoftId integer,
+  Type smallint,
+  RelationId varchar,
+  CreateTime timestamp
+);
