@@ -5,6 +5,7 @@ using Interface.Example;
 using Interface.Utility;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -264,11 +265,11 @@ namespace Interface.Service
             b.IdHspOut = N(IdHspOut); b.PatientType = PatientType; b.SignDep = -1; b.SignLogId = -1; b.CollectLogId = -1; b.DeliverLogId = -1;
             return b;
         }
-        /// <summary>中心价格（有中心医嘱时）</summary>
+        /// <summary>中心价格（医嘱在中心医院 CenterHsp 有折扣价时）</summary>
         static void CenterPrice(IList<CenterApplyPrice> Prices, int HspId, InspApplyGroup Group, int ExcuteDepId)
         {
             long centerFeeId = -1;
-            int centerHspId = -1;
+            int centerHspId = Convert.ToInt32(ConfigurationManager.AppSettings["CenterHsp"]);
             decimal price = CenterTool.GetCenterPrice(HspId, Group.FeeId, ExcuteDepId, ref centerFeeId, ref centerHspId);
             if (price.Equals(-1)) return;
             Prices.Add(new CenterApplyPrice { Id = BasCommon.GetSerialNumber(DataTableCode.CenterApplyPrice), ApplyGroupId = Group.Id, CenterHspId = centerHspId, DictFeeId = centerFeeId, HspId = HspId, Price = price, Count = 1, Status = 1, InspPrice = Group.InspPrice });
@@ -326,7 +327,8 @@ namespace Interface.Service
             //同管合并：同病人未送检、同执行科室/样本/分管/加急且未含本项目的条码
             InspApply apply = null;
             long barcodeId = -1;
-            if (!string.IsNullOrEmpty(Info.IdHspOut) && !new SampleShareDAO().SearchSingleSampleShare(shareId).OnlySingle.Equals(1))
+            SampleShare share = new SampleShareDAO().SearchSingleSampleShare(shareId);
+            if (!string.IsNullOrEmpty(Info.IdHspOut) && (share == null || !share.OnlySingle.Equals(1)))
             {
                 var hit = new InspBarcodeDAO().ShareBarcode(Info.IdHspOut, Info.PatientType, null).GroupBy(key => key.BarcodeId)
                     .FirstOrDefault(g => g.First().ExcuteDepId.Equals(excuteDepId) && g.First().SampleId.Equals(sampleId) && g.First().SampleFomartId.Equals(sampleFomartId)
@@ -538,10 +540,20 @@ namespace Interface.Service
                 long barcodeId = BarcodeId(Soft, info.RelBarcode);
                 InspApply apply = barcodeId > 0 ? applyDAO.SearchSingleInspApplyByBarcodeId(barcodeId) : null;
                 if (apply == null) { ret.Obj.Add(new ReturnUpdateSampleInfo(info.RelBarcode, "未找到条码")); continue; }
-                InspApply update = NewApply(hspId, apply.PatientDep, BasCommon.GetCurrentDateTime(), info.PatientName, info.Sex, info.IdCard, info.IdHspOut, info.PatientType, info.BedNo,
-                    info.PatientPhone, info.CardType, info.BirthDate, info.PatientId, info.PatientIdCard, info.Diagnosis, info.Remarks, apply.Address,
-                    info.Age.Equals(0) && info.AgeUnit.Equals(0) ? (short)-1 : info.Age, info.AgeUnit);
-                update.Id = apply.Id;
+                //未传的字段（null）不改
+                InspApply update = new InspApply
+                {
+                    Id = apply.Id, UpdateTime = BasCommon.GetCurrentDateTime(), PatientName = info.PatientName, Sex = info.Sex, IdCard = info.IdCard, IdHspOut = info.IdHspOut,
+                    PatientType = info.PatientType, BedNo = info.BedNo, PatientPhone = info.PatientPhone, CardType = info.CardType, PatientId = info.PatientId,
+                    PatientIdCard = info.PatientIdCard, Diagnosis = info.Diagnosis, Remarks = info.Remarks, Address = null, AccurateDiagnosisDetail = null
+                };
+                DateTime birth;
+                if (DateTime.TryParse(info.BirthDate, out birth))
+                {
+                    PatientAge age = Util.GetAge(birth, hspId);
+                    update.BirthDate = birth; update.Age = age.Age; update.AgeUnit = age.AgeUnit;
+                }
+                if (info.Age > 0) { update.Age = info.Age; update.AgeUnit = info.AgeUnit; }
                 string error;
                 int state = applyDAO.UpdateInspApply(update, new List<ReportSample>(), new List<string>(), out error);
                 ret.Obj.Add(new ReturnUpdateSampleInfo(info.RelBarcode, state.Equals(1) ? "成功" : "更新失败" + error));
@@ -569,7 +581,10 @@ namespace Interface.Service
                 logs.Add(log);
                 barcodes.Add(new InspBarcode { Id = id, Status = BarcodeCollect, CollectLogId = log.Id, CollectTime = now });
             }
-            IList<InspApplyGroup> groups = new InspBarcodeGroupDAO().GetApplyGroupIdByBarcode(ids).Select(key => new InspApplyGroup { Id = key, Status = GroupCollect }).ToList();
+            InspApplyGroupDAO groupDAO = new InspApplyGroupDAO();
+            IList<InspApplyGroup> groups = new InspBarcodeGroupDAO().GetApplyGroupIdByBarcode(ids).Select(key => groupDAO.SearchSingleInspApplyGroup(key))
+                .Where(key => key != null && (key.Status.Equals(GroupFee) || key.Status.Equals(GroupExcute))).Select(key => new InspApplyGroup { Id = key.Id, Status = GroupCollect }).ToList();
+            if (groups.Count.Equals(0)) { ret.Message = "没有待采集的申请"; return ret; }
             string error;
             ret.State = new InspBarcodeDAO().Collection(barcodes, logs, new List<InspDeliverLog>(), groups, out error);
             ret.Message = ret.State.Equals(1) ? "采集成功" : "采集失败" + error;
@@ -649,12 +664,12 @@ namespace Interface.Service
                 if (shareId.Equals(-1)) { ret.State = -3; ret.Message = item.RelFeeId + "|无共管信息或者无对应的组合项目"; return ret; }
                 SampleShare share = shareDAO.SearchSingleSampleShare(shareId);
                 var key = Tuple.Create(excuteDepId, sampleId, sampleFomartId, shareId);
-                int at = share.OnlySingle.Equals(1) ? -1 : Enumerable.Range(0, tubes.Count)
+                int at = share != null && share.OnlySingle.Equals(1) ? -1 : Enumerable.Range(0, tubes.Count)
                     .Where(i => keys[i].Equals(key) && tubes[i].Fast.Equals(item.Fast) && !tubes[i].RelFeeId.Contains(item.RelFeeId)).DefaultIfEmpty(-1).First();
                 if (at < 0)
                 {
                     keys.Add(key);
-                    tubes.Add(new ApplyShareData { No = tubes.Count + 1, SampleShareId = shareId, ShareName = share.ShareName, RelExcuteDepId = item.RelExcuteDepId, RelSampleId = item.RelSampleId, Fast = item.Fast, RelFeeId = new List<string>(), FeeName = new List<string>() });
+                    tubes.Add(new ApplyShareData { No = tubes.Count + 1, SampleShareId = shareId, ShareName = share == null ? "" : share.ShareName, RelExcuteDepId = item.RelExcuteDepId, RelSampleId = item.RelSampleId, Fast = item.Fast, RelFeeId = new List<string>(), FeeName = new List<string>() });
                     at = tubes.Count - 1;
                 }
                 tubes[at].RelFeeId.Add(item.RelFeeId);
