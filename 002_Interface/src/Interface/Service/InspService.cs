@@ -274,8 +274,8 @@ namespace Interface.Service
             if (price.Equals(-1)) return;
             Prices.Add(new CenterApplyPrice { Id = BasCommon.GetSerialNumber(DataTableCode.CenterApplyPrice), ApplyGroupId = Group.Id, CenterHspId = centerHspId, DictFeeId = centerFeeId, HspId = HspId, Price = price, Count = 1, Status = 1, InspPrice = Group.InspPrice });
         }
-        /// <summary>医院/时间/条码范围内已确认的报告</summary>
-        static IList<GetReportInfoByInterFace> Reports(int HspId, string BeginTime, string EndTime, string Barcode, string RelBarcodeNo)
+        /// <summary>医院/时间/条码/外部条码（中心登记的，或样本登记记下的，Soft -1 不限系统）范围内已确认的报告，外部条码补全</summary>
+        static IList<GetReportInfoByInterFace> Reports(int HspId, string BeginTime, string EndTime, string Barcode, string RelBarcodeNo, int Soft = -1)
         {
             DateTime begin, end;
             if (!DateTime.TryParse(BeginTime, out begin)) begin = DateTime.Parse("2000-01-01");
@@ -286,9 +286,17 @@ namespace Interface.Service
                 barcodeIds = new InspBarcodeDAO().GetIdByBarcode(new List<string> { Barcode });
                 if (barcodeIds.Count.Equals(0)) return new List<GetReportInfoByInterFace>();
             }
+            InfInspRelDAO relDAO = new InfInspRelDAO();
             IList<GetReportInfoByInterFace> list = new ReportBarcodeDAO().GetReportInfoByInterFace(Limit(begin), begin.ToString(F), end.ToString(F), "", -1, "", "", -1, null, HspId, "", "", "",
                 null, null, -1, -1, -1, new List<short> { 2 }, null, barcodeIds, null, null);
-            return string.IsNullOrEmpty(RelBarcodeNo) ? list : list.Where(key => RelBarcodeNo.Equals(key.RelBarcode)).ToList();
+            if (!string.IsNullOrEmpty(RelBarcodeNo))
+            {
+                IList<long> relIds = relDAO.GetListIdByTypeSoftRelId("All", RelBarcode, Soft, new List<string> { RelBarcodeNo }).Select(key => key.Id).ToList();
+                list = list.Where(key => RelBarcodeNo.Equals(key.RelBarcode) || relIds.Contains(key.BarcodeId)).ToList();
+            }
+            foreach (GetReportInfoByInterFace item in list.Where(key => string.IsNullOrEmpty(key.RelBarcode)))
+                item.RelBarcode = relDAO.GetInfInspRelInfo(item.BarcodeId, new List<short> { RelBarcode }, Soft.Equals(-1) ? null : new List<int> { Soft }).Select(key => key.RelId).FirstOrDefault() ?? "";
+            return list;
         }
         static IList<Stream> Pdf(IEnumerable<long> ReportIds)
         {
@@ -815,7 +823,7 @@ namespace Interface.Service
         public static IList<ResultInfo> SynchResultInfo(int Soft, int HIPId, string BeginTime, string EndTime, string RelBarcodeNo, string Barcode)
         {
             ReportBarcodeDAO dao = new ReportBarcodeDAO();
-            return Reports(HIPId, BeginTime, EndTime, Barcode, RelBarcodeNo).Select(key =>
+            return Reports(HIPId, BeginTime, EndTime, Barcode, RelBarcodeNo, Soft).Select(key =>
             {
                 string limit = Limit(key.InspTime);
                 return new ResultInfo
