@@ -20,7 +20,7 @@ namespace Interface.Service
     {
         #region 常量
         /// <summary>InfInspSynch.Type 同步确认类型（1 检验申请 2 采样信息 同 RequestSynchCallBack；其余 chosen）</summary>
-        public enum SynchType : short { Apply = 1, Collect = 2, Cancel = 3, Print = 4, Refund = 5, SignFee = 6, AddFee = 7, DelFee = 8 }
+        public enum SynchType : short { Apply = 1, Collect = 2, Cancel = 3, Print = 4, Refund = 5, SignFee = 6, AddFee = 7, DelFee = 8, Sign = 9 }
         /// <summary>InfInspRel.Type：0 申请组（BasCommon.GetInspRealId）；3 外部条码（chosen）；SynchKeyCallBack 记的外部数据ID 为 10+同步类型（chosen）</summary>
         const short RelApplyGroup = 0, RelBarcode = 3, RelKey = 10;
         /// <summary>申请组状态：0 取消/退费（chosen） 1 申请 2 已收费未签收 3 已执行 4 已采集 5 送检中 6 已签收（chosen）</summary>
