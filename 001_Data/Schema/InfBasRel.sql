@@ -1,5 +1,5 @@
 CREATE TABLE InfBasRel (
-  Id bigint PRIMARY KEY,
+  Id bigint,
   RelId varchar,
   Type smallint,
   SoftId integer,

@@ -3,6 +3,8 @@ CREATE TABLE MachineItem (
   MachineId integer,
   ItemId integer,
   ItemAlias varchar,
+  ItemPrice numeric,
+  AdjustNumber numeric,
   Accuracy smallint,
   IsPrint smallint,
   Status smallint,
