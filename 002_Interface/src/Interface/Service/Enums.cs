@@ -5,8 +5,8 @@ namespace Ref
     /// </summary>
     public static class Enums
     {
-        /// <summary>报告状态（PrintTool：0 未审核 1 编辑 2 确认；发送 chosen）</summary>
-        public enum ReportBarcodeStatus : short { Audit = 1, Confirn = 2, Send = 3 }
+        /// <summary>报告状态（PrintTool：0 未审核 1 编辑 2 确认，只有这三种；确认即发送）</summary>
+        public enum ReportBarcodeStatus : short { Audit = 1, Confirn = 2, Send = 2 }
         /// <summary>辅助打印标志（chosen）</summary>
         public enum HelpPrintFlag : short { noStatus = 0 }
         /// <summary>流水类别</summary>

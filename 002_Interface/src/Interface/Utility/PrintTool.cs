@@ -146,8 +146,8 @@ namespace Interface.Utility
                 string sId = Id[i].ToString();
                 string LocalFile = PdfReport;
                 string tTemplateTime = "20" + sId.Substring(0, 2) + "-" + sId.Substring(2, 2) + "-" + sId.Substring(4, 2) + " 00:00";
-                LocalFile = PdfReport + "\\Inner\\" + DateTime.Parse(tTemplateTime).ToString("yyyy-MM") + "\\" + DateTime.Parse(tTemplateTime).ToString("yyyy-MM-dd");
-                string filePath = LocalFile + "\\" + sId + ".pdf";
+                LocalFile = Path.Combine(PdfReport, "Inner", DateTime.Parse(tTemplateTime).ToString("yyyy-MM"), DateTime.Parse(tTemplateTime).ToString("yyyy-MM-dd"));
+                string filePath = Path.Combine(LocalFile, sId + ".pdf");
                 if (ReportPdfLogs.Count > 0)
                 {
                     using (Stream stream = new System.IO.FileStream(PdfReport + ReportPdfLogs[0].LocalFile, System.IO.FileMode.Open,
@@ -1192,7 +1192,7 @@ namespace Interface.Utility
                                 var TemplateBound = Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound);
                                 ReportDataSet.报告结果.Add报告结果Row((k + 1).ToString(), temp.ItemEname, temp.ItemName
                                     , temp.Result, Data.Common.BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound)),
-                                    temp.ItemUnit, temp.Id.ToString(), null,
+                                    temp.ItemUnit, temp.Id.ToString(),
                                     null, null, null, null, null, null,
                                     Data.Common.BasCommon.ToResultStateStr(temp.ResultDes), null, temp.MethodName, null,
                                     temp.ItemDes, null, temp.Remarks, null, temp.GroupName, null, temp.GroupOrder, 9999,

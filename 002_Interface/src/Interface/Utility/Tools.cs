@@ -105,7 +105,7 @@ namespace Interface.Utility
         public static string CopyFileByUrl(string url, string FilePath, string FileName)
         {
 
-            FilePath = FilePath + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM") + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
+            FilePath = Path.Combine(FilePath, BasCommon.GetCurrentDateTime().ToString("yyyy-MM"), BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd"));
             HttpWebRequest Myrq = WebRequest.Create(url) as HttpWebRequest;
             Myrq.Method = "GET";//POST,GET
             Myrq.ProtocolVersion = new Version(1, 1);
@@ -119,7 +119,7 @@ namespace Interface.Utility
             {
                 Directory.CreateDirectory(FilePath);
             }
-            string SavePath = FilePath + "\\" + FileName + ".pdf";
+            string SavePath = Path.Combine(FilePath, FileName + ".pdf");
             if (File.Exists(Path.Combine(SavePath)))
             {
                 File.Delete(Path.Combine(SavePath));
