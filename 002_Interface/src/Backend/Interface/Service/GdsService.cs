@@ -328,6 +328,10 @@ namespace Interface.Service
 
                 string createDepId = "";
                 createDepId = infBasRelDAO.GetRelIdByTypeSoftId(1, Soft, buy.CreateDepId);
+                if (createDepId == null)
+                {
+                    createDepId = "";
+                }
                 if (createDepId.Equals(""))
                 {
                     createDepId = buy.CreateDepId.ToString();

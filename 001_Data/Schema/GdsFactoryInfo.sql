@@ -1,0 +1,5 @@
+CREATE TABLE GdsFactoryInfo (
+  Id integer PRIMARY KEY,
+  Status smallint,
+  Name varchar
+);

@@ -1,0 +1,6 @@
+CREATE TABLE GdsSize (
+  Id integer PRIMARY KEY,
+  SizeId integer,
+  GdsBasisId integer,
+  Status smallint
+);

@@ -1,0 +1,5 @@
+CREATE TABLE GdsSizeInfo (
+  Id integer PRIMARY KEY,
+  Status smallint,
+  Name varchar
+);
