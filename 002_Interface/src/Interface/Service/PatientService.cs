@@ -38,7 +38,7 @@ namespace Interface.Service
             string ApplyName = info.HspInfo == null ? "" : info.HspInfo.ApplyName;
             IList<int> HspId = new BasDealersHspDAO().GetBasDealersHspInfo(-1, DealersId, null, new List<short>() { 1 }).Select(key => key.HspId).ToList();
             InfoHsp infoHsp = HspId.Count.Equals(0) || string.IsNullOrEmpty(ApplyName) ? null
-                : new InfoHspDAO().GetInfoHspInfo(HspId, new List<short>() { 1 }, null, null, null, ApplyName).FirstOrDefault(key => key.Name.Equals(ApplyName));
+                : new InfoHspDAO().GetInfoHspInfo(HspId, new List<short>() { 1 }, null, null, null, ApplyName).FirstOrDefault(key => ApplyName.Equals(key.Name));
             if (infoHsp == null)
             {
                 result.Message = string.Format("招租中心未关联医院【{0}】", ApplyName);
