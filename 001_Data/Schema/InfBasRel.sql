@@ -1,0 +1,7 @@
+CREATE TABLE InfBasRel (
+  Id bigint,
+  RelId varchar,
+  Type smallint,
+  SoftId integer,
+  Description varchar
+);
