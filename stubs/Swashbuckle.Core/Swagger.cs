@@ -9,7 +9,15 @@ namespace Swashbuckle.Swagger
 {
     public class SwaggerDocument
     {
+        public string swagger = "2.0";
+        public Info info;
+        public string basePath = "/";
         public IDictionary<string, PathItem> paths = new Dictionary<string, PathItem>();
+    }
+
+    public class Info
+    {
+        public string version, title;
     }
 
     public class PathItem
@@ -19,7 +27,10 @@ namespace Swashbuckle.Swagger
 
     public class Operation
     {
+        public IList<string> tags;
+        public string summary, operationId;
         public IList<string> consumes = new List<string>();
+        public IList<string> produces = new List<string> { "application/json" };
         public IList<Parameter> parameters;
     }
 
@@ -35,6 +46,7 @@ namespace Swashbuckle.Swagger
 
     public class Schema
     {
+        public string type;
         public object example;
     }
 

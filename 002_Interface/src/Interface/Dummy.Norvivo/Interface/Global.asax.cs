@@ -6,6 +6,7 @@ namespace Interface
     {
         protected void Application_Start()
         {
+            SwaggerConfig.Register();
             GlobalConfiguration.Configure(WebApiConfig.Register);
         }
     }
