@@ -83,5 +83,21 @@ namespace Tests
                 }
             }
         }
+
+        /// <summary>Drops a key of the site's Redis cache (database db), so that the site reads it again from the database.</summary>
+        public static void DropCache(int db, string key)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
+            var redis = Regex.Match(File.ReadAllText(Path.Combine(dir.FullName, "002_Interface", "Web.config")), "key=\"RedisIP\" value=\"([^\":]*):([0-9]*)\"");
+            using (var client = new System.Net.Sockets.TcpClient(redis.Groups[1].Value, int.Parse(redis.Groups[2].Value)))
+            {
+                var stream = client.GetStream();
+                var command = Encoding.UTF8.GetBytes("SELECT " + db + "\r\nDEL " + key + "\r\n");
+                stream.Write(command, 0, command.Length);
+                var reader = new StreamReader(stream);
+                reader.ReadLine(); reader.ReadLine();
+            }
+        }
     }
 }
