@@ -21,7 +21,7 @@ namespace Interface.Service
         #region 常量
         /// <summary>InfInspSynch.Type 同步确认类型（1 检验申请 2 采样信息 同 RequestSynchCallBack；其余 chosen）</summary>
         public enum SynchType : short { Apply = 1, Collect = 2, Cancel = 3, Print = 4, Refund = 5, SignFee = 6, AddFee = 7, DelFee = 8, Sign = 9 }
-        /// <summary>InfInspRel.Type：0 申请组（BasCommon.GetInspRealId）；3 外部条码（chosen）；SynchKeyCallBack 记的外部数据ID 为 10+同步类型（chosen）</summary>
+        /// <summary>InfInspRel.Type：0 申请组（BasCommon.GetInspRealId，检验申请确认的外部ID 也记为 0）；3 外部条码（chosen）；SynchKeyCallBack 记的其余外部数据ID 为 10+同步类型（chosen）</summary>
         const short RelApplyGroup = 0, RelBarcode = 3, RelKey = 10;
         /// <summary>申请组状态：0 取消/退费（chosen） 1 申请 2 已收费未签收 3 已执行 4 已采集 5 送检中 6 已签收（chosen）</summary>
         const short GroupCancel = 0, GroupApply = 1, GroupFee = 2, GroupExcute = 3, GroupCollect = 4, GroupDeliver = 5, GroupSign = 6;
@@ -211,11 +211,13 @@ namespace Interface.Service
             if (id.Equals(0L)) id = new InspBarcodeDAO().GetIdByBarcode(new List<string> { RelBarcodeNo }).FirstOrDefault();
             return id > 0 ? id : -1;
         }
+        /// <summary>同步确认只看近三个月：更早的数据不再同步</summary>
+        static DateTime SynchFrom() { return BasCommon.GetCurrentDateTime().AddMonths(-3); }
         /// <summary>已确认同步的本系统ID（InfInspSynch.RelationId）</summary>
         static IList<long> Synched(int Soft, short Type)
         {
             long id;
-            return new InfInspSynchDAO().GetInfInspSynchInfo(-1, new List<int> { Soft }, new List<short> { Type }, BasCommon.GetCurrentDateTime().AddMonths(-3))
+            return new InfInspSynchDAO().GetInfInspSynchInfo(-1, new List<int> { Soft }, new List<short> { Type }, SynchFrom())
                 .Where(key => long.TryParse(key.RelationId, out id)).Select(key => long.Parse(key.RelationId)).ToList();
         }
         static InspApply NewApply(int HspId, int PatientDep, DateTime UpdateTime, string PatientName, short Sex, string IdCard, string IdHspOut, short PatientType, string BedNo,
@@ -695,7 +697,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchApplyData> SynchApplyInfo(int Soft, int HIPId)
         {
-            return new InspApplyDAO().GetApplyInfoHis(HIPId, Synched(Soft, (short)SynchType.Apply)).Select(key => new SynchApplyData
+            return new InspApplyDAO().GetApplyInfoHis(HIPId, Synched(Soft, (short)SynchType.Apply)).Where(key => key.ApplyTime >= SynchFrom()).Select(key => new SynchApplyData
             {
                 ApplyGroupId = key.ApplyGroupId, PatientId = key.PatientId, IdHspOut = key.IdHspOut, PatientType = key.PatientType, RelApplyDep = BasRel(Soft, (short)infBasRelType.dept, key.ApplyDep),
                 RelApplyDocId = BasRel(Soft, (short)infBasRelType.user, key.ApplyDocId), ApplyTime = key.ApplyTime.ToString(F), RelFeeId = BasRel(Soft, (short)infBasRelType.feeItemId, key.FeeId),
@@ -758,7 +760,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchFeeData> SynchInspAddFeeInfo(int Soft, int HIPId)
         {
-            return new ReportFeeLogDAO().GetReportAddFeeInfo(HIPId, Synched(Soft, (short)SynchType.AddFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
+            return new ReportFeeLogDAO().GetReportAddFeeInfo(HIPId, Synched(Soft, (short)SynchType.AddFee)).Where(k => k.CreateTime >= SynchFrom()).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
                 k.ApplyTime, k.InspPrice, k.InspFeeId, k.Number, k.ExcuteDocId, k.ExcuteDep, k.CreateTime, k.SampleId)).ToList();
         }
         /// <summary>
@@ -766,7 +768,7 @@ namespace Interface.Service
         /// </summary>
         public static IList<SynchFeeData> SynchInspDelFeeInfo(int Soft, int HIPId)
         {
-            return new ReportFeeLogDAO().GetReportDelFeeInfo(HIPId, Synched(Soft, (short)SynchType.DelFee)).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
+            return new ReportFeeLogDAO().GetReportDelFeeInfo(HIPId, Synched(Soft, (short)SynchType.DelFee)).Where(k => k.CreateTime >= SynchFrom()).Select(k => FeeData(Soft, k.Id, k.PatientId, k.IdHspOut, k.PatientType, k.ApplyDep, k.ApplyDocId,
                 k.ApplyTime, k.InspPrice, k.InspFeeId, k.Number, k.ExcuteDocId, k.ExcuteDep, k.CreateTime, k.SampleId)).ToList();
         }
         /// <summary>
@@ -805,7 +807,7 @@ namespace Interface.Service
                 if (!done.Contains(key.Id) && !synchs.Any(k => k.RelationId.Equals(key.Id.ToString())))
                     synchs.Add(new InfInspSynch { Id = BasCommon.GetSerialNumber(SerialInfInspSynch), SoftId = Soft, Type = Type, RelationId = key.Id.ToString(), CreateTime = now });
                 if (!string.IsNullOrEmpty(key.RelId) && !rels.Any(k => k.Id.Equals(key.Id)) && relDAO.CheckInfInspRelExists(key.Id, null, null, null).Equals(0))
-                    rels.Add(new InfInspRel { Id = key.Id, RelId = key.RelId, Type = (short)(RelKey + Type), SoftId = Soft, CreateTime = now });
+                    rels.Add(new InfInspRel { Id = key.Id, RelId = key.RelId, Type = Type.Equals((short)SynchType.Apply) ? RelApplyGroup : (short)(RelKey + Type), SoftId = Soft, CreateTime = now });
             }
             new InfInspSynchDAO().InsertInfInspSynch(synchs);
             relDAO.InsertInfInspRel(rels);

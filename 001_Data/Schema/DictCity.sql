@@ -1,0 +1,5 @@
+CREATE TABLE DictCity (
+  Id integer PRIMARY KEY,
+  ProvinceId smallint,
+  Name varchar
+);
