@@ -1192,7 +1192,7 @@ namespace Interface.Utility
                                 var TemplateBound = Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound);
                                 ReportDataSet.报告结果.Add报告结果Row((k + 1).ToString(), temp.ItemEname, temp.ItemName
                                     , temp.Result, Data.Common.BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound)),
-                                    temp.ItemUnit, temp.Id.ToString(), null,
+                                    temp.ItemUnit, temp.Id.ToString(),
                                     null, null, null, null, null, null,
                                     Data.Common.BasCommon.ToResultStateStr(temp.ResultDes), null, temp.MethodName, null,
                                     temp.ItemDes, null, temp.Remarks, null, temp.GroupName, null, temp.GroupOrder, 9999,
