@@ -40,6 +40,7 @@ namespace Interface.Service
             if (reportPathology == null)
             {
                 reportPathology = new ReportPathology();
+                reportPathology.ReportBarcodeId = Info.ReportId;
             }
             reportPathology.Diagnosis = Info.Diagnosis;
             reportPathology.Analysis = Info.Analysis;
