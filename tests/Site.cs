@@ -68,5 +68,56 @@ namespace Tests
             if (response.StatusCode != HttpStatusCode.OK) throw new Exception(response.StatusCode + ": " + text);
             return JToken.Parse(text);
         }
+
+        /// <summary>Serves an outside system on a free local port (answer(path, query) = body); returns its base URL.</summary>
+        public static string Serve(Func<string, System.Collections.Specialized.NameValueCollection, byte[]> answer)
+        {
+            var free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            new System.Threading.Thread(() =>
+            {
+                while (true)
+                {
+                    var context = listener.GetContext();
+                    var body = answer(context.Request.Url.AbsolutePath, context.Request.QueryString);
+                    context.Response.ContentType = "application/json";
+                    context.Response.ContentLength64 = body.Length;
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            return "http://127.0.0.1:" + port + "/";
+        }
+
+        /// <summary>The site root (002_Interface) and a setting of its Web.config.</summary>
+        public static string Root
+        {
+            get
+            {
+                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
+                return Path.Combine(dir.FullName, "002_Interface");
+            }
+        }
+        public static string Setting(string key) => Regex.Match(File.ReadAllText(Path.Combine(Root, "Web.config")), "key=\"" + key + "\" value=\"([^\"]*)\"").Groups[1].Value;
+
+        /// <summary>The first value of a query on the site's database.</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                    return cmd.ExecuteScalar();
+                }
+            }
+        }
     }
 }

@@ -179,7 +179,7 @@ namespace Interface.Service
             try
             {
                 string serverPath = ConfigurationManager.AppSettings["Upload"];
-                serverPath = serverPath + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM") + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
+                serverPath = serverPath + Path.DirectorySeparatorChar + BasCommon.GetCurrentDateTime().ToString("yyyy-MM") + Path.DirectorySeparatorChar + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
 
                 if (!Directory.Exists(serverPath))
                     Directory.CreateDirectory(serverPath);
@@ -191,7 +191,7 @@ namespace Interface.Service
                 //FileName生成
                 string FileName = Guid.NewGuid().ToString().ToUpper() + ext;
 
-                FilePath = serverPath + "\\" + FileName;
+                FilePath = serverPath + Path.DirectorySeparatorChar + FileName;
 
                 File.WriteAllBytes(FilePath, ret);
 
