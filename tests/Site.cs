@@ -106,7 +106,7 @@ namespace Tests
         }
         public static string Setting(string key) => Regex.Match(File.ReadAllText(Path.Combine(Root, "Web.config")), "key=\"" + key + "\" value=\"([^\"]*)\"").Groups[1].Value;
 
-        /// <summary>The first value of a query on the site's database.</summary>
+        /// <summary>First column of the first row (null if none) of SQL with @p0, @p1 ... parameters.</summary>
         public static object Scalar(string sql, params object[] values)
         {
             using (var conn = new NpgsqlConnection(ConnectionString))
@@ -115,7 +115,8 @@ namespace Tests
                 using (var cmd = new NpgsqlCommand(sql, conn))
                 {
                     for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
-                    return cmd.ExecuteScalar();
+                    var value = cmd.ExecuteScalar();
+                    return value is DBNull ? null : value;
                 }
             }
         }
