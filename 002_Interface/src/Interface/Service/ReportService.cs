@@ -68,11 +68,13 @@ namespace Interface.Service
             ReportBarcode reportBarcodeData = reportBarcodeDAO.SearchSingleReportBarcode(ReportBarcodeId, "Cache");
             ReportTemplateLog templateLog = reportTemplateLogDAO.SearchSingleReportTemplateLog(ReportBarcodeId);            
             string templateNumber = templateLog.TemplateNumber.ToString();
-            string barcode = inspBarcodeDAO.SearchSingleInspBarcode(reportBarcodeData.BarcodeId).Barcode;
+            InspBarcode inspBarcode = inspBarcodeDAO.SearchSingleInspBarcode(reportBarcodeData.BarcodeId);//无条码的样本号上机没有条码
+            string barcode = inspBarcode == null ? "" : inspBarcode.Barcode;
             ReportSample sampleReal = reportSampleDAO.SearchSingleReportSample(reportBarcodeData.SampleLogId);           
             int FlagFast = sampleReal.FastFlag;
             string sampleType = new DictSampleDAO().SearchSingleInfoSampleNameById(sampleReal.SampleId);//样本类型
-            string applicationDepartment = new InfoDepDAO().SearchSingleInfoDep((long)sampleReal.ApplyDep).Name;//申请科室
+            InfoDep applyDep = new InfoDepDAO().SearchSingleInfoDep((long)sampleReal.ApplyDep);
+            string applicationDepartment = applyDep == null ? "" : applyDep.Name;//申请科室
             string applyDoc = sampleReal.ApplyDoc;//申请医生
             string applyTime = sampleReal.ApplyTime.ToString("yyyy-MM-dd HH:mm");
             string enrollTime = sampleReal.SignTime.ToString("yyyy-MM-dd HH:mm");

@@ -372,6 +372,10 @@ namespace Interface.Service
             {
                 InspTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm");
             }
+            //未传样本时间时按检验时间生成样本
+            if (string.IsNullOrEmpty(SignTime)) SignTime = InspTime;
+            if (string.IsNullOrEmpty(ApplyTime)) ApplyTime = InspTime;
+            if (string.IsNullOrEmpty(CollectTime)) CollectTime = InspTime;
             TemplateId = -1;
             BarcodeId = -1;
             Barcode = "";
