@@ -16,9 +16,11 @@ namespace Tests
     {
         static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
 
-        static JToken Post(string path, object body, int soft = 9999)
+        static readonly int Soft = Site.NewSoft();   // instruments call as a registered system
+
+        static JToken Post(string path, object body, int soft = 0)
         {
-            var response = Site.Send(HttpMethod.Post, "api/Report/" + path, soft, body);
+            var response = Site.Send(HttpMethod.Post, "api/Report/" + path, soft == 0 ? Soft : soft, body);
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
@@ -110,8 +112,11 @@ namespace Tests
             var groups = Post("GroupChannel", new { MachineId = machine, BeginTime = Today + " 00:00", EndTime = Today + " 23:59" })["Obj"];
             Assert.Equal(barcode + "|1|生化组|01", (string)groups.Single()["Barcode"] + "|" + groups[0]["TemplateNumber"] + "|" + groups[0]["listChannelGroupData"][0]["GroupName"] + "|" + groups[0]["listChannelGroupData"][0]["ChannelNumber"]);
 
-            Assert.Equal(new[] { barcode }, Post("GetBarcode", new { MachineId = machine, Status = new[] { 0 } }, Site.NewSoft())["Obj"].Select(b => (string)b));
+            Assert.Equal(new[] { barcode }, Post("GetBarcode", new { MachineId = machine, Status = new[] { 0 } })["Obj"].Select(b => (string)b));
             Assert.Empty(Post("GetBarcode", new { MachineId = machine, Status = new[] { 1 } })["Obj"]);
+
+            var bySample = Post("ItemChannel", new { DCMachCode = machine.ToString(), DCSample = "5" })["Obj"];   // a sample number alone: an empty sample
+            Assert.Equal("5|||0", (string)bySample["DCSample"] + "|" + bySample["DCBarcode"] + "|" + bySample["ApplyDepName"] + "|" + bySample["listItemChannel"].Count());
         }
 
         [Fact]
