@@ -108,16 +108,31 @@ namespace Interface.Example
     }
 
     /// <summary>
-    /// 医嘱列表（OrderList 的结果，成员由其实现补充）
+    /// 医嘱列表（OrderList 的结果）
     /// </summary>
     public class OrderInfo
     {
+        /// <summary>关联 LIS 医嘱号</summary>
+        public string RelLisId { get; set; }
+        public string Barcode { get; set; }
+        public long FeeId { get; set; }
+        public string FeeName { get; set; }
+        /// <summary>申请组状态</summary>
+        public short Status { get; set; }
+        public string OpenTime { get; set; }
     }
 
     /// <summary>
-    /// 按条码的医嘱列表（OrderListByBarcode 的结果，成员由其实现补充）
+    /// 按条码的医嘱列表（OrderListByBarcode 的结果）
     /// </summary>
     public class OrderInfoWithBarcode
     {
+        public string Barcode { get; set; }
+        /// <summary>关联 LIS 医嘱号（由本接口提交的医嘱）</summary>
+        public string RelLisId { get; set; }
+        public long FeeId { get; set; }
+        public string FeeName { get; set; }
+        /// <summary>申请组状态</summary>
+        public short Status { get; set; }
     }
 }
