@@ -32,8 +32,8 @@ namespace Data.Common
         /// <summary>中心登记状态：1 登记 2 送检（InspBarcodeDAO.Deliver 置 2）</summary>
         public static class CenterRegisterState
         {
-            /// <summary>删除（chosen）</summary>
-            public const short Deleted = -1;
+            /// <summary>删除（chosen；不用 -1：更新语句把 -1 当作不改）</summary>
+            public const short Deleted = 0;
             public const short signed = 1;
             public const short deliver = 2;
         }

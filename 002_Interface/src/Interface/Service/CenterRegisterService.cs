@@ -584,7 +584,7 @@ namespace Interface.Service
                 return ret;
             }
             IList<GetTempRegister> list = new CenterRegisterDAO().GetTempRegister(CenterHspId, ApplyHspId, PatientIdCard);
-            ret.Obj = list.GroupBy(key => key.Barcode).Select(key => new { First = key.First(), Fees = key.Select(fee => fee.FeeName).ToList() }).Select(key => new SearchSampleData
+            ret.Obj = list.GroupBy(key => key.Barcode).Select(key => new { First = key.First(), Fees = key.Select(fee => fee.FeeName).Where(fee => !fee.Equals("")).ToList() }).Select(key => new SearchSampleData
             {
                 FeeName = key.Fees, SampleName = key.First.SampleName ?? "", PatientName = key.First.PatientName, Sex = key.First.Sex, IdHspOut = key.First.IdHspOut ?? "", BedNo = key.First.BedNo ?? "",
                 PatientPhone = key.First.PatientPhone, PatientIdCard = key.First.PatientIdCard, CollectTime = key.First.CollectTime.ToString("yyyy-MM-dd HH:mm"), OpenName = key.First.OpenName ?? "",

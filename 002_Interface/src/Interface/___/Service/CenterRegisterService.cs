@@ -352,7 +352,7 @@ namespace Interface.Service
                 CenterRegister _CenterRegister = new CenterRegister();
                 _CenterRegister.ApplyDep = _InspApply.PatientDep;
                 _CenterRegister.ApplyDoc = requestSubmitOrder.OpenName;
-                _CenterRegister.ApplyDocId = OpenDepId;
+                _CenterRegister.ApplyDocId = OpenId;
                 _CenterRegister.ApplyId = _InspApply.Id;
                 _CenterRegister.BarcodeGroupId = -1;
                 _CenterRegister.BarcodeId = _InspBarcode.Id;

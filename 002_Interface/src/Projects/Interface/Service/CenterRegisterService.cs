@@ -296,7 +296,7 @@ namespace Interface.Service
             }
 
             result.Obj = resultList;
-
+            result.State = 1;
             return result;
         }
 
