@@ -68,5 +68,20 @@ namespace Tests
             if (response.StatusCode != HttpStatusCode.OK) throw new Exception(response.StatusCode + ": " + text);
             return JToken.Parse(text);
         }
+
+        /// <summary>First column of the first row of a query with @p0, @p1 ... parameters (null when there is no row).</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var conn = new NpgsqlConnection(ConnectionString))
+            {
+                conn.Open();
+                using (var cmd = new NpgsqlCommand(sql, conn))
+                {
+                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i] ?? DBNull.Value);
+                    var value = cmd.ExecuteScalar();
+                    return value is DBNull ? null : value;
+                }
+            }
+        }
     }
 }

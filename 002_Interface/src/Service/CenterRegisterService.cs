@@ -666,7 +666,7 @@ namespace Interface.Service
                     IList<DomFileLog> fileLogList = new List<DomFileLog>();
                     IList<DomFileUser> fileUserList = new List<DomFileUser>();
                     String Upload = System.Configuration.ConfigurationManager.AppSettings["Upload"];
-                    Upload = Upload + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM") + "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
+                    Upload = Path.Combine(Upload, BasCommon.GetCurrentDateTime().ToString("yyyy-MM"), BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd"));
                     if (!System.IO.Directory.Exists(Upload))
                     {
                         System.IO.Directory.CreateDirectory(Upload);
@@ -679,7 +679,7 @@ namespace Interface.Service
                         String file_base64 = info.FileList[i];
                         byte[] File = Convert.FromBase64String(file_base64);
                         Stream file_ = new MemoryStream(File);
-                        using (FileStream fileStream = System.IO.File.Create(Upload + "\\" + file_name))
+                        using (FileStream fileStream = System.IO.File.Create(Path.Combine(Upload, file_name)))
                         {
                             file_.Seek(0, SeekOrigin.Begin);
                             file_.CopyTo(fileStream);
@@ -698,7 +698,7 @@ namespace Interface.Service
                         File_.FileCode = fileCode;
                         File_.FolderId = UploadFolderId;
                         File_.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFile);
-                        File_.Location = Upload + "\\" + file_name;
+                        File_.Location = Path.Combine(Upload, file_name);
                         File_.Name = file_name;
                         File_.Note = "";
                         PyWbCode code = PyWbCode.GetPYWBCode(file_name);

@@ -8,6 +8,6 @@ namespace Interface.Service
     }
     /// <summary>条码组操作状态 2 待执行</summary>
     public enum OperateDo : short { 申请 = 2 }
-    /// <summary>检验条码状态 0 已生成</summary>
-    public enum BarcodeStatus : short { 已生成 = 0 }
+    /// <summary>检验条码状态 1 已生成（同 InspBarcodeState.NewBorn：送检由它改送检中，0 的条码签收时为未交接）</summary>
+    public enum BarcodeStatus : short { 已生成 = 1 }
 }
