@@ -263,7 +263,7 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal(1, (int)page["total"]);
             var stat = c.Post("RegisterStatistics", new { Type = "Fee", BeginTime = "2024-05-01 00:00", EndTime = "2024-05-01 23:59", CenterHspId = c.Id, RegisterUserId = -1 });
             Assert.Equal(1, (int)stat.Single()["SampleCount"]);
-            Site.Sql(@"INSERT INTO ReportBarcode (Id, MachineId, BarcodeId, Status, PrintFlag, CreateTime, ConfirmLogId, SendLogId) VALUES (@p0, 1, @p1, 3, 0, '2024-05-02 10:00', @p0, -1);
+            Site.Sql(@"INSERT INTO ReportBarcode (Id, MachineId, BarcodeId, Status, PrintFlag, CreateTime, ConfirmLogId, SendLogId) VALUES (@p0, 1, @p1, 2, 0, '2024-05-02 10:00', @p0, -1);
                 INSERT INTO ReportBarcodeLog (Id, ReportBarcodeId, OperaTime, OperaName, OperaId, OperaDepId, Type, Content) VALUES (@p0, @p0, '2024-05-02 10:00', '审核', 1, 1, 2, '');
                 INSERT INTO ReportSample (Id, ReportBarcodeId, PatientName, Sex, Age, AgeUnit, SampleId) VALUES (@p0, @p0, '王五', 1, 34, 3, @p2);", (long)c.Id, id, c.Id);
             var report = c.Post("SearchReport", new { BeginTime = "2024-05-02 00:00", EndTime = "2024-05-02 23:59", CenterHspId = c.Id, RegisterUserId = c.Id });

@@ -8,6 +8,9 @@ using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Npgsql;
 
+// One test at a time: Mono 6.8 can crash when several threads load the same assemblies at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>The running site (scripts/start.sh) and its database, as callers reach them.</summary>
