@@ -1,0 +1,7 @@
+CREATE TABLE ContagionTypeFee (
+  Id bigint PRIMARY KEY,
+  Status smallint,
+  ContagionId integer,
+  SubType smallint,
+  DictFeeId bigint
+);
