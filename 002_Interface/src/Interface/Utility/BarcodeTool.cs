@@ -127,8 +127,8 @@ namespace Interface.Utility
                         ds._申请_仪器组合.Clear();
                         string[] keySplit = key.Split('_');
                         string barcode2 = keySplit[0];
-                        string prof_name = keySplit[1];
-                        string MachineName = keySplit[2];
+                        string prof_name = keySplit[2];
+                        string MachineName = keySplit[1];
                         string groupstr = String.Join(",", BarGroupDic[key]);
                         if (!BarGroupDicSum.ContainsKey(long.Parse(barcode2)))
                         {
