@@ -1,0 +1,6 @@
+CREATE TABLE BasDepPrompt (
+  Id bigint PRIMARY KEY,
+  DepId integer,
+  PromptId bigint,
+  Status smallint
+);

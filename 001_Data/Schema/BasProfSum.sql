@@ -1,0 +1,6 @@
+CREATE TABLE BasProfSum (
+  Id bigint PRIMARY KEY,
+  ProfId integer,
+  SumId bigint,
+  Status smallint
+);

@@ -1,0 +1,7 @@
+CREATE TABLE DictMediTemplateMedi (
+  Id bigint PRIMARY KEY,
+  MediId integer,
+  Status smallint,
+  "order" integer,
+  TemplateId bigint
+);

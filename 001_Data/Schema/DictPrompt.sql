@@ -1,0 +1,9 @@
+CREATE TABLE DictPrompt (
+  Id integer PRIMARY KEY,
+  Status smallint,
+  Contetn varchar,
+  Type smallint,
+  WbCode varchar,
+  PyCode varchar,
+  HspId integer
+);

@@ -1,0 +1,6 @@
+CREATE TABLE SampleShareTat (
+  Id bigint PRIMARY KEY,
+  ShareId bigint,
+  TatId bigint,
+  Status smallint
+);
