@@ -54,7 +54,7 @@ namespace Tests
 
             Assert.Equal(1, (int)Post("api/Bas/UpdateHspInfo", soft, new[] { new { RelId = "H1", Name = name + "C", Address = "C", Status = 0 }, new { RelId = "H2", Name = name + "D", Address = "D", Status = 1 } })["State"]);
             Assert.Equal(name + "C|0", Scalar("SELECT Name || '|' || Status FROM InfoHsp WHERE Id = @p0", hsp));
-            Assert.Equal(name + "D", Scalar("SELECT h.Name FROM InfoHsp h JOIN InfBasRel r ON r.Id = h.Id AND r.Type = 3 AND r.SoftId = @p0 AND r.RelId = 'H2'", soft));
+            Assert.Equal(name + "D", Scalar("SELECT h.Name FROM InfoHsp h JOIN InfBasRel r ON r.Id = h.Id AND r.Type = 0 AND r.SoftId = @p0 AND r.RelId = 'H2'", soft));
 
             Assert.Equal(new[] { dealer, other }.OrderBy(d => d), Site.Get("api/Bas/GetInfoDealers?CenterHspId=" + center, soft).Select(d => (int)d["Id"]));
         }
@@ -63,7 +63,7 @@ namespace Tests
         public void DepartmentsAndUsersAreSynchronisedAndListedByTheCallersHospitalId()
         {
             int soft = Site.NewSoft(), hsp = Site.NewId();
-            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 3, @p1, '')", (long)hsp, soft);
+            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 0, @p1, '')", (long)hsp, soft);
             Assert.Equal(1, (int)Post("api/Bas/UpdateDepInfo", soft, new[] { new { RelHspId = "H", RelId = "D1", Name = "内科", Status = 1, DepType = 1 }, new { RelHspId = "H", RelId = "D2", Name = "外科", Status = 1, DepType = 1 } })["State"]);
             Post("api/Bas/UpdateDepInfo", soft, new[] { new { RelHspId = "H", RelId = "D1", Name = "内科X", Status = 1, Update = 0 }, new { RelHspId = "H", RelId = "D2", Name = "外科二", Status = 0, Update = 1 } });
             var deps = Site.Get("api/Bas/GetInfoDep?RelHspId=H", soft);

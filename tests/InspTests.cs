@@ -23,7 +23,7 @@ namespace Tests
 
             public His()
             {
-                Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 3, @p5, ''), (@p1, 'D', 1, @p5, ''), (@p2, 'EX', 1, @p5, ''), (@p3, 'U', 2, @p5, ''), (@p4, 'F', 5, @p5, '')",
+                Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 0, @p5, ''), (@p1, 'D', 1, @p5, ''), (@p2, 'EX', 1, @p5, ''), (@p3, 'U', 2, @p5, ''), (@p4, 'F', 5, @p5, '')",
                     (long)Hsp, (long)Dep, (long)Lab, User, Fee, Soft);
                 Site.Sql("INSERT INTO InfoHsp (Id, Name, Province, ReportPrefix) VALUES (@p0, 'hospital', 'province', 'R')", Hsp);
                 Site.Sql("INSERT INTO InfoDep (Id, Name, Status, HspId) VALUES (@p0, 'ward', 1, @p2), (@p1, 'lab', 1, @p2)", Dep, Lab, Hsp);

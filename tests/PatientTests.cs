@@ -23,7 +23,7 @@ namespace Tests
         {
             int hsp = Site.NewId();
             Site.Sql("INSERT INTO InfoHsp (Id, Name, Status, CenterUrl) VALUES (@p0, @p1, 1, @p2)", hsp, "医院" + hsp, centerUrl);
-            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 3, @p1, '')", (long)hsp, soft);
+            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 0, @p1, '')", (long)hsp, soft);
             return hsp;
         }
 

@@ -102,7 +102,7 @@ namespace Tests
             long report = NewReport(l, 2, patient, NewBarcode(l, barcode));
             AddItem(report, l.Machine, 21, "7.5");
             NewReport(l, 0, patient, NewBarcode(l, "B" + Site.NewId()));
-            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 3, @p1, ''), (@p2, 'D', 1, @p1, '')", (long)l.Hsp, soft, (long)l.Dep);
+            Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId, Description) VALUES (@p0, 'H', 0, @p1, ''), (@p2, 'D', 1, @p1, '')", (long)l.Hsp, soft, (long)l.Dep);
             var query = new { PatientName = patient, BeginTime = Today, EndTime = Tomorrow, RelHspId = "H", RelApplyDepId = "D", CardType = 1, PatientType = -1, PrintFlag = 0, DangerSure = -1, Status = new[] { 2 } };
             Assert.Equal(HttpStatusCode.Unauthorized, Site.Send(HttpMethod.Post, "api/Report/GetReportResult", soft + 1, query).StatusCode);
 

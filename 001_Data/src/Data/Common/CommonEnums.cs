@@ -33,12 +33,12 @@ namespace Data.Common
         Success = 1
     }
 
-    /// <summary>InfBasRel.Type: 1科室 2人员 (GdsService; 4 = 供应商); hsp, feeItemId chosen</summary>
+    /// <summary>InfBasRel.Type: 0医院 1科室 (ToolController GetHspId/GetDepId) 2人员 (GdsService; 4 = 供应商); feeItemId chosen</summary>
     public enum infBasRelType
     {
         dept = 1,
         user = 2,
-        hsp = 3,
+        hsp = 0,
         feeItemId = 5
     }
 
