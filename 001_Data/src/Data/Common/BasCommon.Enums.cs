@@ -86,8 +86,8 @@ namespace Data.Common
         public enum BasDictClass { Sample = 1205 }
         /// <summary>病理类型 1 动物检验样本 2 动物病理样本（chosen，PathologyType==2 取病理）</summary>
         public enum SampleBreed { XAAnimal = 1, XAAnimalPath = 2 }
-        /// <summary>检验条码登记状态（登记时置 0）</summary>
-        public enum InspBarcodeStatus : short { Register = 0 }
+        /// <summary>检验条码登记状态：登记即已生成（同 InspBarcodeState.NewBorn，送检由它改送检中）</summary>
+        public enum InspBarcodeStatus : short { Register = 1 }
         public enum PreGenerateBarcode : short { No = 0 }
         /// <summary>登记状态：未确认（chosen） / 已签收登记 1</summary>
         public enum Technological : short { RegisterNoConfirm = 0, RegisterSignU = 1 }
