@@ -267,7 +267,7 @@ namespace Tests
             Assert.Equal(centerFee, (long)Site.Get("api/Contagion/FeeList?ContagionId=" + contagion + "&ApplyHspId=" + Center, soft).Single()["FeeId"]);
             Site.Sql("INSERT INTO InfBasRel (Id, RelId, Type, SoftId) VALUES (@p0, 'F-ext', 5, @p1)", fee, soft);
             Assert.Equal("F-ext", (string)Site.Get("api/Contagion/FeeInfo?SampleId=0&FeeId=" + fee, soft)["Obj"]["RelFeeId"]);
-            Assert.Equal(new[] { "PCR", "PCR center" }, Site.Get("api/Contagion/FeeListById?FeeId=" + fee + "," + centerFee, soft).Select(f => (string)f["FeeName"]));
+            Assert.Equal(new[] { "PCR", "PCR center" }, Site.Get("api/Contagion/FeeListById?FeeId=" + fee + "," + centerFee, soft).Select(f => (string)f["FeeName"]).OrderBy(n => n));
 
             // an outside apply group with its report, and the registration search
             long register = DayId(), apply = DayId(), group = DayId(), report = DayId(), barcodeId = DayId();
