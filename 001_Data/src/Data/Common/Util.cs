@@ -418,4 +418,14 @@ namespace Data.Common
         }
         #endregion
     }
+
+    internal class MediaTypeHeaderValue
+    {
+        private string v;
+
+        public MediaTypeHeaderValue(string v)
+        {
+            this.v = v;
+        }
+    }
 }
