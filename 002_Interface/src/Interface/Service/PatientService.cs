@@ -203,7 +203,6 @@ namespace Interface.Service
         public static ReturnDTO UpdateHospitalInfo(int Soft, int HspId, List<UpdateHospitalInfo> Info)
         {
             ReturnDTO result = new ReturnDTO();
-            InfBasRelDAO infBasRelDAO = new InfBasRelDAO();
             IList<HospitalInfoData> listHospitalInfoData = new List<HospitalInfoData>();
             foreach (UpdateHospitalInfo item in Info)
             {
@@ -217,7 +216,7 @@ namespace Interface.Service
                     Sex = item.Sex,
                     Age = age.Age,
                     AgeUnit = age.AgeUnit,
-                    PatientDep = GetRealId(infBasRelDAO, infBasRelType.dept, Soft, item.PatientDep),
+                    PatientDep = GetRealId(infBasRelType.dept, Soft, item.PatientDep),
                     BedNo = item.BedNo,
                     IdHspOut = item.IdHspOut,
                     PatientPhone = item.PatientPhone,
@@ -266,7 +265,6 @@ namespace Interface.Service
 
         private static FeeInfoData GetFeeInfoData(int Soft, string RelFeeId, string RelSampleId, string ApplyDepName, string ApplyDocName)
         {
-            InfBasRelDAO infBasRelDAO = new InfBasRelDAO();
             FeeInfoData fee = new FeeInfoData();
             long FeeId;
             int SampleId, SampleFomartId;
@@ -275,23 +273,21 @@ namespace Interface.Service
             fee.FeeId = FeeId;
             fee.SampleId = SampleId;
             fee.SampleFomartId = SampleFomartId;
-            fee.DepId = GetRealId(infBasRelDAO, infBasRelType.dept, Soft, ApplyDepName);
-            fee.ApplyDocId = GetRealId(infBasRelDAO, infBasRelType.user, Soft, ApplyDocName);
+            fee.DepId = GetRealId(infBasRelType.dept, Soft, ApplyDepName);
+            fee.ApplyDocId = GetRealId(infBasRelType.user, Soft, ApplyDocName);
             fee.ApplyDocName = ApplyDocName;
             fee.ShareId = -1;
             return fee;
         }
 
         /// <summary>
-        /// 按关联表取本系统Id, 没有关联时取数字本身, 否则-1
+        /// 按关联表取本系统Id (BasCommon.GetBasRealId), 空时-1
         /// </summary>
-        private static int GetRealId(InfBasRelDAO infBasRelDAO, infBasRelType Type, int Soft, string RelId)
+        private static int GetRealId(infBasRelType Type, int Soft, string RelId)
         {
-            int Id;
-            if (string.IsNullOrEmpty(RelId)) return -1;
-            long IdT = infBasRelDAO.GetIdByTypeSoftRelId((short)Type, Soft, RelId);
-            if (!IdT.Equals(0)) return Convert.ToInt32(IdT);
-            return int.TryParse(RelId, out Id) ? Id : -1;
+            long Id = -1;
+            if (!string.IsNullOrEmpty(RelId)) BasCommon.GetBasRealId(Soft, (short)Type, RelId, out Id);
+            return Convert.ToInt32(Id);
         }
 
         private static int GetDiseasesId(string RelDiseasesId)
