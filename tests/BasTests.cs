@@ -2,7 +2,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
 
 namespace Tests
@@ -14,19 +13,6 @@ namespace Tests
             var response = Site.Send(HttpMethod.Post, path, soft, body ?? "");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
-        }
-
-        static object Scalar(string sql, params object[] values)
-        {
-            using (var conn = new NpgsqlConnection(Site.ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand(sql, conn))
-                {
-                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i]);
-                    return cmd.ExecuteScalar();
-                }
-            }
         }
 
         static int NewDealer(int centerHspId, short status = 1)
@@ -45,16 +31,16 @@ namespace Tests
             var added = Post("api/Bas/AddHspInfo", soft, new { DealerId = dealer, RelId = "H1", Name = name, Address = "A", Status = 1 });
             Assert.Equal(1, (int)added["State"]);
             int hsp = (int)added["Message"];
-            Assert.Equal("DL" + hsp, Scalar("SELECT Rule FROM CenterBarcodeRules WHERE HspId = @p0 AND CenterHspId = @p1 AND Status = 1", hsp, center));
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM CenterGdis WHERE HspId = @p0 AND CenterHspId = @p1 AND Rate = 1", hsp, center));
+            Assert.Equal("DL" + hsp, Site.Scalar("SELECT Rule FROM CenterBarcodeRules WHERE HspId = @p0 AND CenterHspId = @p1 AND Status = 1", hsp, center));
+            Assert.Equal(1L, Site.Scalar("SELECT COUNT(*) FROM CenterGdis WHERE HspId = @p0 AND CenterHspId = @p1 AND Rate = 1", hsp, center));
 
             Assert.Equal(1, (int)Post("api/Bas/EditHspInfo", soft, new { DealerId = other, RelId = "H1", Name = name + "B", Address = "B", Status = 1 })["State"]);
-            Assert.Equal(name + "B|B", Scalar("SELECT Name || '|' || Address FROM InfoHsp WHERE Id = @p0", hsp));
-            Assert.Equal(other + ":1," + dealer + ":2", Scalar("SELECT string_agg(DealersId || ':' || Status, ',' ORDER BY Status) FROM BasDealersHsp WHERE HspId = @p0", hsp));
+            Assert.Equal(name + "B|B", Site.Scalar("SELECT Name || '|' || Address FROM InfoHsp WHERE Id = @p0", hsp));
+            Assert.Equal(other + ":1," + dealer + ":2", Site.Scalar("SELECT string_agg(DealersId || ':' || Status, ',' ORDER BY Status) FROM BasDealersHsp WHERE HspId = @p0", hsp));
 
             Assert.Equal(1, (int)Post("api/Bas/UpdateHspInfo", soft, new[] { new { RelId = "H1", Name = name + "C", Address = "C", Status = 0 }, new { RelId = "H2", Name = name + "D", Address = "D", Status = 1 } })["State"]);
-            Assert.Equal(name + "C|0", Scalar("SELECT Name || '|' || Status FROM InfoHsp WHERE Id = @p0", hsp));
-            Assert.Equal(name + "D", Scalar("SELECT h.Name FROM InfoHsp h JOIN InfBasRel r ON r.Id = h.Id AND r.Type = 0 AND r.SoftId = @p0 AND r.RelId = 'H2'", soft));
+            Assert.Equal(name + "C|0", Site.Scalar("SELECT Name || '|' || Status FROM InfoHsp WHERE Id = @p0", hsp));
+            Assert.Equal(name + "D", Site.Scalar("SELECT h.Name FROM InfoHsp h JOIN InfBasRel r ON r.Id = h.Id AND r.Type = 0 AND r.SoftId = @p0 AND r.RelId = 'H2'", soft));
 
             Assert.Equal(new[] { dealer, other }.OrderBy(d => d), Site.Get("api/Bas/GetInfoDealers?CenterHspId=" + center, soft).Select(d => (int)d["Id"]));
         }
@@ -73,10 +59,10 @@ namespace Tests
             string login = "u" + Site.NewId();
             var added = Post("api/Bas/AddUserInfo", soft, new { RelUserId = "U1", LoginName = login, PassWord = "pw", Status = 1, Name = "张三", Email = "a@b", RelDepId = new[] { "D1", "D2" }, HspId = hsp });
             long user = (long)added["Message"];
-            Assert.Equal(d1 + ":1," + d2 + ":1", Scalar("SELECT string_agg(DepId || ':' || Status, ',' ORDER BY DepId) FROM BasDepUser WHERE UserId = @p0", user));
+            Assert.Equal(d1 + ":1," + d2 + ":1", Site.Scalar("SELECT string_agg(DepId || ':' || Status, ',' ORDER BY DepId) FROM BasDepUser WHERE UserId = @p0", user));
             Assert.Equal(1, (int)Post("api/Bas/EditUserInfo", soft, new { RelUserId = "U1", LoginName = login, PassWord = "", Status = 1, Name = "张三丰", Email = "c@d", RelDepId = new[] { "D2" }, HspId = hsp })["State"]);
-            Assert.Equal("pw|" + d2 + "|张三丰|c@d|外科二", Scalar("SELECT u.Password || '|' || u.DefaultDepId || '|' || e.Name || '|' || e.Email || '|' || e.DepName FROM InfoUser u JOIN InfoUserExtend e ON e.UserId = u.Id WHERE u.Id = @p0", user));
-            Assert.Equal(d1 + ":0," + d2 + ":1", Scalar("SELECT string_agg(DepId || ':' || Status, ',' ORDER BY DepId) FROM BasDepUser WHERE UserId = @p0", user));
+            Assert.Equal("pw|" + d2 + "|张三丰|c@d|外科二", Site.Scalar("SELECT u.Password || '|' || u.DefaultDepId || '|' || e.Name || '|' || e.Email || '|' || e.DepName FROM InfoUser u JOIN InfoUserExtend e ON e.UserId = u.Id WHERE u.Id = @p0", user));
+            Assert.Equal(d1 + ":0," + d2 + ":1", Site.Scalar("SELECT string_agg(DepId || ':' || Status, ',' ORDER BY DepId) FROM BasDepUser WHERE UserId = @p0", user));
 
             Assert.Equal(1, (int)Post("api/Bas/UpdateUserInfo", soft, new[] { new { RelUserId = "U2", LoginName = login + "b", Status = 1, Name = "李四", RelDepId = new[] { "D1" }, Update = 0 } })["State"]);
             Assert.Equal(1, (int)Post("api/Bas/UpdateDepDoc", soft, new[] { new { HspId = hsp, DocName = "王医生", DepName = "内科" }, new { HspId = hsp, DocName = "赵医生", DepName = "儿科" }, new { HspId = hsp, DocName = "王医生", DepName = "内科" } })["State"]);

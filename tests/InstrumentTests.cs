@@ -1,12 +1,9 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
 
 namespace Tests
@@ -25,25 +22,10 @@ namespace Tests
             return JToken.Parse(response.Content.ReadAsStringAsync().Result);
         }
 
-        static object Scalar(string sql, params object[] values)
-        {
-            using (var conn = new NpgsqlConnection(Site.ConnectionString))
-            {
-                conn.Open();
-                using (var cmd = new NpgsqlCommand(sql, conn))
-                {
-                    for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("p" + i, values[i]);
-                    return cmd.ExecuteScalar();
-                }
-            }
-        }
-
         /// <summary>Sets (value) or deletes (null) a key of the site's Redis (RedisIP of Web.config) with redis-cli.</summary>
         static void Redis(int db, string key, string value)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
-            string port = Regex.Match(File.ReadAllText(Path.Combine(dir.FullName, "002_Interface", "Web.config")), "\"RedisIP\" value=\"[^\":]*:(\\d+)\"").Groups[1].Value;
+            string port = Site.Setting("RedisIP").Split(':')[1];
             var p = Process.Start(new ProcessStartInfo("redis-cli", "-p " + port + " -n " + db + (value == null ? " DEL " + key : " -x SET " + key)) { UseShellExecute = false, RedirectStandardInput = value != null });
             if (value != null) { p.StandardInput.Write(value); p.StandardInput.Close(); }
             p.WaitForExit();
@@ -92,7 +74,7 @@ namespace Tests
             return barcode;
         }
 
-        static long Report(string barcode) => (long)Scalar("SELECT r.Id FROM ReportBarcode r JOIN InspBarcode b ON b.Id = r.BarcodeId WHERE b.Barcode = @p0", barcode);
+        static long Report(string barcode) => (long)Site.Scalar("SELECT r.Id FROM ReportBarcode r JOIN InspBarcode b ON b.Id = r.BarcodeId WHERE b.Barcode = @p0", barcode);
 
         [Fact]
         public void ItemChannelPutsTheBarcodeOnTheInstrumentAndTheWorklistsShowIt()
@@ -105,9 +87,9 @@ namespace Tests
             Assert.Equal(1, (int)channel["State"]);
             Assert.Equal("葡萄糖|C1", (string)channel["Obj"]["listItemChannel"][0]["ItemName"] + "|" + channel["Obj"]["listItemChannel"][0]["ChannelNumber"]);
             Assert.Equal("1|张三|内科|李医生|王五", string.Join("|", new[] { "DCSample", "PatientName", "ApplyDepName", "ApplyName", "InspName" }.Select(k => (string)channel["Obj"][k])));
-            Assert.Equal((short)3, Scalar("SELECT Status FROM InspBarcode WHERE Barcode = @p0", barcode));
+            Assert.Equal((short)3, Site.Scalar("SELECT Status FROM InspBarcode WHERE Barcode = @p0", barcode));
             Assert.Equal(1, (int)Post("ItemChannel", new { DCMachCode = machine.ToString(), DCBarcode = barcode })["State"]);
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ReportBarcode WHERE MachineId = @p0", machine));
+            Assert.Equal(1L, Site.Scalar("SELECT COUNT(*) FROM ReportBarcode WHERE MachineId = @p0", machine));
 
             var groups = Post("GroupChannel", new { MachineId = machine, BeginTime = Today + " 00:00", EndTime = Today + " 23:59" })["Obj"];
             Assert.Equal(barcode + "|1|生化组|01", (string)groups.Single()["Barcode"] + "|" + groups[0]["TemplateNumber"] + "|" + groups[0]["listChannelGroupData"][0]["GroupName"] + "|" + groups[0]["listChannelGroupData"][0]["ChannelNumber"]);
@@ -134,7 +116,7 @@ namespace Tests
             Assert.Single(Post("SynchPipeliningApplyInfo", new { MachineId = new[] { machine }, DCBarcode = barcode })["Obj"]);
 
             Assert.Equal(1, (int)Post("SynchPipeliningStatus", new[] { template })["State"]);
-            Assert.Equal((short)1, Scalar("SELECT PipeliningStatus FROM ReportTemplateLog WHERE Id = @p0", template));
+            Assert.Equal((short)1, Site.Scalar("SELECT PipeliningStatus FROM ReportTemplateLog WHERE Id = @p0", template));
             Assert.Equal(-1, (int)Post("SynchPipeliningStatus", new[] { template })["State"]);
             Assert.Empty(Post("SynchPipeliningApplyInfo", new { MachineId = new[] { machine } })["Obj"]);
         }
@@ -155,12 +137,12 @@ namespace Tests
             Site.Sql("INSERT INTO QcItemLevel (Id, MachineId, ItemId, LevelType, TargetValue, Sd, Status, ReagentId) VALUES (@p0, @p1, @p2, 1, 5, 0.2, 1, @p3)", (long)Site.NewId(), machine, item, reagent);
 
             Assert.Equal("更新成功", (string)Post("ItemResultAnalysisOut", new { DCMachCode = machine.ToString(), Assign = 0, MachineData = "B:" + barcode + "\r\nR|C1|7.2\r\n" })["Message"]);
-            Assert.Equal("7.20|0", Scalar("SELECT l.Result || '|' || l.ResultStatus FROM ReportItemResult r JOIN ReportItemResultLog l ON l.Id = r.ResultLogId WHERE r.ReportBarcodeId = @p0 AND r.Status = 1 AND l.ItemId = @p1", Report(barcode), item));
+            Assert.Equal("7.20|0", Site.Scalar("SELECT l.Result || '|' || l.ResultStatus FROM ReportItemResult r JOIN ReportItemResultLog l ON l.Id = r.ResultLogId WHERE r.ReportBarcodeId = @p0 AND r.Status = 1 AND l.ItemId = @p1", Report(barcode), item));
 
             Assert.Equal(1, (int)Post("ItemResultAnalysisOut", new { DCMachCode = machine.ToString(), Assign = 0, MachineData = "QC1\r\nR|C1|5.1\r\n" })["State"]);
-            Assert.Equal("5.10|2", Scalar("SELECT Result || '|' || RuleType FROM QcAnalysisPoint WHERE MachineId = @p0 AND ItemId = @p1 AND ReagentId = @p2", machine, item, reagent));
-            Assert.Equal(5.1m, Scalar("SELECT Result FROM QcAnalysisDayLine WHERE MachineId = @p0 AND ItemId = @p1", machine, item));
-            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 9001", machine));
+            Assert.Equal("5.10|2", Site.Scalar("SELECT Result || '|' || RuleType FROM QcAnalysisPoint WHERE MachineId = @p0 AND ItemId = @p1 AND ReagentId = @p2", machine, item, reagent));
+            Assert.Equal(5.1m, Site.Scalar("SELECT Result FROM QcAnalysisDayLine WHERE MachineId = @p0 AND ItemId = @p1", machine, item));
+            Assert.Equal(1L, Site.Scalar("SELECT COUNT(*) FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 9001", machine));
         }
 
         [Fact]
@@ -169,8 +151,8 @@ namespace Tests
             var (machine, _, _) = Instrument();
             foreach (var data in new[] { "AAAA", "BBBB" })
                 Assert.Equal(1, (int)Post("ImgResultUpdateOut", new { DCMachCode = machine.ToString(), DCSample = "7", MachineData = new[] { new { Name = "WBC", Data = data } } })["State"]);
-            long template = (long)Scalar("SELECT Id FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 7", machine);
-            Assert.Equal("data:image/png;base64,BBBB|1,data:image/png;base64,AAAA|0", Scalar("SELECT string_agg(l.ImgeContent || '|' || r.Status, ',' ORDER BY r.Status DESC) FROM ReportImgeResult r JOIN ReportImgeResultLog l ON l.Id = r.ImgeLogId WHERE r.ReportBarcodeId = @p0 AND l.Name = 'WBC'", template));
+            long template = (long)Site.Scalar("SELECT Id FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 7", machine);
+            Assert.Equal("data:image/png;base64,BBBB|1,data:image/png;base64,AAAA|0", Site.Scalar("SELECT string_agg(l.ImgeContent || '|' || r.Status, ',' ORDER BY r.Status DESC) FROM ReportImgeResult r JOIN ReportImgeResultLog l ON l.Id = r.ImgeLogId WHERE r.ReportBarcodeId = @p0 AND l.Name = 'WBC'", template));
         }
 
         [Fact]
@@ -188,15 +170,15 @@ namespace Tests
             Redis(3, "MachineGroupPurpose", null);   // purposes are cached for all instruments: drop the cache so the rows above are read
 
             Assert.Equal(1, (int)Post("BloodYang", new { DCMachCode = machine, TestKey = 3, DCRecordTime = Today + " 08:00" })["State"]);
-            long template = (long)Scalar("SELECT Id FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 3", machine);
-            Assert.Equal("需氧培养|X" + hsp + "101", Scalar("SELECT MicrobePurpose || '|' || MachineBarcode FROM ReportMicrobeLog WHERE ReportBarcodeId = @p0", template));
-            Assert.Equal("1|19", Scalar("SELECT (SELECT COUNT(*) FROM ReportMultistage WHERE ReportBarcodeId = @p0 AND Type = 1) || '|' || (SELECT string_agg(Type::text, ',') FROM ReportMark WHERE ReportBarcodeId = @p0 AND Status = 1)", template));
+            long template = (long)Site.Scalar("SELECT Id FROM ReportTemplateLog WHERE MachineId = @p0 AND TemplateNumber = 3", machine);
+            Assert.Equal("需氧培养|X" + hsp + "101", Site.Scalar("SELECT MicrobePurpose || '|' || MachineBarcode FROM ReportMicrobeLog WHERE ReportBarcodeId = @p0", template));
+            Assert.Equal("1|19", Site.Scalar("SELECT (SELECT COUNT(*) FROM ReportMultistage WHERE ReportBarcodeId = @p0 AND Type = 1) || '|' || (SELECT string_agg(Type::text, ',') FROM ReportMark WHERE ReportBarcodeId = @p0 AND Status = 1)", template));
             Assert.Equal("需氧培养", (string)Post("GroupChannel", new { MachineId = machine, BeginTime = Today + " 00:00", EndTime = Today + " 23:59" })["Obj"].Single()["listChannelGroupData"][0]["GroupName"]);
 
             var germs = new[] { new { GermCode = "ECO", DangerFlag = 0, MediResult = 1, MediResult1 = -2, GermAmount = "10^5", listDCMediResult = new[] { new { MediCode = "AMX", MediResult = -2, Grouping = -2, TestResult = "32" } } } };
             Assert.Equal(1, (int)Post("GermMediResult", new { DCMachCode = machine, DCReportBarcode = "X" + hsp + "101", DCRecordTime = Today + " 09:00", Property = 1, Remark = "阳性", listGermResult = germs })["State"]);
-            Assert.Equal("1|阳性", Scalar("SELECT Property || '|' || GermResult FROM ReportMicrobeLog WHERE ReportBarcodeId = @p0", template));
-            Assert.Equal("大肠埃希菌|10^5|阿莫西林|32|0", Scalar("SELECT g.GermName || '|' || g.GermAmount || '|' || m.MediName || '|' || m.TestResult || '|' || m.MediResult FROM ReportGerm rg JOIN ReportGermLog g ON g.Id = rg.MachineGermLogId, ReportMedi rm JOIN ReportMediLog m ON m.Id = rm.ReportMediLogId WHERE rg.ReportBarcodeId = @p0 AND rg.Status = 1 AND rm.ReportBarcodeId = @p0 AND rm.Status = 1", template));
+            Assert.Equal("1|阳性", Site.Scalar("SELECT Property || '|' || GermResult FROM ReportMicrobeLog WHERE ReportBarcodeId = @p0", template));
+            Assert.Equal("大肠埃希菌|10^5|阿莫西林|32|0", Site.Scalar("SELECT g.GermName || '|' || g.GermAmount || '|' || m.MediName || '|' || m.TestResult || '|' || m.MediResult FROM ReportGerm rg JOIN ReportGermLog g ON g.Id = rg.MachineGermLogId, ReportMedi rm JOIN ReportMediLog m ON m.Id = rm.ReportMediLogId WHERE rg.ReportBarcodeId = @p0 AND rg.Status = 1 AND rm.ReportBarcodeId = @p0 AND rm.Status = 1", template));
         }
 
         [Fact]

@@ -23,16 +23,7 @@ namespace Tests
         /// <summary>A number no other test uses, for ids of the test's own rows.</summary>
         public static int NewId() { lock (Rnd) return Rnd.Next(100000, 2000000000); }
 
-        public static string ConnectionString
-        {
-            get
-            {
-                var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
-                var config = File.ReadAllText(Path.Combine(dir.FullName, "002_Interface", "Web.config"));
-                return Regex.Match(config, "key=\"ConnectionString\" value=\"([^\"]*)\"").Groups[1].Value;
-            }
-        }
+        public static string ConnectionString => Setting("ConnectionString");
 
         /// <summary>Runs SQL with @p0, @p1 ... parameters on the site's database.</summary>
         public static void Sql(string sql, params object[] values)
@@ -127,10 +118,8 @@ namespace Tests
         /// <summary>Drops a key of the site's Redis cache (database db), so that the site reads it again from the database.</summary>
         public static void DropCache(int db, string key)
         {
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
-            var redis = Regex.Match(File.ReadAllText(Path.Combine(dir.FullName, "002_Interface", "Web.config")), "key=\"RedisIP\" value=\"([^\":]*):([0-9]*)\"");
-            using (var client = new System.Net.Sockets.TcpClient(redis.Groups[1].Value, int.Parse(redis.Groups[2].Value)))
+            var redis = Setting("RedisIP").Split(':');
+            using (var client = new System.Net.Sockets.TcpClient(redis[0], int.Parse(redis[1])))
             {
                 var stream = client.GetStream();
                 var command = Encoding.UTF8.GetBytes("SELECT " + db + "\r\nDEL " + key + "\r\n");
