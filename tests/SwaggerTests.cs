@@ -15,6 +15,9 @@ namespace Tests
             Assert.Equal(new[] { "SynchStatus", "Sign", "TimeStamp", "Soft" }, clinicList["parameters"].Select(p => (string)p["name"]));
             Assert.Equal("header", (string)clinicList["parameters"].Single(p => (string)p["name"] == "Soft")["in"]);
             Assert.False(string.IsNullOrEmpty((string)clinicList["summary"]));
+            Assert.False(string.IsNullOrEmpty((string)clinicList["responses"]["200"]["description"]));
+            var reportList = doc["paths"]["/api/Contagion/ReportList"]["get"]["parameters"];
+            Assert.Equal("报告标识", (string)reportList.Single(p => (string)p["name"] == "ContagionId")["description"]);
 
             var example = doc["paths"]["/api/PathologyClinic/UpdateClinicInfo"]["post"]["parameters"].Single(p => (string)p["in"] == "body")["schema"]["example"];
             // RequestUpdateClinicInfoExample returns a new RequestUpdateClinicInfo

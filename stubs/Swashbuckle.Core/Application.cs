@@ -1,5 +1,6 @@
 // Stand-in for Swashbuckle.Core, namespace Swashbuckle.Application: EnableSwagger serves swagger/docs/{apiVersion}, a Swagger 2.0
-// document built from Web API's ApiExplorer (summaries from the XML comment files, the operation and document filters applied);
+// document built from Web API's ApiExplorer (summaries and parameter texts from the XML comment files, a "200" response with
+// the action's return type, the operation and document filters applied);
 // EnableSwaggerUi serves swagger/ui/index, a plain page listing the operations with their parameters and examples.
 using System;
 using System.Collections.Generic;
@@ -34,10 +35,10 @@ namespace Swashbuckle.Application
         /// <summary>The document of the API that the configuration's ApiExplorer describes.</summary>
         internal SwaggerDocument Build(HttpConfiguration httpConfig)
         {
-            var summaries = new Dictionary<string, string>();
+            var comments = new Dictionary<string, XElement>();
             foreach (var path in XmlCommentsPaths.Select(Locate).Where(File.Exists))
                 foreach (var member in XDocument.Load(path).Descendants("member"))
-                    summaries[(string)member.Attribute("name")] = ((string)member.Element("summary") ?? "").Trim();
+                    comments[(string)member.Attribute("name")] = member;
             var explorer = httpConfig.Services.GetApiExplorer();
             var registry = new SchemaRegistry();
             var doc = new SwaggerDocument { info = new Info { version = ApiVersion, title = Title } };
@@ -46,12 +47,16 @@ namespace Swashbuckle.Application
                 var route = "/" + api.RelativePath.Split('?')[0].TrimEnd('/');
                 var action = api.ActionDescriptor as System.Web.Http.Controllers.ReflectedHttpActionDescriptor;
                 var key = action == null ? "" : "M:" + action.MethodInfo.DeclaringType.FullName + "." + action.MethodInfo.Name;
+                var comment = comments.Where(s => s.Key == key || s.Key.StartsWith(key + "(")).Select(s => s.Value).FirstOrDefault();
+                var returned = api.ResponseDescription.ResponseType ?? api.ResponseDescription.DeclaredType;
                 var operation = new Operation
                 {
                     tags = new List<string> { api.ActionDescriptor.ControllerDescriptor.ControllerName },
                     operationId = api.ActionDescriptor.ControllerDescriptor.ControllerName + "_" + api.ActionDescriptor.ActionName,
-                    summary = summaries.Where(s => s.Key == key || s.Key.StartsWith(key + "(")).Select(s => s.Value).FirstOrDefault(),
-                    parameters = api.ParameterDescriptions.Where(p => p.ParameterDescriptor != null).Select(p => Describe(p, route)).ToList()
+                    summary = comment == null ? null : ((string)comment.Element("summary") ?? "").Trim(),
+                    parameters = api.ParameterDescriptions.Where(p => p.ParameterDescriptor != null).Select(p => Describe(p, route, comment)).ToList(),
+                    responses = new Dictionary<string, Response> { ["200"] = new Response { description = "OK",
+                        schema = returned == null || typeof(HttpResponseMessage).IsAssignableFrom(returned) || typeof(IHttpActionResult).IsAssignableFrom(returned) ? null : SchemaOf(returned) } }
                 };
                 if (operation.parameters.Any(p => p.@in == "body")) operation.consumes.Add("application/json");
                 foreach (var filter in OperationFilters) filter.Apply(operation, registry, api);
@@ -69,19 +74,30 @@ namespace Swashbuckle.Application
             return doc;
         }
 
-        static Parameter Describe(ApiParameterDescription p, string route)
+        static Parameter Describe(ApiParameterDescription p, string route, XElement comment)
         {
             var type = p.ParameterDescriptor.ParameterType;
             var body = p.Source == ApiParameterSource.FromBody;
+            var text = comment?.Elements("param").Where(e => (string)e.Attribute("name") == p.Name).Select(e => e.Value.Trim()).FirstOrDefault(t => t != "");
             return new Parameter
             {
                 name = p.Name,
                 @in = body ? "body" : route.Contains("{" + p.Name + "}") ? "path" : "query",
-                description = p.Documentation,
+                description = text ?? p.Documentation,
                 required = !p.ParameterDescriptor.IsOptional,
                 type = body ? null : TypeName(type),
-                schema = body ? new Schema { type = TypeName(type) } : null
+                items = body ? null : SchemaOf(type).items,
+                schema = body ? SchemaOf(type) : null
             };
+        }
+
+        /// <summary>The type's schema: a list type is an array with items of its element's type.</summary>
+        static Schema SchemaOf(Type type)
+        {
+            if (TypeName(type) != "array") return new Schema { type = TypeName(type) };
+            var element = type.IsArray ? type.GetElementType() : new[] { type }.Concat(type.GetInterfaces())
+                .Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)).Select(i => i.GetGenericArguments()[0]).FirstOrDefault();
+            return new Schema { type = "array", items = SchemaOf(element == null || element == type ? typeof(object) : element) };
         }
 
         static string TypeName(Type type)

@@ -32,6 +32,7 @@ namespace Swashbuckle.Swagger
         public IList<string> consumes = new List<string>();
         public IList<string> produces = new List<string> { "application/json" };
         public IList<Parameter> parameters;
+        public IDictionary<string, Response> responses;
     }
 
     public class Parameter
@@ -41,13 +42,21 @@ namespace Swashbuckle.Swagger
         public string description;
         public bool? required;
         public string type;
+        public Schema items;
         public Schema schema;
     }
 
     public class Schema
     {
         public string type;
+        public Schema items;
         public object example;
+    }
+
+    public class Response
+    {
+        public string description;
+        public Schema schema;
     }
 
     /// <summary>The schemas of the document, handed to the filters.</summary>
