@@ -184,10 +184,11 @@ namespace Tests
             Assert.Single(list("SynchRefundInfo"));
 
             // printed and signed
-            long barcode2 = His.BarcodeId(His.BarcodeOf(group2)), sign = Site.NewId();
-            Site.Sql("UPDATE InspBarcode SET PrintFlag = 1, SignLogId = @p1 WHERE Id = @p0", barcode2, sign);
-            Site.Sql("INSERT INTO InspSignLog (Id, OperName, OperId, CreateTime, Content, SignType, DepId, BarcodeId) VALUES (@p0, 'lab', -1, now(), '', 2002, @p1, @p2)", sign, his.Lab, barcode2);
-            Site.Sql("UPDATE InspApplyGroup SET Status = 6 WHERE Id = @p0", group2);
+            long barcode2 = His.BarcodeId(His.BarcodeOf(group2));
+            Site.Sql("UPDATE InspBarcode SET PrintFlag = 1 WHERE Id = @p0", barcode2);
+            his.Call("api/Insp/SureCollection", new { Barcode = new[] { His.BarcodeOf(group2) }, RelDepId = "D", RelUserId = "U" });
+            Assert.Equal(1, (int)his.Call("api/CenterRegister/Sign", new { BarcodeId = barcode2, SignId = -1 })["State"]);
+            long sign = (long)One("SELECT SignLogId FROM InspBarcode WHERE Id = @p0", barcode2);
             Assert.Equal(new[] { group2 }, list("SynchPrintInfo").Select(p => (long)p["Id"]));
             Assert.Equal(sign, (long)list("SynchSignFeeInfo").Single(s => (string)s["RelId"] == lis2)["SignId"]);
             Assert.Contains(sign, list("SynchSignInfo?PatientType=1").Select(s => (long)s["SignLogId"]));

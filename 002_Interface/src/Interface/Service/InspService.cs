@@ -27,8 +27,8 @@ namespace Interface.Service
         const short GroupCancel = 0, GroupApply = 1, GroupFee = 2, GroupExcute = 3, GroupCollect = 4, GroupDeliver = 5, GroupSign = 6;
         /// <summary>条码状态：0 已生成 1 已采集 2 送检中</summary>
         const short BarcodeNew = 0, BarcodeCollect = 1, BarcodeDeliver = 2;
-        /// <summary>冷链日志、同步记录流水（chosen）；签收类型 2002 样本签收（InspSignLogDAO）</summary>
-        const short SerialColdLog = 161, SerialInfInspSynch = 162, SignTypeSign = 2002;
+        /// <summary>冷链日志、同步记录流水（chosen）；签收类型 0 样本签收（本程序签收所写：CenterRegisterService.Sign、ReportService 上机签收）</summary>
+        const short SerialColdLog = 161, SerialInfInspSynch = 162, SignTypeSign = 0;
         const string F = "yyyy-MM-dd HH:mm:ss";
         #endregion
 
