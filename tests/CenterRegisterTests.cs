@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -141,7 +142,12 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             edit = c.AnimalBody("PL1");
             edit["PatientName"] = "小黑";
             edit["OrderDetail"][0]["Barcode"] = pathology["Obj"][0]["Barcode"];
+            edit["FileList"] = new JArray(Convert.ToBase64String(new byte[] { 1, 2, 3 }));
             Assert.Equal(1, (int)c.Post("EditAnimalPathologyOrder", edit)["State"]);
+            string saved = (string)Site.Scalar(@"SELECT f.Location FROM DomFile f JOIN DomFileApply d ON d.FileCode = f.FileCode JOIN CenterRegister r ON r.ApplyId = d.ApplyId
+                JOIN InspBarcode b ON b.Id = r.BarcodeId WHERE b.Barcode = @p0 AND r.HspId = @p1", (string)pathology["Obj"][0]["Barcode"], c.Apply);
+            Assert.StartsWith(Site.Setting("Upload") + Path.DirectorySeparatorChar, saved);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(Site.Root, saved)));
             foreach (var (answer, name) in new[] { (animal, "来福"), (pathology, "小黑") })
                 Assert.Equal(name, Site.Scalar(@"SELECT a.PatientName FROM InspBarcode b JOIN CenterRegister r ON r.BarcodeId = b.Id JOIN InspApply a ON a.Id = r.ApplyId
                     WHERE b.Barcode = @p0 AND r.HspId = @p1", (string)answer["Obj"][0]["Barcode"], c.Apply));
@@ -288,7 +294,8 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             long group = long.Parse((string)c.Post("UpdateCenterGroupInfo", Group(c.Rule + "G1"))["Message"]);
             long second = long.Parse((string)c.Post("UpdateCenterGroupInfo", Group(c.Rule + "G2"))["Message"]);
             Assert.Equal(15m, (decimal)c.Get("CenterBarcodeInfo?CenterBatchId=" + batch).First()["BarcodeInfo"][0]["BarcodeFeeInfo"][0]["DisPrice"]);
-            Assert.Equal(c.Rule + "G1", (string)c.Get("GetCenterGroupInfo?CenterBarcodeGroupId=" + group)["BarcodeInfo"][0]["Barcode"]);
+            var info = c.Get("GetCenterGroupInfo?CenterBarcodeGroupId=" + group);
+            Assert.Equal(new[] { c.Rule + "G1", "0" }, new[] { (string)info["BarcodeInfo"][0]["Barcode"], (string)info["FlagPatient"] });
             Assert.Contains(c.Get("GetNoRegisterBarcodeInfo"), b => (string)b["Barcode"] == c.Rule + "G1");
             Assert.Equal(1, (int)c.Get("DelCenterGroupByBarcode?Barcode=" + c.Rule + "G1")["State"]);
             Assert.DoesNotContain(c.Get("GetNoRegisterBarcodeInfo"), b => (string)b["Barcode"] == c.Rule + "G1");

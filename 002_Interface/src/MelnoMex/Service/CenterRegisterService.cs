@@ -540,8 +540,8 @@ namespace Interface.Service
 
             //1.3上传文件
             string Newfolder = ConfigurationManager.AppSettings["Upload"];
-            Newfolder += "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM");
-            Newfolder += "\\" + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
+            Newfolder += Path.DirectorySeparatorChar + BasCommon.GetCurrentDateTime().ToString("yyyy-MM");
+            Newfolder += Path.DirectorySeparatorChar + BasCommon.GetCurrentDateTime().ToString("yyyy-MM-dd");
             if (!System.IO.Directory.Exists(Newfolder))
             {//文件夹不存在
                 System.IO.Directory.CreateDirectory(Newfolder);
@@ -552,7 +552,7 @@ namespace Interface.Service
                 string imgdata = info.FileList[i];
                 byte[] arr = Convert.FromBase64String(imgdata);
                 Stream ms = new MemoryStream(arr);
-                using (FileStream fs = System.IO.File.Create(Newfolder + @"\" + FileName))
+                using (FileStream fs = System.IO.File.Create(Newfolder + Path.DirectorySeparatorChar + FileName))
                 {
                     ms.Seek(0, System.IO.SeekOrigin.Begin);
                     ms.CopyTo(fs);
@@ -570,7 +570,7 @@ namespace Interface.Service
                 dfile.FileCode = FileCode;
                 dfile.FolderId = FolderId;
                 dfile.Id = BasCommon.GetSerialNumber(282);
-                dfile.Location = Newfolder + @"\" + FileName;
+                dfile.Location = Newfolder + Path.DirectorySeparatorChar + FileName;
                 dfile.Name = FileName;
                 dfile.Note = "";
                 Data.Common.PyWbCode pywb = Data.Common.PyWbCode.GetPYWBCode(FileName);

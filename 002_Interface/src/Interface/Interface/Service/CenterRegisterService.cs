@@ -111,6 +111,7 @@ namespace Interface.Service
             }
 
             addCenterBarcodeGroupInfo.NeedApproval = temCenterBarcodeGroup.NeedApproval;
+            addCenterBarcodeGroupInfo.FlagPatient = temCenterBarcodeGroup.FlagPatient;
             addCenterBarcodeGroupInfo.BarcodeInfo = new List<CenterBarcodeUpdateInfo>();
 
             addCenterBarcodeGroupInfo.CenterBatchId = temCenterBarcodeGroup.CenterBatchId;
