@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -75,6 +78,14 @@ namespace Tests
             Assert.Contains("Ann_" + barcode + "_" + report + ".pdf", Text(zip.Body));
             var images = Fetch("api/Tool/ReportImage?ReportId=" + report);
             Assert.Contains(barcode + "_1.jpeg", Text(images.Body));
+            var picture = new MemoryStream();
+            using (var archive = new ZipArchive(new MemoryStream(images.Body))) archive.GetEntry(barcode + "_1.jpeg").Open().CopyTo(picture);
+            using (var page = new Bitmap(picture))
+            {
+                // the page number alone makes about 1,100 dark pixels; the report's text on page 1 over 14,000
+                int dark = Enumerable.Range(0, page.Width * page.Height).Count(i => page.GetPixel(i % page.Width, i / page.Width).GetBrightness() < 0.5f);
+                Assert.True(dark > 5000, dark + " dark pixels: the page picture shows no more than its number, not the report's text");
+            }
             Assert.Equal(1, Convert.ToInt32(Site.Scalar("SELECT PrintFlag FROM ReportBarcode WHERE Id = @p0", report)));
         }
 

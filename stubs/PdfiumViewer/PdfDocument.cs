@@ -1,8 +1,9 @@
 // Stand-in for PdfiumViewer: PdfDocument and PdfRenderFlags, the members Utility/PdfToPicture.cs calls. Page count and
-// page sizes (points) come from the PDF itself (read by PDFsharp); Render draws no page content, only a white page with
-// its number. Needs libgdiplus on Mono (System.Drawing).
+// page sizes (points) come from the PDF itself (read by PDFsharp); Render hands the page to poppler's pdftoppm (Debian
+// poppler-utils), run on a temporary copy of the PDF, and reads its PNG back. Needs libgdiplus on Mono (System.Drawing).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -15,35 +16,57 @@ namespace PdfiumViewer
 
     public class PdfDocument : IDisposable
     {
-        PdfDocument(IList<SizeF> pageSizes) { PageSizes = pageSizes; }
+        readonly string path;
 
+        PdfDocument(IList<SizeF> pageSizes, string path) { PageSizes = pageSizes; this.path = path; }
+
+        /// <summary>Reads the PDF and keeps a temporary copy of it for pdftoppm (deleted by Dispose).</summary>
         public static PdfDocument Load(Stream stream)
         {
-            using (var pdf = PdfReader.Open(stream, PdfDocumentOpenMode.Import))
-                return new PdfDocument(pdf.Pages.Cast<PdfSharp.Pdf.PdfPage>()
-                    .Select(p => new SizeF((float)p.Width.Point, (float)p.Height.Point)).ToList().AsReadOnly());
+            var bytes = new MemoryStream();
+            stream.CopyTo(bytes);
+            string path = Path.GetTempFileName();
+            File.WriteAllBytes(path, bytes.ToArray());
+            bytes.Position = 0;
+            try
+            {
+                using (var pdf = PdfReader.Open(bytes, PdfDocumentOpenMode.Import))
+                    return new PdfDocument(pdf.Pages.Cast<PdfSharp.Pdf.PdfPage>()
+                        .Select(p => new SizeF((float)p.Width.Point, (float)p.Height.Point)).ToList().AsReadOnly(), path);
+            }
+            catch { File.Delete(path); throw; }
         }
 
         public int PageCount => PageSizes.Count;
 
         public IList<SizeF> PageSizes { get; }
 
-        /// <summary>A width x height bitmap at the given resolution for page (0-based): white, with "page/count" in its middle.</summary>
+        /// <summary>Page (0-based) drawn by pdftoppm as a width x height bitmap, marked with the given resolution.</summary>
         public Image Render(int page, int width, int height, float dpiX, float dpiY, PdfRenderFlags flags)
         {
             if (page < 0 || page >= PageCount) throw new ArgumentOutOfRangeException(nameof(page));
-            var bitmap = new Bitmap(Math.Max(1, width), Math.Max(1, height));
-            bitmap.SetResolution(dpiX, dpiY);
-            using (var graphics = Graphics.FromImage(bitmap))
-            using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(1, Math.Min(width, height) / 10f), GraphicsUnit.Pixel))
-            using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            string png = path + "-" + (page + 1);
+            var start = new ProcessStartInfo("pdftoppm", "-f " + (page + 1) + " -l " + (page + 1) + " -png -singlefile -scale-to-x " + Math.Max(1, width)
+                + " -scale-to-y " + Math.Max(1, height) + (flags.HasFlag(PdfRenderFlags.Annotations) ? "" : " -hide-annotations") + " \"" + path + "\" \"" + png + "\"")
+                { UseShellExecute = false, RedirectStandardError = true };
+            using (var process = Process.Start(start))
             {
-                graphics.Clear(Color.White);
-                graphics.DrawString((page + 1) + "/" + PageCount, font, Brushes.Black, new RectangleF(0, 0, bitmap.Width, bitmap.Height), format);
+                string error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0) throw new InvalidOperationException("pdftoppm failed: " + error);
             }
-            return bitmap;
+            try
+            {
+                using (var picture = new Bitmap(png + ".png"))
+                {
+                    var bitmap = new Bitmap(picture);
+                    bitmap.SetResolution(dpiX, dpiY);
+                    return bitmap;
+                }
+            }
+            finally { File.Delete(png + ".png"); }
         }
 
-        public void Dispose() { }
+        public void Dispose() { File.Delete(path); }
     }
 }
