@@ -110,6 +110,8 @@ namespace Tests
             Assert.Equal("H", (string)result["HspRelId"]);
             Assert.Equal("7.5", (string)result["GroupInfo"].Single()["ItemInfo"].Single()["Result"]);
             Assert.Equal("ref", (string)result["GroupInfo"][0]["ItemInfo"][0]["BoundDescription"]);
+            var sure = JObject.FromObject(query); sure["DangerSure"] = 1;
+            Assert.Empty(Post("api/Report/GetReportResult", soft, sure)["Obj"]);
             var listed = Post("api/Report/GetReportList", soft, query)["Obj"].Single();
             Assert.Equal(report, (long)listed["ReportId"]);
             Assert.Equal("D", (string)listed["RelApplyDep"]);
@@ -295,6 +297,7 @@ namespace Tests
             long id = (long)Site.Scalar("SELECT Id FROM InfInspRel WHERE SoftId = @p0 AND RelId = @p1 AND Type = 2", soft, relId);
             Assert.Equal("2|group", Site.Scalar("SELECT Status || '|' || GroupNameAll FROM ReportBarcode WHERE Id = @p0 AND MachineId = @p1", id, l.Machine));
             Assert.Equal("报告Id不能为空", (string)Post("api/Report/AddReport", soft, new { ReportId = " " })["Message"]);
+            Site.Sql("INSERT INTO ReportGermLog (Id, ReportBarcodeId, GermId, DangerFlag, MediResult, MediResult1) VALUES (@p0, @p1, 44, 0, 1, 2); INSERT INTO ReportGerm (Id, Status, MachineGermLogId, ReportBarcodeId) VALUES (@p0, 1, @p0, @p1)", (long)Site.NewId(), id);
 
             var synch = Post("api/Report/SynchReportInfo", soft, new { InspHspId = l.Hsp, ApplyHspId = -1, BeginTime = Today, EndTime = Tomorrow, NotId = new string[0] })["Obj"].Single();
             Assert.Equal(id, (long)synch["ReportId"]);
@@ -304,6 +307,7 @@ namespace Tests
             Assert.Equal("提交成功", (string)Post("api/Report/AddReportInner", other, synch)["Message"]);
             Assert.Equal(2, Count("SELECT COUNT(*) FROM ReportBarcode WHERE MachineId = @p0", l.Machine));
             Assert.Equal("7.0", Site.Scalar(@"SELECT l.Result FROM InfInspRel i JOIN ReportItemResultLog l ON l.ReportBarcodeId = i.Id WHERE i.SoftId = @p0 AND i.RelId = @p1", other, id.ToString()));
+            Assert.Equal(2, Count("SELECT g.MediResult1 FROM InfInspRel i JOIN ReportGermLog g ON g.ReportBarcodeId = i.Id WHERE i.SoftId = @p0 AND i.RelId = @p1", other, id.ToString()));
         }
 
         [Fact]
@@ -337,6 +341,9 @@ namespace Tests
             var sent = Post("api/Report/SynchSendInfo?PatientType=" + patientType + "&Count=100", soft).Single();
             Assert.Equal(report, (long)sent["TemplateId"]);
             Assert.Equal(send, (long)sent["SendLogId"]);
+            Assert.Empty(Post("api/Report/SynchSendInfo?PatientType=" + patientType + "&SoftDealers=1", soft));
+            Site.Sql("INSERT INTO InfSoftDealers (Id, SoftId, Status, DealersId) VALUES (@p0, @p1, 1, @p0); INSERT INTO BasDealersHsp (Id, DealersId, HspId, Status) VALUES (@p0, @p0, @p2, 1)", (long)Site.NewId(), soft, l.Hsp);
+            Assert.Equal(report, (long)Post("api/Report/SynchSendInfo?PatientType=" + patientType + "&SoftDealers=1", soft).Single()["TemplateId"]);
             Assert.Equal(barcode, (string)Post("api/Report/SynchMachineInfo?PatientType=" + patientType, soft).Single()["Barcode"]);
         }
     }

@@ -2211,6 +2211,7 @@ namespace Interface.Service
                         germResultData.GermMediSum = reportGermLog.GermMediSum;
                         germResultData.GermName = reportGermLog.GermName;
                         germResultData.MediStatus = reportGermLog.MediResult;
+                        germResultData.MediStatus1 = reportGermLog.MediResult1;
                         requestAddReport.listGermResultData.Add(germResultData);
                     }
                 }

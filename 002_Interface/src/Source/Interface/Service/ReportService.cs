@@ -301,7 +301,7 @@ namespace Interface.Service {
                 CacheString = "Year";
             }
 
-            IList<GetReportInfoByInterFace> listGetReportInfo = tempReportBarcodeDAO.GetReportInfoByInterFace(CacheString, BeginTime, EndTime, IdCard, CardType, PatientId, IdHspOut, PatientType, null, HspId, PatientIdCard, PatientPhone, PatientName,null,null, PrintFlag, -1, ApplyDepId, Status, null, null,null,null);
+            IList<GetReportInfoByInterFace> listGetReportInfo = tempReportBarcodeDAO.GetReportInfoByInterFace(CacheString, BeginTime, EndTime, IdCard, CardType, PatientId, IdHspOut, PatientType, null, HspId, PatientIdCard, PatientPhone, PatientName,null,null, PrintFlag, DangerSure, ApplyDepId, Status, null, null,null,null);
 
             foreach (GetReportInfoByInterFace tempGetReportInfoByInterFace in listGetReportInfo) {
                 ReportResultInfo tempReportResultInfo = new ReportResultInfo();
