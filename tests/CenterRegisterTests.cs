@@ -249,6 +249,16 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
         }
 
         [Fact]
+        public void DeliveriesTakeALetteredBatchRule()
+        {
+            var c = new Center();
+            Site.Sql("INSERT INTO BasBarcodeRules (Id, HspId, BarcodeType, Rule, NumDate, Number) VALUES (@p0, @p0, 2, 'ZB', now(), 0)", c.Id);
+            long id = c.BarcodeId(c.Order("L1", "A1"));
+            Assert.Equal(1, (int)c.Post("Deliver", new { BarcodeId = new[] { id } })["State"]);
+            Assert.StartsWith("ZB", (string)Site.Scalar("SELECT b.Barcode FROM InspBatch b JOIN InspBatchBarcode x ON x.BatchId = b.Id WHERE x.BarcodeId = @p0", id));
+        }
+
+        [Fact]
         public void QueriesListOrdersBarcodesBatchesStatisticsAndReports()
         {
             var c = new Center();

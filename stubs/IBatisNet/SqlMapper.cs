@@ -148,6 +148,7 @@ namespace IBatisNet.DataMapper
                         {   // the out values are what the caller reads; its result type may not fit the row
                             Values.WriteBack(param, r);
                             try { result.Add(map(r)); } catch (FormatException) { result.Add(null); } catch (InvalidCastException) { result.Add(null); }
+                            catch (DataMapperException e) when (e.InnerException is FormatException || e.InnerException is InvalidCastException) { result.Add(null); }
                         }
                         else result.Add(map(r));
                         if (first) break;
