@@ -23,14 +23,11 @@ namespace PdfiumViewer
         /// <summary>Reads the PDF and keeps a temporary copy of it for pdftoppm (deleted by Dispose).</summary>
         public static PdfDocument Load(Stream stream)
         {
-            var bytes = new MemoryStream();
-            stream.CopyTo(bytes);
             string path = Path.GetTempFileName();
-            File.WriteAllBytes(path, bytes.ToArray());
-            bytes.Position = 0;
+            using (var file = File.Create(path)) stream.CopyTo(file);
             try
             {
-                using (var pdf = PdfReader.Open(bytes, PdfDocumentOpenMode.Import))
+                using (var pdf = PdfReader.Open(path, PdfDocumentOpenMode.Import))
                     return new PdfDocument(pdf.Pages.Cast<PdfSharp.Pdf.PdfPage>()
                         .Select(p => new SizeF((float)p.Width.Point, (float)p.Height.Point)).ToList().AsReadOnly(), path);
             }
