@@ -112,6 +112,8 @@ namespace Data.DAO
 			_Args.Add("FileCode", FileCode);
 			_Args.Add("FolderId", FolderId);
 			_Args.Add("Type", Type);
+			_Args.Add("BeginTime", BeginTime);
+			_Args.Add("EndTime", EndTime);
 			_Args.Add("Ids", Ids); 
 			_Args.Add("Name", Name);
 			var _ret = SqlMapper.QueryForList<DomRecordInfo>("DomRecord.GetDomRecordInfo", _Args);
