@@ -219,6 +219,7 @@ namespace Data.DAO
 			_TatIcebox.Add("Status", Status);
 			_TatIcebox.Add("HspId", HspId);
 			_TatIcebox.Add("DepId", DepId);
+			_TatIcebox.Add("RoomStatus", RoomStatus);
             IList<GetTatIceboxAllInfo> _TatIceboxList = SqlMapper.QueryForList<GetTatIceboxAllInfo>("TatIcebox.GetTatIceboxAllInfo", _TatIcebox);
             return _TatIceboxList;
         }
