@@ -140,7 +140,7 @@ namespace Data.DAO
                 }
 
 
-                if (inspFee != null)
+                if (1 == returnInt && inspFee != null)
                 {
                     count = 0;
 
@@ -156,7 +156,7 @@ namespace Data.DAO
 
                 }
 
-                if (updateInspFee != null)
+                if (1 == returnInt && updateInspFee != null)
                 {
                     count = 0;
 
