@@ -376,6 +376,9 @@ namespace Data.Common
                     }
                 }
             }
+            var baseTargetValue = qcItemLevel.TargetValue;
+            var baseSd = qcItemLevel.Sd;
+            var baseCv = qcItemLevel.Cv;
             for (DateTime dt = beginTime; dt <= endTime; dt = dt.AddDays(1))
             {
                 if (listQcItemLevelBreakpointInfo.Count > 0)
@@ -392,6 +395,13 @@ namespace Data.Common
                         {
                             dateList.Add(dtb);
                         }
+                    }
+                    else
+                    {
+                        qcItemLevel.TargetValue = baseTargetValue;
+                        qcItemLevel.Sd = baseSd;
+                        qcItemLevel.Cv = baseCv;
+                        dateList.Clear();
                     }
                 }
                 int i = 1;
