@@ -110,7 +110,7 @@ namespace Data.DAO
                 {
                     icount = 0;
                     icount = SqlMapper.Delete("ApprovalDetailLog.DeleteApprovalDetailLog", Id);
-                    if (icount.Equals(0))
+                    if (icount < 0)
                     {
                         session.RollBackTransaction(false);
                         rev = -4;
@@ -120,7 +120,7 @@ namespace Data.DAO
                 {
                     icount = 0;
                     icount = SqlMapper.Delete("ApprovalDetail.DeleteApprovalDetail", Id);
-                    if (icount.Equals(0))
+                    if (icount < 0)
                     {
                         session.RollBackTransaction(false);
                         rev = -5;
@@ -414,7 +414,7 @@ namespace Data.DAO
                 {
                     icount = 0;
                     icount = this.SqlMapper.Update("ApprovalDetailLog.UpdateStatusByDetailId", DetailId);
-                    if (!icount.Equals(listApprovalDetail.Count))
+                    if (!icount.Equals(DetailId.Count))
                     {
                         session.RollBackTransaction(false);
                         rev = -6;
