@@ -184,7 +184,7 @@ namespace Data.DAO
                     mapper.Insert("ProcessPureImg.InsertProcessPureImg", processPureImgs);
                     var ids = processPureImgs.Select(o => o.Id).ToList();
                     transReuslt = mapper.QueryForObject<int>("ProcessPureImg.SearchProcessPureImgCount", ids);
-                    if (!transReuslt.Equals(1))
+                    if (!transReuslt.Equals(processPureImgs.Count))
                     {
                         trans.RollBackTransaction(false);
                         result = -5;
