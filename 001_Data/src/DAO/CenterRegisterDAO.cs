@@ -1269,7 +1269,7 @@ namespace Data.DAO
                     }
                 }
                 //删除之前图片
-                if (listCenterRegisterImge.Count > 0)
+                if (Success.Equals(1) && listCenterRegisterImge.Count > 0)
                 {
                     mapper.Delete("CenterRegisterImge.DelCenterRegisterByRegisterId", centerRegister.Id);
                 }
