@@ -2029,6 +2029,7 @@ namespace Data.DAO
                         {
                             session.RollBackTransaction(false);
                             aReturn = -7;
+                            break;
                         }
                     }
                 }
@@ -2053,6 +2054,7 @@ namespace Data.DAO
                         {
                             session.RollBackTransaction(false);
                             aReturn = -8;
+                            break;
                         }
                     }
                 }
