@@ -242,7 +242,7 @@ namespace Data.DAO
             System.Collections.Hashtable _Cridentials = new System.Collections.Hashtable();
             _Cridentials.Add("MachineId", machineId);
             _Cridentials.Add("ItemId", itemId);
-            short mItemScopeType = (short)SqlMapper.QueryForObject("MachineItem.SearchMachineItemScopeTypeByItemId", _Cridentials);
+            short mItemScopeType = Convert.ToInt16(SqlMapper.QueryForObject("MachineItem.SearchMachineItemScopeTypeByItemId", _Cridentials));
             return mItemScopeType;
         }
 
