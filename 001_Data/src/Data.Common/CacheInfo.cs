@@ -872,7 +872,14 @@ namespace Data.Common
 
                 Data.Model.InfoUserExtend stringResult = new Data.DAO.InfoUserExtendDAO().SearchSingleInfoUserExtend(ConfirmId);
                 string jsonString = Newtonsoft.Json.JsonConvert.SerializeObject(stringResult);
-                result = cache.StringSet("Confirm" + UserId.ToString(), jsonString, new TimeSpan(t.Hours, t.Minutes, 0));
+                if (t.TotalMilliseconds >= 1)
+                {
+                    result = cache.StringSet("Confirm" + UserId.ToString(), jsonString, t);
+                }
+                else
+                {
+                    cache.KeyDelete("Confirm" + UserId.ToString());
+                }
             }
             return result;
         }
@@ -2613,7 +2620,7 @@ namespace Data.Common
                     result = cache.StringSet(InspInfo.RelBarcode + "_InspInfo", Newtonsoft.Json.JsonConvert.SerializeObject(InspInfo), new TimeSpan(7, 0, 0, 0));
                     listBarcode.Add(InspInfo.RelBarcode);
                 }
-                listBarcode = listBarcode.Take(1000).ToList();
+                listBarcode = listBarcode.Skip(Math.Max(0, listBarcode.Count - 1000)).ToList();
                 cache.StringSet("Insp_Barcode_" + HspId.ToString(), Newtonsoft.Json.JsonConvert.SerializeObject(listBarcode,timeConverter));
             }
             return result;
