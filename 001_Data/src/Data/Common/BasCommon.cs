@@ -685,7 +685,8 @@ namespace Data.Common
             for (int i = 0; i < ListMatch.Count; i++)
             {
                 var tempItemId = Convert.ToInt32(ListMatch[i].Replace("{", "").Replace("}", ""));
-                var tempStrResult = templistReportItemRetestLog.Where(key => key.ItemId.Equals(tempItemId)).Select(key => key.NumberResult).First();
+                var tempStrResult = templistReportItemRetestLog.Where(key => key.ItemId.Equals(tempItemId)).Select(key => key.NumberResult).FirstOrDefault();
+                if (tempStrResult == null) { return ""; }
                 DataColumn column = new DataColumn("ITEM" + i.ToString());
                 column.DataType = System.Type.GetType("System.Decimal");
                 dtResult.Columns.Add(column);
@@ -805,7 +806,7 @@ namespace Data.Common
                 {
                     if (temp.DepId != null)
                     {
-                        if (temp.DepId.Contains(ApplyDep.ToString()))
+                        if (Regex.IsMatch(temp.DepId, @"(?<!\d)" + ApplyDep.ToString() + @"(?!\d)"))
                         {
                             CheckDepIdMachineScopeAgea.Add(temp);
                         }
@@ -1429,7 +1430,7 @@ namespace Data.Common
             {
                 int startIndex = expStr.IndexOf('{');//获得{的位置
                 int endIndex = expStr.IndexOf('}');//获得}的位置
-                expStr = expStr.Replace(expStr.Substring(startIndex + 1, endIndex - 1), "1");//获得{}的1为乘数单位数
+                expStr = expStr.Replace(expStr.Substring(startIndex + 1, endIndex - startIndex - 1), "1");//获得{}的1为乘数单位数
                 //生成一字符串形式支持表达式
                 expStr = expStr.Replace("{", "").Replace("}", "");
                 //存起来
@@ -1457,7 +1458,7 @@ namespace Data.Common
 
                 int startIndex = expStr.IndexOf('{');//获得{的位置
                 int endIndex = expStr.IndexOf('}');//获得}的位置
-                expStr = expStr.Replace(expStr.Substring(startIndex + 1, endIndex - 1), "'1'");//获得{}的1为乘数单位数
+                expStr = expStr.Replace(expStr.Substring(startIndex + 1, endIndex - startIndex - 1), "'1'");//获得{}的1为乘数单位数
                 //生成一字符串形式支持表达式
                 expStr = expStr.Replace("{", "").Replace("}", "");
                 //存起来
@@ -1481,7 +1482,7 @@ namespace Data.Common
         public static bool UpExpressionValiData(string expStr)
         {
             bool Flag = true;
-            if (Regex.IsMatch(expStr, @"^[(-|\+)?\d+(\.\d+)?|>=|>]+$"))
+            if (Regex.IsMatch(expStr, @"^[(\-|\+)?\d+(\.\d+)?|>=|>]+$"))
             {
                 return Flag;
             }
@@ -1498,7 +1499,7 @@ namespace Data.Common
         public static bool DownExpressionValiData(string expStr)
         {
             bool Flag = true;
-            if (Regex.IsMatch(expStr, @"^[(-|\+)?\d+(\.\d+)?|<=|<]+$"))
+            if (Regex.IsMatch(expStr, @"^[(\-|\+)?\d+(\.\d+)?|<=|<]+$"))
             {
                 return Flag;
             }
@@ -2197,7 +2198,7 @@ namespace Data.Common
             var TempCount = new BasFunctionWgpDAO().CheckExistsByType(HspId, Type, CheckUserId);
             if (TempCount > 0) { return true; }
             var listInfoFunctionUser = new InfoFunctionDAO().GetInfoFunctionUser(HspId, Type);
-            if (listInfoFunctionUser.Equals(0))
+            if (listInfoFunctionUser.Count().Equals(0))
             {
                 return true;
             }
@@ -2647,7 +2648,9 @@ namespace Data.Common
             else
             {
                 IList<int> hspList = new List<int> { inspFee.HspId };
-                long oriFeeId = new CenterHspFeeDAO().GetCenterHspFeeInfo(-1, FeeId, null, hspList, -1)[0].DictFeeId;
+                var oriFeeList = new CenterHspFeeDAO().GetCenterHspFeeInfo(-1, FeeId, null, hspList, -1);
+                if (oriFeeList.Count().Equals(0)) { return CenterId; }
+                long oriFeeId = oriFeeList[0].DictFeeId;
                 var getCenterId = new CenterHspFeeDAO().GetCenterHspFeeInfo(-1, -1, null, new List<int> { CenterHsp }, oriFeeId);
                 if (getCenterId.Count > 0)
                 {
