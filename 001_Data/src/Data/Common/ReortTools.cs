@@ -1038,19 +1038,19 @@ namespace Data.Common
                     new List<Int16>() { Convert.ToInt16(single.SubClassNo) }, null, new List<Int16>() { (Int16)Util.ScoreComments.Status.Enable });
                 if (listComments.Count.Equals(0))
                 {
-                    break;
+                    continue;
                 }
                 var listScoreCategory = new DAO.ScoreCategoryDAO().GetScoreCategoryInfo(-1, GroupId,
                     new List<Int16>() { Convert.ToInt16(single.SubClassNo) }, -1,new List<Int16>(){(Int16)Util.ScoreCategory.Status.Enable});
                 var listScoreCategoryItem = listScoreCategory.Select(key => key.ItemId).ToList();
                 if (listScoreCategoryItem.Count.Equals(0))
                 {
-                    break;
+                    continue;
                 }
                 var listScoreCategoryResult = _ReportItemScoreInfo.Where(key => listScoreCategoryItem.Contains(Convert.ToInt64(key.ItemId))).ToList();
                 if (!listScoreCategoryResult.Count.Equals(listScoreCategoryItem.Count))
                 {
-                    break;
+                    continue;
                 }
                 _CommentsDict.Add(single.SubClassNo, new List<string>());
                 var CheckList = new List<Int32>();
