@@ -46,11 +46,11 @@ namespace Data.Common
         public static ISqlMapper GetMapper(string mapperName)
         {
             ISqlMapper sqlMapper = null;
-            if (dictMappers.ContainsKey(mapperName))
+            lock (objSync)
             {
-                sqlMapper = dictMappers[mapperName];
+                dictMappers.TryGetValue(mapperName, out sqlMapper);
             }
-            else
+            if (sqlMapper == null)
             {
                 if (sqlMapper == null)
                 {
