@@ -127,6 +127,7 @@ namespace Data.DAO
             IDictionary _Where = new Hashtable();
             _Where.Add("DictFeeId", DictFeeId);
             _Where.Add("HspId", HspId);
+            _Where.Add("CenterHspId", CenterHspId);
             _Where.Add("BeginTime", BeginTime);
             _Where.Add("EndTime", EndTime);
             _Where.Add("TimeLimit", TimeLimit);
