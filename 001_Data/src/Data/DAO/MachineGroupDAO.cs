@@ -123,7 +123,7 @@ namespace Data.DAO
             {
                 CenterHspId = new InfoMachineDAO().SearchSingleInfoMachine(MachineId).HspId;
                 // 取出当前消费项在SplitFeeId的子集
-                var count = FeeId.Count;
+                var count = FeeId == null ? 0 : FeeId.Count;
                 for (int i = 0; i < count; i++)
                 {
                     if (SplitFeeId.Contains(FeeId[i]))
