@@ -213,7 +213,7 @@ namespace Data.DAO
 
                         IList<long> Ids = processPureImg.Select(o => o.Id).ToList();
                         result = mapper.QueryForObject<int>("ProcessPureImg.SearchProcessPureImgCount", Ids);
-                        if (!result.Equals(1))
+                        if (!result.Equals(processPureImg.Count))
                         {
                             mapSession.RollBackTransaction(false);
                             flag = -2;
