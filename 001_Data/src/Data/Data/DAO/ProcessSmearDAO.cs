@@ -220,7 +220,7 @@ namespace Data.DAO
 
                         IList<long> Ids = processSmearImgs.Select(o => o.Id).ToList();
                         result = mapper.QueryForObject<int>("ProcessSmearImg.SearchProcessSmearImgCount", Ids);
-                        if (!result.Equals(1))
+                        if (!result.Equals(Ids.Count))
                         {
                             mapSession.RollBackTransaction(false);
                             flag = -5;
