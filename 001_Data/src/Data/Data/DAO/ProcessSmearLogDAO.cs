@@ -214,7 +214,7 @@ namespace Data.DAO
 
                         IList<long> Ids = processSmearImgs.Select(o => o.Id).ToList();
                         result = mapper.QueryForObject<int>("ProcessSmearImg.SearchProcessSmearImgCount", Ids);
-                        if (!result.Equals(1))
+                        if (!result.Equals(processSmearImgs.Count))
                         {
                             mapSession.RollBackTransaction(false);
                             flag = -2;
