@@ -383,6 +383,7 @@ namespace Data.DAO
             param.Add("InspDep", InspDep);
             param.Add("PatientType", PatientType);
             param.Add("ApplyDep", ApplyDep);
+            param.Add("ProfId", ProfId);
             param.Add("InspStatus", InspStatus);
             param.Add("HspId", HspId);
             param.Add("FeeId", FeeId);
