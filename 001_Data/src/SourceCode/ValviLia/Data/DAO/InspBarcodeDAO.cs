@@ -1110,7 +1110,7 @@ namespace Data.DAO
                         }
                     }
                     //申请单和费用状态都修改
-                    if (!_listInspApplyGroup.Count.Equals(0))
+                    if (_result.Equals(1) && !_listInspApplyGroup.Count.Equals(0))
                     {
                         _count = 0;
                         _count += _ISqlMapper.Update("InspBarcode.UpdateStatueByFeeCancel", BarcodeId);
