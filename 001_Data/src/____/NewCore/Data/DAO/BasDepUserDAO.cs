@@ -90,7 +90,7 @@ namespace Data.DAO
             ht.Add("UserId", UserId);
             ht.Add("DeptId", DeptId);
 
-            return (long)SqlMapper.QueryForObject("BasDepUser.GetCurUserInfo", ht);
+            return Convert.ToInt64(SqlMapper.QueryForObject("BasDepUser.GetCurUserInfo", ht));
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Data.DAO
         /// </summary>
         public long GetUserByReceiveId(long ReceiveId)
         {
-            return (long)SqlMapper.QueryForObject("BasDepUser.GetUserIdByReceiveId", ReceiveId);
+            return Convert.ToInt64(SqlMapper.QueryForObject("BasDepUser.GetUserIdByReceiveId", ReceiveId));
         }
         
         public IList<ComparerMV2> GetAllDepUserComparer(IList<long> UserId)
