@@ -137,6 +137,7 @@ namespace Data.DAO
             ht.Add("ApplyGroupId", ApplyGroupId);
             ht.Add("BarcodeId", BarcodeId);
             ht.Add("FlagLog", FlagLog);
+            ht.Add("FlagFee", FlagFee);
             ht.Add("ApplyDealers", ApplyDealers);
             return SqlMapper.QueryForList<GetCenterApplyPriceAllInfo>("CenterApplyPrice.GetCenterApplyPriceAllInfo", ht);
         }
