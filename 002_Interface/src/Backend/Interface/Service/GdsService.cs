@@ -70,6 +70,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsBuyersInfo 添加错误";
+                        return ret;
                     }
                     else
                     {
@@ -92,6 +93,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "物品类型 添加错误";
+                        return ret;
                     }
                 }
 
@@ -109,6 +111,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "物品单位 添加错误";
+                        return ret;
                     }
                 }
 
@@ -135,6 +138,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsBasis 添加错误";
+                        return ret;
                     }
                     else
                     {
@@ -157,6 +161,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsSizeInfo 添加错误";
+                        return ret;
                     }
                     else
                     {
@@ -179,6 +184,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsSize 添加错误";
+                        return ret;
                     }
                 }
 
@@ -197,6 +203,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsFactoryInfo 添加错误";
+                        return ret;
                     }
                     else
                     {
@@ -223,6 +230,7 @@ namespace Interface.Service
                     {
                         ret.State = -1;
                         ret.Message = "GdsInfo 添加错误";
+                        return ret;
                     }
                 }
 
@@ -311,7 +319,7 @@ namespace Interface.Service
                 string gdsbuyer = "";
                 gdsbuyer = infBasRelDAO.GetRelIdByTypeSoftId(4, Soft, buy.GdsBuyersId);
 
-                if (gdsbuyer.Equals(""))
+                if (gdsbuyer == null || gdsbuyer.Equals(""))
                 {
                     continue;
                 }
@@ -585,7 +593,10 @@ namespace Interface.Service
             gdsBuyData.ConfirmId = confirmId;
             gdsBuyData.ConfirmName = confirmName;
 
-            gdsBuyData.ValidityDay = DateTime.Parse(ValidityDay);
+            if (!string.IsNullOrEmpty(ValidityDay))
+            {
+                gdsBuyData.ValidityDay = DateTime.Parse(ValidityDay);
+            }
             gdsBuyData.BatchNumber = BatchNumber;
 
             if (GB.ConfirmNumber + Number <= GB.Number)
