@@ -532,6 +532,10 @@ namespace Interface.Service
                     ReportTemplateLog.TemplateNumber = StartTemplateNo;
                     flag = false;
                 }
+                else
+                {
+                    return null;
+                }
             }
             if (flag)
             {
