@@ -744,6 +744,7 @@ namespace Interface.Service
             {
                 // ---重新执行结果
                 Result = stResult;
+                sExistNum = "";
                 // ---标识为计算型 直接返回
                 if (!m.Expression.Equals("") && m.Type.Equals(2))
                 {
@@ -790,7 +791,7 @@ namespace Interface.Service
                         break;
                 }
                 // ---计算当前结果 并得到项目上下限标识 并处理上下限符号 >990 转换为991
-                if (!m.ScopeType.Equals(1))
+                if (!m.ScopeType.Equals(1) && !sExistNum.Equals(""))
                 {
                     if (Result.IndexOf('>') != -1)
                     {
