@@ -57,7 +57,10 @@ namespace Interface.Service
                     item.DCSample = "";
                 int SetTemplateResult = SetTemplate(_GetDepHspByMachineId, machId, item.DCSample, item.DCBarcode, out TemplateId, out BarcodeId, out Barcode, out TemplateNo, ref listInterfaceReturnMessage, item.DCInspTime,-1, "auto", item.DCSignTime, item.DCApplyTime, item.DCCollectTime,item.FlagSampleTime,item.FlagInspTime);
                 if (SetTemplateResult.Equals(0))
+                {
+                    Flag = true;
                     continue;
+                }
                 ReportTemplateLog _ReportTemplateLog = new ReportTemplateLog();
                 if (!item.DCLocation.Equals("") || !item.DCShelf.Equals(""))
                 {
@@ -114,6 +117,7 @@ namespace Interface.Service
                     _InterfaceReturnMessage.DCSample = TemplateNo;
                     _InterfaceReturnMessage.Message = "通道号与结果不匹配";
                     listInterfaceReturnMessage.Add(_InterfaceReturnMessage);
+                    Flag = true;
                     continue;
                 }
                 #endregion 解析结果
@@ -425,7 +429,7 @@ namespace Interface.Service
                     else
                     {
                         IList<long> sampleTemp = _ReportTemplateLogDAO.GetTemplateIdByNumBarcode(TemplateNo, MachineId, (short)BasCommon.ForMachineType.样本, "", "", null, InspTime);
-                        if (!System.DateTime.Parse(InspTime).ToString("yyyy-MM-dd 00:00").Equals(System.DateTime.Now.ToString("yyyy-MM-dd 00:00")))
+                        if (sampleTemp.Count.Equals(0) && !System.DateTime.Parse(InspTime).ToString("yyyy-MM-dd 00:00").Equals(System.DateTime.Now.ToString("yyyy-MM-dd 00:00")))
                         {
                             TemplateId = -1;
                             InterfaceReturnMessage _InterfaceReturnMessage = new InterfaceReturnMessage();
@@ -528,7 +532,7 @@ namespace Interface.Service
                     return 0;
                 }
                 IList<long> sampleTemp = _ReportTemplateLogDAO.GetTemplateIdByNumBarcode(TemplateNo, MachineId, (short)BasCommon.ForMachineType.样本, "", "", null, InspTime);
-                if (!System.DateTime.Parse(InspTime).ToString("yyyy-MM-dd 00:00").Equals(System.DateTime.Now.ToString("yyyy-MM-dd 00:00")))
+                if (sampleTemp.Count.Equals(0) && !System.DateTime.Parse(InspTime).ToString("yyyy-MM-dd 00:00").Equals(System.DateTime.Now.ToString("yyyy-MM-dd 00:00")))
                 {
                     TemplateId = -1;
                     InterfaceReturnMessage _InterfaceReturnMessage = new InterfaceReturnMessage();
@@ -557,6 +561,15 @@ namespace Interface.Service
                     TemplateId = sampleTemp[0];
                     UpdateSampleTime(TemplateId, SignTime, InspTime, ApplyTime, CollectTime, FlagSampleTime, FlagInspTime);
                 }
+            }
+            else
+            {
+                InterfaceReturnMessage _InterfaceReturnMessage = new InterfaceReturnMessage();
+                _InterfaceReturnMessage.DCBarcode = Barcode;
+                _InterfaceReturnMessage.DCSample = TemplateNo;
+                _InterfaceReturnMessage.Message = "未能获取样本号/条码号";
+                listInterfaceReturnMessage.Add(_InterfaceReturnMessage);
+                return 0;
             }
             return 1;
         }
