@@ -9,11 +9,15 @@ namespace Interface.Utility
 {
     public class ChartHelper
     {
+        private static readonly object tempFileLock = new object();
+
         public static string SvgImageFromPhantomJs(string siteUrl, string tSvg)
         {
             //产生临时文件
             MemoryStream writestream = new MemoryStream(Encoding.UTF8.GetBytes(tSvg));
 
+            lock (tempFileLock)
+            {
             string tempPath = "temp.svg";
 
             string fullPath = Path.Combine(ConfigurationManager.AppSettings["CharTemp"].ToString(), tempPath);
@@ -42,6 +46,7 @@ namespace Interface.Utility
             File.Delete(fullPath);
 
             return result;
+            }
         }
 
         public static string SvgImageFromPhantomJs(string siteUrl, string Key,string Page)
