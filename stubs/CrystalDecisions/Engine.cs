@@ -25,6 +25,9 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public void SetDataSource(DataSet dataSet) { dataSource = dataSet; }
 
+        /// <summary>Parameter fields belong to the template, which the stand-in does not read: the value has no place in the export.</summary>
+        public void SetParameterValue(string name, object value) { }
+
         public Stream ExportToStream(ExportFormatType formatType)
         {
             if (formatType != ExportFormatType.PortableDocFormat)

@@ -174,6 +174,7 @@ namespace Interface.Utility
                 int top = 0;
                 int linenum = 0;
                 int lpicnum = 0;
+                int lineBase = 0;
                 foreach (KeyValuePair<int, IList<ImageSizeData>> list in imgHeight)
                 {
                     int key1 = list.Key;
@@ -227,15 +228,16 @@ namespace Interface.Utility
                                 lpic = objImage.Left + objImage.Width;
                             }
                         }
-                        if (!dic.ContainsKey(linenum))
+                        if (!dic.ContainsKey(lineBase + linenum))
                         {
-                            dic.Add(linenum, new ImgPoorLeftData());
-                            dic[linenum].Name = new List<string>();
-                            dic[linenum].ChangePoor = 0;
+                            dic.Add(lineBase + linenum, new ImgPoorLeftData());
+                            dic[lineBase + linenum].Name = new List<string>();
+                            dic[lineBase + linenum].ChangePoor = 0;
                         }
-                        dic[linenum].Name.Add(datalist.Key);
-                        dic[linenum].ChangePoor = leftright - lpic;
+                        dic[lineBase + linenum].Name.Add(datalist.Key);
+                        dic[lineBase + linenum].ChangePoor = leftright - lpic;
                     }
+                    lineBase += linenum + 1;
                 }
                 foreach (KeyValuePair<int, ImgPoorLeftData> keyValue in dic)
                 {
@@ -250,6 +252,7 @@ namespace Interface.Utility
                 }
             }
             Stream stream = rptDocument.ExportToStream(ExportFormatType.PortableDocFormat);
+            rptDocument.Dispose();
             return stream;
         }
 
@@ -269,6 +272,7 @@ namespace Interface.Utility
                 rptDocument.SetDataSource(dataSet);
             }
             Stream stream = rptDocument.ExportToStream(ExportFormatType.Excel);
+            rptDocument.Dispose();
             return stream;
         }
         /// <summary>
@@ -295,6 +299,14 @@ namespace Interface.Utility
                 rptDocument.SetDataSource(dataSet);
             }
 
+            if (rptParams != null)
+            {
+                foreach (CRParam p in rptParams)
+                {
+                    rptDocument.SetParameterValue(p.Key, p.Value);
+                }
+            }
+
             DirectoryInfo dir = new FileInfo(pdfFilePath).Directory;
 
             if (!dir.Exists)
@@ -303,6 +315,7 @@ namespace Interface.Utility
             }
 
             rptDocument.ExportToDisk(ExportFormatType.PortableDocFormat, pdfFilePath);
+            rptDocument.Dispose();
 
             return pdfFilePath;
         }
