@@ -106,7 +106,7 @@ namespace Interface.Utility
                     flag = true;
                     e_content = "抱歉，签名经验证不正确";
                 }
-                else if (ts.TotalSeconds > Seconds)
+                else if (Math.Abs(ts.TotalSeconds) > Seconds)
                 {
                     flag = true;
                     e_content = "抱歉，请求时间过期";
