@@ -738,11 +738,11 @@ namespace Interface.Utility
                                         break;
                                     case 1100000014://粒系总数
                                         ReportDataSetcell.粒系总数 = single.BloodResult.Equals("") ? single.MarrowResult : single.BloodResult;
-                                        ReportDataSetcell.粒系总数 = single.Mean;
+                                        ReportDataSetcell.粒系总数P = single.Mean;
                                         break;
                                     case 1100000015://红系总数
                                         ReportDataSetcell.红系总数 = single.BloodResult.Equals("") ? single.MarrowResult : single.BloodResult;
-                                        ReportDataSetcell.红系总数 = single.Mean;
+                                        ReportDataSetcell.红系总数P = single.Mean;
                                         break;
                                     case 1100000016://血片有核细胞（/0.5μl）
                                         ReportDataSetcell.血片有核细胞 = single.BloodResult;

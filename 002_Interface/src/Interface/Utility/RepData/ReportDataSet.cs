@@ -174,7 +174,8 @@ namespace RepData.Report
             public string 分裂细胞P { get { return G(); } set { S(value); } } public string 分裂细胞F { get { return G(); } set { S(value); } } public string 退化细胞S { get { return G(); } set { S(value); } } public string 退化细胞X { get { return G(); } set { S(value); } }
             public string 退化细胞P { get { return G(); } set { S(value); } } public string 退化细胞F { get { return G(); } set { S(value); } } public string 骨髓有核细胞总数 { get { return G(); } set { S(value); } } public string 骨髓有核细胞总数P { get { return G(); } set { S(value); } }
             public string 血片白细胞数 { get { return G(); } set { S(value); } } public string 血片白细胞数P { get { return G(); } set { S(value); } } public string 骨髓片有核细胞数 { get { return G(); } set { S(value); } } public string 骨髓片有核细胞数P { get { return G(); } set { S(value); } }
-            public string 粒系总数 { get { return G(); } set { S(value); } } public string 红系总数 { get { return G(); } set { S(value); } } public string 血片有核细胞 { get { return G(); } set { S(value); } }
+            public string 粒系总数 { get { return G(); } set { S(value); } } public string 粒系总数P { get { return G(); } set { S(value); } } public string 红系总数 { get { return G(); } set { S(value); } } public string 红系总数P { get { return G(); } set { S(value); } }
+            public string 血片有核细胞 { get { return G(); } set { S(value); } }
         }
         public class 化学染色DataTable : ReportTable<化学染色Row>
         {
