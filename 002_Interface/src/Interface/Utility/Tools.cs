@@ -151,16 +151,8 @@ namespace Interface.Utility
             {
                 var stream = Myrp.GetResponseStream();
 
-                byte[] btArray = new byte[Myrp.ContentLength];
-                int startIndex = 0;
-                int length = 0;
-
-                do
-                {
-                    length = stream.Read(btArray, startIndex, btArray.Length - startIndex);
-                    startIndex += length;
-                } while (length > 0);
-                MemoryStream ms = new MemoryStream(btArray);
+                MemoryStream ms = new MemoryStream();
+                stream.CopyTo(ms);
                 ret = ms.ToArray();
             }
             try
@@ -224,7 +216,7 @@ namespace Interface.Utility
             if (number.ToString().Contains("."))
             {
                 string xs = number.ToString().Split('.')[1];
-                if (Convert.ToInt32(xs).Equals(0))
+                if (xs.TrimEnd('0').Length == 0)
                 {
                     return true;
                 }
@@ -258,7 +250,7 @@ namespace Interface.Utility
             if (number.ToString().Contains("."))
             {
                 string xs = number.ToString().Split('.')[1];
-                if (Convert.ToInt32(xs).Equals(0))
+                if (xs.TrimEnd('0').Length == 0)
                 {
                     return true;
                 }
