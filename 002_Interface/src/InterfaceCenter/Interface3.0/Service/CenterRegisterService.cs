@@ -153,12 +153,16 @@ namespace Interface.Service
                         displayData.Year = 0;
                         break;
                     case "月":
+                        unitType = 2;
                         displayData.Day = 0;
                         displayData.Month = info.AgeNum;
                         displayData.Year = 0;
                         break;
                     case "岁":
                         unitType = 3;
+                        displayData.Day = 0;
+                        displayData.Month = 0;
+                        displayData.Year = info.AgeNum;
                         break;
                     default:
                         unitType = 3;
