@@ -548,7 +548,7 @@ namespace Interface.Service
             }
             for (int i = 0; i < info.FileList.Count; i++)
             {
-                string FileName = DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg";
+                string FileName = DateTime.Now.ToString("yyyyMMddHHmmssfff") + "_" + i.ToString() + ".jpg";
                 string imgdata = info.FileList[i];
                 byte[] arr = Convert.FromBase64String(imgdata);
                 Stream ms = new MemoryStream(arr);
@@ -622,6 +622,10 @@ namespace Interface.Service
                 }
             }
             int result = domfilecol.UploadFileByApply(domfilelist, domfilelog, domfileuser, edmaupdate, edmainsert, out ErrorMessage);
+            if (domfilelist.Count > 0 && (result <= 0 || !string.IsNullOrEmpty(ErrorMessage)))
+            {
+                BackMessage += "附件信息保存失败,";
+            }
 
             if (BackMessage.Trim() == string.Empty)
             {
