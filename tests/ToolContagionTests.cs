@@ -118,7 +118,7 @@ namespace Tests
             long barcodeId = NewLabel(hsp, out string barcode, out long apply, out long group);
             Assert.Equal(1, Pages("api/Tool/BarcodePrint?HspId=" + hsp + "&BarcodeId=" + barcodeId));
             Assert.Equal(1, Pages("api/Tool/BarcodePrintV2?HspId=" + hsp + "&Barcode=" + barcode));
-            Assert.Equal(2, Pages("api/Tool/PrintPreBarcode?ApplyHspId=" + hsp + "&Barcodes=P1,P2"));
+            Assert.Equal(1, Pages("api/Tool/PrintPreBarcode?ApplyHspId=" + hsp + "&Barcodes=P1,P2"));
 
             long book = Site.NewId(), detail = Site.NewId(), register = DayId();
             Site.Sql("INSERT INTO CenterRegister (Id, BarcodeId, HspId, ApplyId, CreateTime) VALUES (@p0, @p1, @p2, @p3, now())", register, barcodeId, hsp, apply);

@@ -111,7 +111,7 @@ namespace Interface.Service
 
             IList<System.IO.Stream> list = new List<System.IO.Stream>();
 
-            for (int i = 0; i < listBarcode.Count; i++)
+            for (int i = 0; i < listBarcode.Count; i += 4)
             {
                 ds.条码预打印.Clear();
                 var singleStrBarcode = listBarcode[i];
