@@ -110,6 +110,9 @@ namespace Interface.Service
                             break;
                         case "岁":
                             ageUnit = 3;
+                            ageDisplayData.Day = 0;
+                            ageDisplayData.Month = 0;
+                            ageDisplayData.Year = info.AgeNum;
                             break;
                         default:
                             ageUnit = 3;
@@ -157,6 +160,7 @@ namespace Interface.Service
                 }
                 else
                 {
+                    Date = DateTime.Now;
                     inspApply.Age = -1;
                     inspApply.AgeUnit = 3;
                 }
@@ -404,7 +408,10 @@ namespace Interface.Service
                 pathologyApply.DiseaseTime = info.DiseaseTime == null ? string.Empty : info.DiseaseTime.Trim();
                 string FormBarcode = "-" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
 
-                FormBarcode = Data.Common.BasCommon.GetDealersBarcode(dealerList[0].DealersId, (int)Data.Common.BasCommon.InspObjectType.Insp);
+                if (dealerList.Count > 0)
+                {
+                    FormBarcode = Data.Common.BasCommon.GetDealersBarcode(dealerList[0].DealersId, (int)Data.Common.BasCommon.InspObjectType.Insp);
+                }
 
                 DateTime CollectTime = DateTime.Now;
                 if (!string.IsNullOrWhiteSpace(info.CollectTime) && DateTime.TryParse(info.CollectTime, out CollectTime))
@@ -441,7 +448,7 @@ namespace Interface.Service
                 inspBarcode.SignLogId = -1;
                 inspBarcode.SignTime = Data.Common.BasCommon.GetCurrentDateTime();
                 inspBarcode.Status = (int)Data.Common.BasCommon.InspBarcodeStatus.Register;
-                inspBarcode.CollectTime = Data.Common.BasCommon.GetCurrentDateTime();
+                inspBarcode.CollectTime = CollectTime;
                 centerRegister.ApplyId = inspApply.Id;
                 centerRegister.BarcodeId = inspBarcode.Id;
                 centerRegister.CenterHspId = centerHspId;
@@ -463,6 +470,12 @@ namespace Interface.Service
 
                 string err = "";
 
+                if (new SampleShareFeeDAO().GetShareFeeSimpleInfo(-1, new List<long>() { info.OrderDetail[0].FeeId }, centerHspId, -1).Count.Equals(0))
+                {
+                    Result.State = -1;
+                    Result.Message = "医嘱未配置共管信息，请修改后重试。";
+                    return Result;
+                }
                 int result = centerRegisterDao.AddRegister(centerRegister, inspBarcode, inspApply, pathologyApply, animalApply);
                 long RegisterId = centerRegister.Id;
                 if (result < 1)
@@ -781,6 +794,12 @@ namespace Interface.Service
                     }
                     err = "";
                     result = domFileDAO.UploadFileByApply(fileList, fileLogList, fileUserList, fileApplyList, updateFileApplyList, out err);
+                    if (result < 1)
+                    {
+                        Result.State = -1;
+                        Result.Message = "图片保存失败：" + err;
+                        return Result;
+                    }
                     
                     //返回的条码信息
                     List<BarcodeDetail> sendData = new List<BarcodeDetail>();
