@@ -487,6 +487,12 @@ namespace Interface.Service
                     IList<long> barcodeIds = new List<long>();
                     barcodeIds.Add(BarcodeId);
                     IList<long> idTemplate = _ReportBarcodeDAO.GetTempldateIdByBarcodeId(barcodeIds, null, "Cache");
+                    if (idTemplate.Count.Equals(0)) //条码没有对应报告单
+                    {
+                        _ReturnDTO.State = -1;
+                        _ReturnDTO.Message = "报告单不存在";
+                        return;
+                    }
                     TemplateId = idTemplate[0];
                 }
                 else
