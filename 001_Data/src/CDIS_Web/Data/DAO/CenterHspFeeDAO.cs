@@ -288,7 +288,7 @@ namespace Data.DAO
 
                 }
 
-                if (insertInspFee != null)
+                if (1 == returnInt && insertInspFee != null)
                 {
 
                     count = 0;
