@@ -388,6 +388,7 @@ namespace Data.DAO
                                 {
                                     _Session.RollBackTransaction(false);
                                     _result = -9;
+                                    break;
                                 }
                                 _skip = _skip + 20;
                             } while (_count1 > _skip);
@@ -422,6 +423,7 @@ namespace Data.DAO
                                 {
                                     _Session.RollBackTransaction(false);
                                     _result = -10;
+                                    break;
                                 }
                                 _skip = _skip + 20;
                             } while (_count1 > _skip);
