@@ -98,12 +98,16 @@ namespace Interface.Service
                         ageDisplayData.Year = 0;
                         break;
                     case "月":
+                        AgeUnit = (short)2;
                         ageDisplayData.Day = 0;
                         ageDisplayData.Month = (int)requestSubmitAnimalOrder.AgeNum;
                         ageDisplayData.Year = 0;
                         break;
                     case "岁":
                         AgeUnit = (short)3;
+                        ageDisplayData.Day = 0;
+                        ageDisplayData.Month = 0;
+                        ageDisplayData.Year = (int)requestSubmitAnimalOrder.AgeNum;
                         break;
                     default:
                         AgeUnit = (short)3;
@@ -130,6 +134,7 @@ namespace Interface.Service
             }
             else
             {
+                birthDate = DateTime.Now;
                 EasyApply.Age = -1;
                 EasyApply.AgeUnit = 3;
             }
