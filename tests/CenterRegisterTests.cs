@@ -393,5 +393,75 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal("X" + c.Id + "条码前缀与当前送检机构不匹配，请重新扫描", (string)c.Post("UpdateCenterGroupInfo", group)["Message"]);
             Assert.Equal(-1, (int)c.Get("DelCenterBatch?CenterBatchId=" + (batch + 99))["State"]);
         }
+
+        [Fact]
+        public void AFeeWithoutACenterMappingIsAnsweredAsNotConfigured()
+        {
+            var c = new Center();
+            long fee = Site.NewId();
+            Site.Sql(@"INSERT INTO InspFee (Id, FeeName, FeeSname, InspPrice, FeeType, InspType, Status, SupportFree, WbCode, PyCode, HspId, SampleId)
+                VALUES (@p0, '尿常规', 'NCG', 10, 1, 1, 1, 0, 'NCG', 'NCG', @p1, @p2)", fee, c.Apply, c.Id);
+            var share = c.Post("RequestShareDetailInfo", new { OrderDetail = new[] { new { FeeId = fee, SampleId = c.Id } } });
+            Assert.Equal(-2, (int)share["State"]);
+        }
+
+        /// <summary>Age given as a number with a unit: the unit is stored and the age display (AnimalApply.AgeDisplay) is filled.
+        /// EditAnimalOrder = InterfaceCenter/Interface3.0 CenterRegisterService ("月" unit, "岁" display);
+        /// SubmitAnimalOrder = the BraretixVetSystem twin.</summary>
+        [Fact]
+        public void AnimalAgesGivenWithAUnitKeepTheUnitAndTheDisplay()
+        {
+            var c = new Center();
+            string query = @"SELECT i.Age || '|' || i.AgeUnit || '|' || (a.AgeDisplay::json->>'Year') || '|' || (a.AgeDisplay::json->>'Month')
+                FROM InspBarcode b JOIN CenterRegister r ON r.BarcodeId = b.Id JOIN InspApply i ON i.Id = r.ApplyId JOIN AnimalApply a ON a.Id = i.Id
+                WHERE b.Barcode = @p0 AND r.HspId = @p1";
+            var body = c.AnimalBody("AM1");
+            body["AgeNum"] = 5; body["AgeUnit"] = "月";
+            var animal = c.Post("SubmitAnimalOrder", body);
+            Assert.Equal(1, (int)animal["State"]);
+            string barcode = (string)animal["Obj"][0]["Barcode"];
+            Assert.Equal("5|2|0|5", Site.Scalar(query, barcode, c.Apply));
+
+            var edit = c.AnimalBody("AM1");
+            edit["OrderDetail"][0]["Barcode"] = barcode;
+            edit["AgeNum"] = 7; edit["AgeUnit"] = "月";
+            Assert.Equal(1, (int)c.Post("EditAnimalOrder", edit)["State"]);
+            Assert.Equal("7|2|0|7", Site.Scalar(query, barcode, c.Apply));
+            edit["AgeNum"] = 3; edit["AgeUnit"] = "岁";
+            Assert.Equal(1, (int)c.Post("EditAnimalOrder", edit)["State"]);
+            Assert.Equal("3|3|3|0", Site.Scalar(query, barcode, c.Apply));
+        }
+
+        /// <summary>Service/CenterRegisterService SubmitAnimalPathologyOrder: an apply hospital without a dealer can order (no crash at dealerList[0]),
+        /// the client's collection time is kept on the barcode, the "岁" age is displayed, and an unreadable birth date (no age) stores no year-0001 birth date.</summary>
+        [Fact]
+        public void PathologyOrdersNeedNoDealerAndKeepCollectTimeAgeAndBirthDate()
+        {
+            var c = new Center();
+            Site.Sql("DELETE FROM BasDealersHsp WHERE Id = @p0", c.Id);
+            string query = @"SELECT to_char(b.CollectTime, 'YYYY-MM-DD HH24:MI') || '|' || i.AgeUnit || '|' || (a.AgeDisplay::json->>'Year') || '|' || (i.BirthDate > now() - interval '1 day')
+                FROM InspBarcode b JOIN CenterRegister r ON r.BarcodeId = b.Id JOIN InspApply i ON i.Id = r.ApplyId JOIN AnimalApply a ON a.Id = i.Id
+                WHERE b.Barcode = @p0 AND r.HspId = @p1";
+            var body = c.AnimalBody("PT1");
+            body["AgeNum"] = 3; body["AgeUnit"] = "岁";
+            var answer = c.Post("SubmitAnimalPathologyOrder", body);
+            Assert.Equal(1, (int)answer["State"]);
+            string barcode = (string)answer["Obj"][0]["Barcode"];
+            Assert.Equal("2024-05-01 08:00|3|3|false", Site.Scalar(query, barcode, c.Apply));
+
+            body = c.AnimalBody("PT2");
+            body["BirthDate"] = "unknown";
+            answer = c.Post("SubmitAnimalPathologyOrder", body);
+            Assert.Equal(1, (int)answer["State"]);
+            Assert.EndsWith("|true", (string)Site.Scalar(query, (string)answer["Obj"][0]["Barcode"], c.Apply));
+
+            // the same birth-date fault in the BraretixVetSystem twin (SubmitAnimalOrder)
+            body = c.AnimalBody("AT1");
+            body["BirthDate"] = "unknown";
+            answer = c.Post("SubmitAnimalOrder", body);
+            Assert.Equal(1, (int)answer["State"]);
+            Assert.Equal(true, Site.Scalar(@"SELECT i.BirthDate > now() - interval '1 day' FROM InspBarcode b JOIN CenterRegister r ON r.BarcodeId = b.Id
+                JOIN InspApply i ON i.Id = r.ApplyId WHERE b.Barcode = @p0 AND r.HspId = @p1", (string)answer["Obj"][0]["Barcode"], c.Apply));
+        }
     }
 }

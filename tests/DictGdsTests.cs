@@ -177,5 +177,19 @@ namespace Tests
                 new[] { "GdsId", "BuyersId", "FactoryId", "GdsName", "CreateDepId", "CreateId", "AuditId", "CreateDate", "LatestDate" }.Select(k => (string)first[k]));
             Assert.Equal(otherDepId.ToString(), (string)list.Single(b => (long)b["BuyId"] == otherDep)["CreateDepId"]);
         }
+
+        [Fact]
+        public void AddGdsBuyInfoConfirmsADeliveryThatCarriesNoValidityDay()
+        {
+            var s = GdsSystem();
+            long buy = Site.NewId(), goods = Site.NewId();
+            Site.Sql("INSERT INTO GdsBuy (Id, GdsBasisId, Factory, Size, Price, Unit, Number, ConfirmNumber, Status, ApplyDepId, DepId, BuyersId, GdsBuyersId, Note, ValidityDay) "
+                + "VALUES (@p0, 1, 1, 1, 12.5, 1, 10, 0, 1, @p1, @p1, 1, @p2, 'n', '2027-01-01')", buy, s.dep, goods);
+
+            var answer = Post("api/Gds/AddGdsBuyInfo", s.soft, new { BuyId = buy, RelId = "", ConfirmUser = "U2", FactoryBarcode = "FB", Number = 4m, BatchNumber = "L9" });
+            Assert.Equal("采购单同步成功" + buy, (string)answer["Message"]);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM GdsBuy WHERE Id = @p0 AND ConfirmNumber = 4 AND ValidityDay = '2027-01-01'", buy));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM GdsBuyDetail WHERE BuyId = @p0 AND ConfirmNumber = 4", buy));
+        }
     }
 }

@@ -205,5 +205,27 @@ namespace Tests
             Assert.Equal("开始时间不能为空", (string)Post("GroupChannel", new { MachineId = machine, EndTime = Today + " 23:59" })["Message"]);
             Assert.Equal("仪器编号无效", (string)Post("GroupChannel", new { MachineId = 1, BeginTime = Today + " 00:00", EndTime = Today + " 23:59" })["Message"]);
         }
+
+        [Fact]
+        public void AnAnalyserResultWithASignButNoSingleNumberIsStoredAsSent()
+        {
+            var (machine, hsp, group) = Instrument();
+            int item = Item(machine, group);
+            string barcode = Barcode(hsp, group);
+            Site.Sql(@"INSERT INTO MachineNewsletter (MachineId, Assign, DcType, DcSample, DcBarcode, DcSigns, DcResult, DcPictures, DcNote, DcLocation, DcShelf, DcInspTime, DcSignTime, DcApplyTime, DcCollectTime)
+                VALUES (@p0, 0, 0, '', 'B:(\w+)', 'R\|(\w+)\|', 'R\|\w+\|([^\r\n|]+)', '', '', '', '', '', '', '', '')", machine);
+
+            Assert.Equal("更新成功", (string)Post("ItemResultAnalysisOut", new { DCMachCode = machine.ToString(), Assign = 0, MachineData = "B:" + barcode + "\r\nR|C1|>1:320\r\n" })["Message"]);
+            Assert.Equal(">1:320", Site.Scalar("SELECT l.Result FROM ReportItemResult r JOIN ReportItemResultLog l ON l.Id = r.ResultLogId WHERE r.ReportBarcodeId = @p0 AND r.Status = 1 AND l.ItemId = @p1", Report(barcode), item));
+        }
+
+        [Fact]
+        public void ABloodGasResultForABarcodeWithoutAReportIsAnsweredWithoutACrash()
+        {
+            var (machine, hsp, group) = Instrument();
+            string barcode = Barcode(hsp, group);
+            var answer = Post("BloodYang", new { DCMachCode = machine, DCReportBarcode = barcode, DCRecordTime = Today + " 08:00" });
+            Assert.Equal((-1, "报告单不存在"), ((int)answer["State"], (string)answer["Message"]));
+        }
     }
 }

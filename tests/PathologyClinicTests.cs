@@ -96,5 +96,34 @@ namespace Tests
             Assert.Equal(-1, (int)Post("api/PathologyClinic/SureClinic", soft, new[] { missing })["State"]);
             Assert.Equal(0L, Site.Scalar("SELECT COUNT(*) FROM ReportPathology WHERE ReportBarcodeId = ANY(@p0)", new[] { audited, other, missing }));
         }
+
+        [Fact]
+        public void ASignatureServedInChunksIsStoredWithTheAnswer()
+        {
+            int soft = Site.NewSoft();
+            long report = Site.NewId();
+            Site.Sql("INSERT INTO ReportBarcode (Id, Status) VALUES (@p0, 0)", report);
+            var free = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                var serve = System.Threading.Tasks.Task.Run(() =>
+                {
+                    var c = listener.GetContext();
+                    c.Response.SendChunked = true; // no Content-Length: the site's HttpWebResponse.ContentLength is -1
+                    var body = Encoding.UTF8.GetBytes("SIGN");
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.Close();
+                });
+                Assert.Equal(1, (int)Post("api/PathologyClinic/UpdateClinicInfo", soft, Answer(report, "http://127.0.0.1:" + port + "/sign.png"))["State"]);
+                serve.Wait();
+            }
+            Assert.Equal(Convert.ToBase64String(Encoding.UTF8.GetBytes("SIGN")),
+                Site.Scalar("SELECT DiagnoseUserImg FROM ReportPathology WHERE ReportBarcodeId = @p0 ORDER BY Id DESC LIMIT 1", report));
+        }
     }
 }

@@ -346,5 +346,25 @@ namespace Tests
             Assert.Equal(report, (long)Post("api/Report/SynchSendInfo?PatientType=" + patientType + "&SoftDealers=1", soft).Single()["TemplateId"]);
             Assert.Equal(barcode, (string)Post("api/Report/SynchMachineInfo?PatientType=" + patientType, soft).Single()["Barcode"]);
         }
+
+        [Fact]
+        public void UpdateReportScopeIgnoresTheRangeOfADepartmentWhoseIdOnlyContainsTheReportsDepartment()
+        {
+            int soft = Site.NewSoft(), age = Site.NewId();
+            var l = NewLab();
+            long report = NewReport(l, 1, "p" + Site.NewId(), NewBarcode(l, "B" + Site.NewId()));
+            AddItem(report, l.Machine, 21, "5.0");
+            Site.Sql("INSERT INTO DictAge (Id, Sex, AgeUnit, AgeUpbound, AgeLowbound, Status, PetType) VALUES (@p0, 2, 3, 120, 0, 1, 0)", age);
+            Site.Sql("INSERT INTO MachineScope (Id, MachineId, SampleId, ItemId, AgeId, Bound, BoundType, Status, SampleFomartId, DangerFlag, Description) VALUES (@p0, @p1, @p2, 21, @p3, '4.0-6.0', 0, 1, 0, 0, 'adult')",
+                (long)Site.NewId(), (long)l.Machine, (long)l.Sample, (long)age);
+            // a range of another department, whose id is "1" followed by the report's department id
+            Site.Sql("INSERT INTO MachineScope (Id, MachineId, SampleId, ItemId, AgeId, Bound, BoundType, Status, SampleFomartId, DangerFlag, Description, DepId) VALUES (@p0, @p1, @p2, 21, @p3, '7.0-9.0', 0, 1, 0, 0, 'otherdep', @p4)",
+                (long)Site.NewId(), (long)l.Machine, (long)l.Sample, (long)age, "1" + l.Dep);
+
+            Assert.Equal(1, (int)Post("api/Report/UpdateReportScope?ReportId=" + report, soft)["State"]);
+            string bound = (string)Site.Scalar("SELECT l.Bound FROM ReportItemResult r JOIN ReportItemResultLog l ON l.Id = r.ResultLogId WHERE r.ReportBarcodeId = @p0 AND r.Status <> 0", report);
+            Assert.Contains("adult", bound);
+            Assert.DoesNotContain("otherdep", bound);
+        }
     }
 }
