@@ -388,6 +388,7 @@ namespace Data.DAO
                                 {
                                     _Session.RollBackTransaction(false);
                                     _result = -9;
+                                    break;
                                 }
                                 _skip = _skip + 20;
                             } while (_count1 > _skip);
@@ -422,6 +423,7 @@ namespace Data.DAO
                                 {
                                     _Session.RollBackTransaction(false);
                                     _result = -10;
+                                    break;
                                 }
                                 _skip = _skip + 20;
                             } while (_count1 > _skip);
@@ -1110,7 +1112,7 @@ namespace Data.DAO
                         }
                     }
                     //申请单和费用状态都修改
-                    if (!_listInspApplyGroup.Count.Equals(0))
+                    if (_result.Equals(1) && !_listInspApplyGroup.Count.Equals(0))
                     {
                         _count = 0;
                         _count += _ISqlMapper.Update("InspBarcode.UpdateStatueByFeeCancel", BarcodeId);
