@@ -1,5 +1,5 @@
 // Stand-in for Swashbuckle.Core, namespace Swashbuckle.Swagger: the Swagger 2.0 document model and filter interfaces
-// that the Interface's filters use (Utility/HttpHeaderFilter.cs, Utility/UploadFilter.cs, Utility/PaperType.cs).
+// that the Interface's filters use (Utility/HttpHeaderFilter.cs, Utility/UploadFilter.cs, Utility/HiddenApiFilter.cs).
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Http.Description;
