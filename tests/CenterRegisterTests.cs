@@ -85,8 +85,6 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
 
     public class CenterRegisterTests
     {
-        // ---- issue 4 ----
-
         [Fact]
         public void LookupsAnswerTheRegistrationFormOfAnApplyHospital()
         {
@@ -188,8 +186,6 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal(15m, (decimal)Site.Scalar("SELECT Amount FROM ApprovalDetail WHERE Id = @p0 AND UseStatus = 1", (long)c.Id));
             Assert.Equal("A2", Site.Scalar("SELECT CurrentNum FROM ApprovalBook WHERE Id = @p0", (long)c.Id));
         }
-
-        // ---- issue 5 ----
 
         [Fact]
         public void RegisteredSampleIsReadUpdatedReplacedAndDeleted()
