@@ -19,7 +19,7 @@ namespace Data.DAO
         /// </summary>
         public Data.Model.CenterOutsideFee SearchSingleCenterOutsideFee(long Id)
         {
-            Data.Model.CenterOutsideFee _CenterOutsideFee = (Data.Model.CenterOutsideFee)SqlMapper.QueryForObject<Data.Model.CenterOutsideFee>("CenterOutsideFee.SearchSingleCenterOutsideFee", Id);
+            Data.Model.CenterOutsideFee _CenterOutsideFee = SqlMapper.QueryForObject<Data.Model.CenterOutsideFee>("CenterOutsideFee.SearchSingleCenterOutsideFee", Id);
             return _CenterOutsideFee;
         }
         /// <summary>

@@ -21,7 +21,7 @@ namespace Data.DAO
         /// </summary>
         public Data.Model.CenterRate SearchSingleCenterRate(long Id)
         {
-            Data.Model.CenterRate _CenterRate = (Data.Model.CenterRate)SqlMapper.QueryForObject<Data.Model.CenterRate>("CenterRate.SearchSingleCenterRate", Id);
+            Data.Model.CenterRate _CenterRate = SqlMapper.QueryForObject<Data.Model.CenterRate>("CenterRate.SearchSingleCenterRate", Id);
             return _CenterRate;
         }
         /// <summary>

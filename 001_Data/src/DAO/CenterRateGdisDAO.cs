@@ -19,7 +19,7 @@ namespace Data.DAO
         /// </summary>
         public Data.Model.CenterRateGdis SearchSingleCenterRateGdis(long Id)
         {
-            Data.Model.CenterRateGdis _CenterRateGdis = (Data.Model.CenterRateGdis)SqlMapper.QueryForObject<Data.Model.CenterRateGdis>("CenterRateGdis.SearchSingleCenterRateGdis", Id);
+            Data.Model.CenterRateGdis _CenterRateGdis = SqlMapper.QueryForObject<Data.Model.CenterRateGdis>("CenterRateGdis.SearchSingleCenterRateGdis", Id);
             return _CenterRateGdis;
         }
         /// <summary>

@@ -24,19 +24,19 @@ namespace Data.DAO
             System.Collections.IDictionary ht = new System.Collections.Hashtable();
             ht.Add("ID", Id);
             ht.Add("TimeLimit", TimeLimit);
-            ContagionRegister relValue = (ContagionRegister)SqlMapper.QueryForObject<ContagionRegister>("ContagionRegister.SearchSingleContagionRegister", ht);
+            ContagionRegister relValue = SqlMapper.QueryForObject<ContagionRegister>("ContagionRegister.SearchSingleContagionRegister", ht);
             return relValue;
         }
 
         public IList<PageKey> SearchContagionRegisterByWhere(ContagionRegister _ContagionRegister)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ContagionRegister.SearchContagionRegisterByWhere", _ContagionRegister);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("ContagionRegister.SearchContagionRegisterByWhere", _ContagionRegister);
             return ilist;
         }
 
         public IList<ContagionRegister> SearchContagionRegisterByContent(IList<long> Ids)
         {
-            IList<ContagionRegister> ilist = (IList<ContagionRegister>)SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.SearchContagionRegisterByContent", Ids);
+            IList<ContagionRegister> ilist = SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.SearchContagionRegisterByContent", Ids);
             return ilist;
         }
 
@@ -52,12 +52,12 @@ namespace Data.DAO
 
         public int SearchContagionRegisterCount(IList<long> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ContagionRegister.SearchContagionRegisterCount", Ids);
+            return SqlMapper.QueryForObject<int>("ContagionRegister.SearchContagionRegisterCount", Ids);
         }
 
         public IList<ContagionRegister> SearchContagionRegisterById(IList<long> Ids)
         {
-            IList<ContagionRegister> ilist = (IList<ContagionRegister>)SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.SearchContagionRegisterById", Ids);
+            IList<ContagionRegister> ilist = SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.SearchContagionRegisterById", Ids);
             return ilist;
         }
         public int CheckContagionRegisterExists(long CenterRegister,IList<int> ContagionId,IList<short> Type,IList<short> IsStudent,IList<short> IsHot,IList<int> Symptoms,IList<short> IsLive,long Area,IList<short> IsTouch,IList<int> TouchSymptoms,IList<short> IsInfection,IList<short> IsInfectionCollect)
@@ -75,7 +75,7 @@ namespace Data.DAO
             ht.Add("TouchSymptoms", TouchSymptoms);
             ht.Add("IsInfection", IsInfection);
             ht.Add("IsInfectionCollect", IsInfectionCollect);
-            return (int)SqlMapper.QueryForObject<int>("ContagionRegister.CheckContagionRegisterExists", ht);
+            return SqlMapper.QueryForObject<int>("ContagionRegister.CheckContagionRegisterExists", ht);
         }
 
         public IList<ContagionRegister> GetContagionRegisterInfo(long CenterRegister, IList<int> ContagionId, IList<short> Type, IList<short> IsStudent, IList<short> IsHot, IList<int> Symptoms, IList<short> IsLive, long Area, IList<short> IsTouch, IList<int> TouchSymptoms, IList<short> IsInfection, IList<short> IsInfectionCollect)
@@ -93,7 +93,7 @@ namespace Data.DAO
             ht.Add("TouchSymptoms", TouchSymptoms);
             ht.Add("IsInfection", IsInfection);
             ht.Add("IsInfectionCollect", IsInfectionCollect);
-            return (IList<ContagionRegister>)SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.GetContagionRegisterInfo", ht);
+            return SqlMapper.QueryForList<ContagionRegister>("ContagionRegister.GetContagionRegisterInfo", ht);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Data.DAO
             g.Add("BeginTime", BeginTime);
             g.Add("EndTime", EndTime);
             g.Add("ApplyHspId", ApplyHspId);
-            return (IList<long>)SqlMapper.QueryForList<long>("ContagionRegister.SearchContagionRegisterWhere", g);
+            return SqlMapper.QueryForList<long>("ContagionRegister.SearchContagionRegisterWhere", g);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace Data.DAO
             System.Collections.IDictionary g = new System.Collections.Hashtable();
             g.Add("Ids", Ids);
             g.Add("TimeLimit", TimeLimit);
-            return (IList<SearchContagionRegisterInfo>)SqlMapper.QueryForList<SearchContagionRegisterInfo>("ContagionRegister.SearchContagionRegisterInfo", g);
+            return SqlMapper.QueryForList<SearchContagionRegisterInfo>("ContagionRegister.SearchContagionRegisterInfo", g);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Data.DAO
             g.Add("PatientId", PatientId);
             g.Add("Type", Type);
             g.Add("TimeLimit", TimeLimit);
-            return (IList<GetEscortBedNoInfo>)SqlMapper.QueryForList<GetEscortBedNoInfo>("ContagionRegister.GetEscortBedNoInfo", g);
+            return SqlMapper.QueryForList<GetEscortBedNoInfo>("ContagionRegister.GetEscortBedNoInfo", g);
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace Data.DAO
             g.Add("PatientIdCard", PatientIdCard);
             g.Add("PatientId", PatientId);
             g.Add("TimeLimit", TimeLimit);
-            return (IList<GetEscortBedNoInfo>)SqlMapper.QueryForList<GetEscortBedNoInfo>("ContagionRegister.GetEscortBedNoInfoV2", g);
+            return SqlMapper.QueryForList<GetEscortBedNoInfo>("ContagionRegister.GetEscortBedNoInfoV2", g);
         }
 
         /// <summary>

@@ -27,19 +27,19 @@ namespace Data.DAO
             ht.Add("CenterRegister", CenterRegister);
             ht.Add("RelRegisterId", RelRegisterId);
             ht.Add("TimeLimit", TimeLimit);
-            ContagionReser relValue = (ContagionReser)SqlMapper.QueryForObject<ContagionReser>("ContagionReser.SearchSingleContagionReser", ht);
+            ContagionReser relValue = SqlMapper.QueryForObject<ContagionReser>("ContagionReser.SearchSingleContagionReser", ht);
             return relValue;
         }
 
         public IList<PageKey> SearchContagionReserByWhere(ContagionReser _ContagionReser)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ContagionReser.SearchContagionReserByWhere", _ContagionReser);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("ContagionReser.SearchContagionReserByWhere", _ContagionReser);
             return ilist;
         }
 
         public IList<ContagionReser> SearchContagionReserByContent(IList<long> Ids)
         {
-            IList<ContagionReser> ilist = (IList<ContagionReser>)SqlMapper.QueryForList<ContagionReser>("ContagionReser.SearchContagionReserByContent", Ids);
+            IList<ContagionReser> ilist = SqlMapper.QueryForList<ContagionReser>("ContagionReser.SearchContagionReserByContent", Ids);
             return ilist;
         }
 
@@ -55,12 +55,12 @@ namespace Data.DAO
 
         public int SearchContagionReserCount(IList<long> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ContagionReser.SearchContagionReserCount", Ids);
+            return SqlMapper.QueryForObject<int>("ContagionReser.SearchContagionReserCount", Ids);
         }
 
         public IList<ContagionReser> SearchContagionReserById(IList<long> Ids)
         {
-            IList<ContagionReser> ilist = (IList<ContagionReser>)SqlMapper.QueryForList<ContagionReser>("ContagionReser.SearchContagionReserById", Ids);
+            IList<ContagionReser> ilist = SqlMapper.QueryForList<ContagionReser>("ContagionReser.SearchContagionReserById", Ids);
             return ilist;
         }
         public int CheckContagionReserExists(long Id,long CenterRegister,IList<short> Status,string RelRegisterId,string TimeLimit)
@@ -71,7 +71,7 @@ namespace Data.DAO
             ht.Add("Status", Status);
             ht.Add("RelRegisterId", RelRegisterId);
             ht.Add("TimeLimit", TimeLimit);
-            return (int)SqlMapper.QueryForObject<int>("ContagionReser.CheckContagionReserExists", ht);
+            return SqlMapper.QueryForObject<int>("ContagionReser.CheckContagionReserExists", ht);
         }
 
         public IList<ContagionReser> GetContagionReserInfo(long Id, long CenterRegister, IList<short> Status, string BeginTime, string EndTime)
@@ -82,7 +82,7 @@ namespace Data.DAO
             ht.Add("Status", Status);
             ht.Add("BeginTime", BeginTime);
             ht.Add("EndTime", EndTime);
-            return (IList<ContagionReser>)SqlMapper.QueryForList<ContagionReser>("ContagionReser.GetContagionReserInfo", ht);
+            return SqlMapper.QueryForList<ContagionReser>("ContagionReser.GetContagionReserInfo", ht);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Data.DAO
                     mapper.Insert("CenterRegister.InsertCenterRegister", centerRegister);
                     IList<long> centerRegisterId = new List<long>();
                     centerRegisterId.Add(centerRegister.Id);
-                    rowCount = (int)mapper.QueryForObject<int>("CenterRegister.SearchCenterRegisterCount", centerRegisterId);
+                    rowCount = mapper.QueryForObject<int>("CenterRegister.SearchCenterRegisterCount", centerRegisterId);
 
                     if (!rowCount.Equals(1))
                     {
@@ -144,7 +144,7 @@ namespace Data.DAO
                     mapper.Insert("ContagionRegister.InsertContagionRegister", contagionRegister);
                     IList<long> contagionRegisterId = new List<long>();
                     contagionRegisterId.Add(contagionRegister.CenterRegister);
-                    rowCount = (int)mapper.QueryForObject<int>("ContagionRegister.SearchContagionRegisterCount", contagionRegisterId);
+                    rowCount = mapper.QueryForObject<int>("ContagionRegister.SearchContagionRegisterCount", contagionRegisterId);
 
                     if (!rowCount.Equals(1))
                     {
@@ -159,7 +159,7 @@ namespace Data.DAO
                     mapper.Insert("ContagionReser.InsertContagionReser", contagionReser);
                     IList<long> contagionReserId = new List<long>();
                     contagionReserId.Add(contagionReser.Id);
-                    rowCount = (int)mapper.QueryForObject<int>("ContagionReser.SearchContagionReserCount", contagionReserId);
+                    rowCount = mapper.QueryForObject<int>("ContagionReser.SearchContagionReserCount", contagionReserId);
 
                     if (!rowCount.Equals(1))
                     {

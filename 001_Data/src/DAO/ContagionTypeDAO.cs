@@ -20,19 +20,19 @@ namespace Data.DAO
         /// <returns>传染病类型信息</returns>
         public ContagionType SearchSingleContagionType(long Id)
         {
-            ContagionType relValue = (ContagionType)SqlMapper.QueryForObject<ContagionType>("ContagionType.SearchSingleContagionType", Id);
+            ContagionType relValue = SqlMapper.QueryForObject<ContagionType>("ContagionType.SearchSingleContagionType", Id);
             return relValue;
         }
 
         public IList<PageKey> SearchContagionTypeByWhere(ContagionType _ContagionType)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ContagionType.SearchContagionTypeByWhere", _ContagionType);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("ContagionType.SearchContagionTypeByWhere", _ContagionType);
             return ilist;
         }
 
         public IList<ContagionType> SearchContagionTypeByContent(IList<long> Ids)
         {
-            IList<ContagionType> ilist = (IList<ContagionType>)SqlMapper.QueryForList<ContagionType>("ContagionType.SearchContagionTypeByContent", Ids);
+            IList<ContagionType> ilist = SqlMapper.QueryForList<ContagionType>("ContagionType.SearchContagionTypeByContent", Ids);
             return ilist;
         }
 
@@ -48,12 +48,12 @@ namespace Data.DAO
 
         public int SearchContagionTypeCount(IList<long> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ContagionType.SearchContagionTypeCount", Ids);
+            return SqlMapper.QueryForObject<int>("ContagionType.SearchContagionTypeCount", Ids);
         }
 
         public IList<ContagionType> SearchContagionTypeById(IList<long> Ids)
         {
-            IList<ContagionType> ilist = (IList<ContagionType>)SqlMapper.QueryForList<ContagionType>("ContagionType.SearchContagionTypeById", Ids);
+            IList<ContagionType> ilist = SqlMapper.QueryForList<ContagionType>("ContagionType.SearchContagionTypeById", Ids);
             return ilist;
         }
         public int CheckContagionTypeExists(long Id,IList<short> Status,IList<short> Type,IList<int> ContagionId,IList<short> SubType)
@@ -64,7 +64,7 @@ namespace Data.DAO
             ht.Add("Type", Type);
             ht.Add("ContagionId", ContagionId);
             ht.Add("SubType", SubType);
-            return (int)SqlMapper.QueryForObject<int>("ContagionType.CheckContagionTypeExists", ht);
+            return SqlMapper.QueryForObject<int>("ContagionType.CheckContagionTypeExists", ht);
         }
 
         public IList<ContagionType> GetContagionTypeInfo(long Id, IList<short> Status, IList<short> Type, IList<int> ContagionId, IList<short> SubType)
@@ -76,7 +76,7 @@ namespace Data.DAO
             ht.Add("ContagionId", ContagionId);
             ht.Add("SubType", SubType);
 
-            return (IList<ContagionType>)SqlMapper.QueryForList<ContagionType>("ContagionType.GetContagionTypeInfo", ht);
+            return SqlMapper.QueryForList<ContagionType>("ContagionType.GetContagionTypeInfo", ht);
         }
     }
 }

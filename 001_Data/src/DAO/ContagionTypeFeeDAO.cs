@@ -19,19 +19,19 @@ namespace Data.DAO
         /// <returns>传染病类型费用信息</returns>
         public ContagionTypeFee SearchSingleContagionTypeFee(long Id)
         {
-            ContagionTypeFee relValue = (ContagionTypeFee)SqlMapper.QueryForObject<ContagionTypeFee>("ContagionTypeFee.SearchSingleContagionTypeFee", Id);
+            ContagionTypeFee relValue = SqlMapper.QueryForObject<ContagionTypeFee>("ContagionTypeFee.SearchSingleContagionTypeFee", Id);
             return relValue;
         }
 
         public IList<PageKey> SearchContagionTypeFeeByWhere(ContagionTypeFee _ContagionTypeFee)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ContagionTypeFee.SearchContagionTypeFeeByWhere", _ContagionTypeFee);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("ContagionTypeFee.SearchContagionTypeFeeByWhere", _ContagionTypeFee);
             return ilist;
         }
 
         public IList<ContagionTypeFee> SearchContagionTypeFeeByContent(IList<long> Ids)
         {
-            IList<ContagionTypeFee> ilist = (IList<ContagionTypeFee>)SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.SearchContagionTypeFeeByContent", Ids);
+            IList<ContagionTypeFee> ilist = SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.SearchContagionTypeFeeByContent", Ids);
             return ilist;
         }
 
@@ -47,12 +47,12 @@ namespace Data.DAO
 
         public int SearchContagionTypeFeeCount(IList<long> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ContagionTypeFee.SearchContagionTypeFeeCount", Ids);
+            return SqlMapper.QueryForObject<int>("ContagionTypeFee.SearchContagionTypeFeeCount", Ids);
         }
 
         public IList<ContagionTypeFee> SearchContagionTypeFeeById(IList<long> Ids)
         {
-            IList<ContagionTypeFee> ilist = (IList<ContagionTypeFee>)SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.SearchContagionTypeFeeById", Ids);
+            IList<ContagionTypeFee> ilist = SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.SearchContagionTypeFeeById", Ids);
             return ilist;
         }
         public int CheckContagionTypeFeeExists(long Id,IList<short> Status,IList<int> ContagionId,IList<short> SubType,long DictFeeId)
@@ -63,7 +63,7 @@ namespace Data.DAO
             ht.Add("ContagionId", ContagionId);
             ht.Add("SubType", SubType);
             ht.Add("DictFeeId", DictFeeId);
-            return (int)SqlMapper.QueryForObject<int>("ContagionTypeFee.CheckContagionTypeFeeExists", ht);
+            return SqlMapper.QueryForObject<int>("ContagionTypeFee.CheckContagionTypeFeeExists", ht);
         }
 
         public IList<ContagionTypeFee> GetContagionTypeFeeInfo(long Id, IList<short> Status, IList<int> ContagionId, IList<short> SubType, long DictFeeId)
@@ -75,7 +75,7 @@ namespace Data.DAO
             ht.Add("SubType", SubType);
             ht.Add("DictFeeId", DictFeeId);
             
-            return (IList<ContagionTypeFee>)SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.GetContagionTypeFeeInfo", ht);
+            return SqlMapper.QueryForList<ContagionTypeFee>("ContagionTypeFee.GetContagionTypeFeeInfo", ht);
         }
     }
 }

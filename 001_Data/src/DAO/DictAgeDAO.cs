@@ -18,19 +18,19 @@ namespace Data.DAO
         /// <returns>按id排序倒叙</returns>
         public IList<BasDictAgeStr> SearchDictAge()
         {
-            IList<BasDictAgeStr> ilist = (IList<BasDictAgeStr>)SqlMapper.QueryForList<BasDictAgeStr>("DictAge.SearchDictAge", null);
+            IList<BasDictAgeStr> ilist = SqlMapper.QueryForList<BasDictAgeStr>("DictAge.SearchDictAge", null);
             return ilist;
         }
 
         public IList<PageKey> SearchDictAgeByWhere(DictAge _DictAge)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("DictAge.SearchDictAgeByWhere", _DictAge);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("DictAge.SearchDictAgeByWhere", _DictAge);
             return ilist;
         }
 
         public IList<DictAge> SearchDictAgeByContent(IList<long> Ids)
         {
-            IList<DictAge> ilist = (IList<DictAge>)SqlMapper.QueryForList<DictAge>("DictAge.SearchDictAgeByContent", Ids);
+            IList<DictAge> ilist = SqlMapper.QueryForList<DictAge>("DictAge.SearchDictAgeByContent", Ids);
             return ilist;
         }
 
@@ -50,7 +50,7 @@ namespace Data.DAO
         /// <returns>词典年龄信息</returns>
         public DictAge SearchSingleDictAge(long Id)
         {
-            DictAge relValue = (DictAge)SqlMapper.QueryForObject<DictAge>("DictAge.SearchSingleDictAge", Id);
+            DictAge relValue = SqlMapper.QueryForObject<DictAge>("DictAge.SearchSingleDictAge", Id);
             return relValue;
         }
     }

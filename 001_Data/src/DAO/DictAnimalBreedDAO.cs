@@ -19,19 +19,19 @@ namespace Data.DAO
         /// <returns>动物品种信息</returns>
         public DictAnimalBreed SearchSingleDictAnimalBreed(long Id)
         {
-            DictAnimalBreed relValue = (DictAnimalBreed)SqlMapper.QueryForObject<DictAnimalBreed>("DictAnimalBreed.SearchSingleDictAnimalBreed", Id);
+            DictAnimalBreed relValue = SqlMapper.QueryForObject<DictAnimalBreed>("DictAnimalBreed.SearchSingleDictAnimalBreed", Id);
             return relValue;
         }
 
         public IList<PageKey> SearchDictAnimalBreedByWhere(DictAnimalBreed _DictAnimalBreed)
         {
-            IList<PageKey> ilist = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("DictAnimalBreed.SearchDictAnimalBreedByWhere", _DictAnimalBreed);
+            IList<PageKey> ilist = SqlMapper.QueryForList<PageKey>("DictAnimalBreed.SearchDictAnimalBreedByWhere", _DictAnimalBreed);
             return ilist;
         }
 
         public IList<DictAnimalBreed> SearchDictAnimalBreedByContent(IList<long> Ids)
         {
-            IList<DictAnimalBreed> ilist = (IList<DictAnimalBreed>)SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.SearchDictAnimalBreedByContent", Ids);
+            IList<DictAnimalBreed> ilist = SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.SearchDictAnimalBreedByContent", Ids);
             return ilist;
         }
 
@@ -47,12 +47,12 @@ namespace Data.DAO
 
         public int SearchDictAnimalBreedCount(IList<long> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("DictAnimalBreed.SearchDictAnimalBreedCount", Ids);
+            return SqlMapper.QueryForObject<int>("DictAnimalBreed.SearchDictAnimalBreedCount", Ids);
         }
 
         public IList<DictAnimalBreed> SearchDictAnimalBreedById(IList<long> Ids)
         {
-            IList<DictAnimalBreed> ilist = (IList<DictAnimalBreed>)SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.SearchDictAnimalBreedById", Ids);
+            IList<DictAnimalBreed> ilist = SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.SearchDictAnimalBreedById", Ids);
             return ilist;
         }
         public int CheckDictAnimalBreedExists(long Id,IList<short> Status,IList<short> PetType)
@@ -61,7 +61,7 @@ namespace Data.DAO
             ht.Add("Id", Id);
             ht.Add("Status", Status);
             ht.Add("PetType", PetType);
-            return (int)SqlMapper.QueryForObject<int>("DictAnimalBreed.CheckDictAnimalBreedExists", ht);
+            return SqlMapper.QueryForObject<int>("DictAnimalBreed.CheckDictAnimalBreedExists", ht);
         }
 
         public IList<DictAnimalBreed> GetDictAnimalBreedInfo(long Id, IList<short> Status, IList<short> PetType, string Name)
@@ -72,7 +72,7 @@ namespace Data.DAO
             ht.Add("PetType", PetType);
             ht.Add("Name", Name);
             
-            return (IList<DictAnimalBreed>)SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.GetDictAnimalBreedInfo", ht);
+            return SqlMapper.QueryForList<DictAnimalBreed>("DictAnimalBreed.GetDictAnimalBreedInfo", ht);
         }
     }
 }

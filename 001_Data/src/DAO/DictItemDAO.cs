@@ -184,7 +184,7 @@ namespace Data.DAO
         /// <returns>DictItem</returns>
         public Data.Model.DictItem SearchSingleDictItem(long Id)
         {
-            Data.Model.DictItem _DictItem = (Data.Model.DictItem)SqlMapper.QueryForObject<Data.Model.DictItem>("DictItem.SearchSingleDictItem", Id);
+            Data.Model.DictItem _DictItem = SqlMapper.QueryForObject<Data.Model.DictItem>("DictItem.SearchSingleDictItem", Id);
             return _DictItem;
         }
 

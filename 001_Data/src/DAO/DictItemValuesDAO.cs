@@ -20,7 +20,7 @@ namespace Data.DAO
         /// <returns>DictItemValues</returns>
         public Data.Model.DictItemValues SearchSingleDictItemValues(long Id)
         {
-            Data.Model.DictItemValues _DictItemValues = (Data.Model.DictItemValues)SqlMapper.QueryForObject<Data.Model.DictItemValues>("DictItemValues.SearchSingleDictItemValues", Id);
+            Data.Model.DictItemValues _DictItemValues = SqlMapper.QueryForObject<Data.Model.DictItemValues>("DictItemValues.SearchSingleDictItemValues", Id);
             return _DictItemValues;
         }
 

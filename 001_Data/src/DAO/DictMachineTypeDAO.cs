@@ -108,7 +108,7 @@ namespace Data.DAO
         /// <returns>DictMachineType</returns>
         public Data.Model.DictMachineType SearchSingleDictMachineType(long Id)
         {
-            Data.Model.DictMachineType _DictMachineType = (Data.Model.DictMachineType)SqlMapper.QueryForObject<Data.Model.DictMachineType>("DictMachineType.SearchSingleDictMachineType", Id);
+            Data.Model.DictMachineType _DictMachineType = SqlMapper.QueryForObject<Data.Model.DictMachineType>("DictMachineType.SearchSingleDictMachineType", Id);
             return _DictMachineType;
         }
 
@@ -119,7 +119,7 @@ namespace Data.DAO
         /// <returns>DictMachineType</returns>
         public IList<DictMachineType> GetDictMachineTypeByHspId(int HspId)
         {
-            IList<DictMachineType> _DictMachineType = (IList<DictMachineType>)SqlMapper.QueryForList<DictMachineType>("DictMachineType.GetDictMachineTypeByHspId", HspId);
+            IList<DictMachineType> _DictMachineType = SqlMapper.QueryForList<DictMachineType>("DictMachineType.GetDictMachineTypeByHspId", HspId);
             return _DictMachineType;
         }
     }

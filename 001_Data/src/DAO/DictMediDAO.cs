@@ -20,7 +20,7 @@ namespace Data.DAO
         /// <returns>DictMedi</returns>
         public Data.Model.DictMedi SearchSingleDictMedi(long Id)
         {
-            Data.Model.DictMedi _DictMedi = (Data.Model.DictMedi)SqlMapper.QueryForObject<Data.Model.DictMedi>("DictMedi.SearchSingleDictMedi", Id);
+            Data.Model.DictMedi _DictMedi = SqlMapper.QueryForObject<Data.Model.DictMedi>("DictMedi.SearchSingleDictMedi", Id);
             return _DictMedi;
         }
 

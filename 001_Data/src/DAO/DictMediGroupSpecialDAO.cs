@@ -19,7 +19,7 @@ namespace Data.DAO
         /// <returns>DictMediGroupSpecial</returns>
         public Data.Model.DictMediGroupSpecial SearchSingleDictMediGroupSpecial(long Id)
         {
-            Data.Model.DictMediGroupSpecial _DictMediGroupSpecial = (Data.Model.DictMediGroupSpecial)SqlMapper.QueryForObject<Data.Model.DictMediGroupSpecial>("DictMediGroupSpecial.SearchSingleDictMediGroupSpecial", Id);
+            Data.Model.DictMediGroupSpecial _DictMediGroupSpecial = SqlMapper.QueryForObject<Data.Model.DictMediGroupSpecial>("DictMediGroupSpecial.SearchSingleDictMediGroupSpecial", Id);
             return _DictMediGroupSpecial;
         }
 

@@ -20,7 +20,7 @@ namespace Data.DAO
         /// <returns>DictMediNote</returns>
         public Data.Model.DictMediNote SearchSingleDictMediNote(long Id)
         {
-            Data.Model.DictMediNote _DictMediNote = (Data.Model.DictMediNote)SqlMapper.QueryForObject<Data.Model.DictMediNote>("DictMediNote.SearchSingleDictMediNote", Id);
+            Data.Model.DictMediNote _DictMediNote = SqlMapper.QueryForObject<Data.Model.DictMediNote>("DictMediNote.SearchSingleDictMediNote", Id);
             return _DictMediNote;
         }
 

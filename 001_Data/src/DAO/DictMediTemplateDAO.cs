@@ -20,7 +20,7 @@ namespace Data.DAO
         /// <returns>DictMediTemplate</returns>
         public Data.Model.DictMediTemplate SearchSingleDictMediTemplate(long Id)
         {
-            Data.Model.DictMediTemplate _DictMediTemplate = (Data.Model.DictMediTemplate)SqlMapper.QueryForObject<Data.Model.DictMediTemplate>("DictMediTemplate.SearchSingleDictMediTemplate", Id);
+            Data.Model.DictMediTemplate _DictMediTemplate = SqlMapper.QueryForObject<Data.Model.DictMediTemplate>("DictMediTemplate.SearchSingleDictMediTemplate", Id);
             return _DictMediTemplate;
         }
 

@@ -89,7 +89,7 @@ namespace Data.DAO
             m.Add("HspId", HspId);
             m.Add("GdsBuyersId", GdsBuyersId);
             m.Add("Status", Status);
-            return (int)SqlMapper.QueryForObject<int>("GdsBuyersHsp.CheckGdsBuyersHspExists", m);
+            return SqlMapper.QueryForObject<int>("GdsBuyersHsp.CheckGdsBuyersHspExists", m);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHisExcuteLogByWhere(HisExcuteLog _HisExcuteLog)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HisExcuteLog.SearchHisExcuteLogByWhere", _HisExcuteLog);
             return _resultT;
         }
@@ -48,7 +48,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HisExcuteLog> SearchHisExcuteLogByContent(IList<Int64> Ids)
         {
-            var _listHisExcuteLog = (IList<HisExcuteLog>)SqlMapper.QueryForList<HisExcuteLog>(
+            var _listHisExcuteLog = SqlMapper.QueryForList<HisExcuteLog>(
                 "HisExcuteLog.SearchHisExcuteLogByContent", Ids);
             return _listHisExcuteLog;
         }
@@ -73,7 +73,7 @@ namespace Data.DAO
         }
         public int SearchHisExcuteLogCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HisExcuteLog.SearchHisExcuteLogCount", Ids);
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HisExcuteLog> SearchHisExcuteLogById(IList<Int64> Ids)
         {
-            var _listHisExcuteLog = (IList<HisExcuteLog>)SqlMapper.QueryForList<HisExcuteLog>(
+            var _listHisExcuteLog = SqlMapper.QueryForList<HisExcuteLog>(
                 "HisExcuteLog.SearchHisExcuteLogById", Ids);
             return _listHisExcuteLog;
         }

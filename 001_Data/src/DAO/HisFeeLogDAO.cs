@@ -37,7 +37,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHisFeeLogByWhere(HisFeeLog _HisFeeLog)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HisFeeLog.SearchHisFeeLogByWhere", _HisFeeLog);
             return _resultT;
         }
@@ -48,7 +48,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HisFeeLog> SearchHisFeeLogByContent(IList<Int64> Ids)
         {
-            var _listHisFeeLog = (IList<HisFeeLog>)SqlMapper.QueryForList<HisFeeLog>(
+            var _listHisFeeLog = SqlMapper.QueryForList<HisFeeLog>(
                 "HisFeeLog.SearchHisFeeLogByContent", Ids);
             return _listHisFeeLog;
         }
@@ -73,7 +73,7 @@ namespace Data.DAO
         }
         public int SearchHisFeeLogCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HisFeeLog.SearchHisFeeLogCount", Ids);
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HisFeeLog> SearchHisFeeLogById(IList<Int64> Ids)
         {
-            var _listHisFeeLog = (IList<HisFeeLog>)SqlMapper.QueryForList<HisFeeLog>(
+            var _listHisFeeLog = SqlMapper.QueryForList<HisFeeLog>(
                 "HisFeeLog.SearchHisFeeLogById", Ids);
             return _listHisFeeLog;
         }

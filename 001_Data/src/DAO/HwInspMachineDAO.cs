@@ -37,7 +37,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHwInspMachineByWhere(HwInspMachine _HwInspMachine)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HwInspMachine.SearchHwInspMachineByWhere", _HwInspMachine);
             return _resultT;
         }
@@ -48,7 +48,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwInspMachineContent> SearchHwInspMachineByContent(IList<Int64> Ids)
         {
-            var _listHwInspMachine = (IList<HwInspMachineContent>)SqlMapper.QueryForList<HwInspMachineContent>(
+            var _listHwInspMachine = SqlMapper.QueryForList<HwInspMachineContent>(
                 "HwInspMachine.SearchHwInspMachineByContent", Ids);
             return _listHwInspMachine;
         }
@@ -73,7 +73,7 @@ namespace Data.DAO
         }
         public int SearchHwInspMachineCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HwInspMachine.SearchHwInspMachineCount", Ids);
         }
         /// <summary>
@@ -83,7 +83,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwInspMachine> SearchHwInspMachineById(IList<Int64> Ids)
         {
-            var _listHwInspMachine = (IList<HwInspMachine>)SqlMapper.QueryForList<HwInspMachine>(
+            var _listHwInspMachine = SqlMapper.QueryForList<HwInspMachine>(
                 "HwInspMachine.SearchHwInspMachineById", Ids);
             return _listHwInspMachine;
         }
@@ -102,7 +102,7 @@ namespace Data.DAO
             _argsT.Add("WorkType", WorkType);
             _argsT.Add("Status", Status);
 
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                 "HwInspMachine.CheckHwInspMachineExists", _argsT);
         }
 
@@ -113,7 +113,7 @@ namespace Data.DAO
         /// <returns></returns>
         public GetDeliverInfo GetDeliverInfo(int MachineId)
         {
-            var _GetDeliverInfo = (GetDeliverInfo)SqlMapper.QueryForObject<GetDeliverInfo>(
+            var _GetDeliverInfo = SqlMapper.QueryForObject<GetDeliverInfo>(
                 "HwInspMachine.GetDeliverInfo", MachineId);
             return _GetDeliverInfo;
         }
@@ -194,7 +194,7 @@ namespace Data.DAO
         /// <returns></returns>
         public GetReceiveInfo GetReceiveInfo(int MachineId)
         {
-            var _GetReceiveInfo = (GetReceiveInfo)SqlMapper.QueryForObject<GetReceiveInfo>(
+            var _GetReceiveInfo = SqlMapper.QueryForObject<GetReceiveInfo>(
                 "HwInspMachine.GetReceiveInfo", MachineId);
             return _GetReceiveInfo;
         }

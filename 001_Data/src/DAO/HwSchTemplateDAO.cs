@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHwSchTemplateByWhere(HwSchTemplate _HwSchTemplate)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HwSchTemplate.SearchHwSchTemplateByWhere", _HwSchTemplate);
             return _resultT;
         }
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwSchTemplate> SearchHwSchTemplateByContent(IList<Int64> Ids)
         {
-            var _listHwSchTemplate = (IList<HwSchTemplate>)SqlMapper.QueryForList<HwSchTemplate>(
+            var _listHwSchTemplate = SqlMapper.QueryForList<HwSchTemplate>(
                 "HwSchTemplate.SearchHwSchTemplateByContent", Ids);
             return _listHwSchTemplate;
         }
@@ -74,7 +74,7 @@ namespace Data.DAO
         }
         public int SearchHwSchTemplateCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HwSchTemplate.SearchHwSchTemplateCount", Ids);
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwSchTemplate> SearchHwSchTemplateById(IList<Int64> Ids)
         {
-            var _listHwSchTemplate = (IList<HwSchTemplate>)SqlMapper.QueryForList<HwSchTemplate>(
+            var _listHwSchTemplate = SqlMapper.QueryForList<HwSchTemplate>(
                 "HwSchTemplate.SearchHwSchTemplateById", Ids);
             return _listHwSchTemplate;
         }
@@ -99,7 +99,7 @@ namespace Data.DAO
             System.Collections.IDictionary _argsT = new System.Collections.Hashtable();
             _argsT.Add("Id", Id);
             _argsT.Add("ProfId", ProfId);
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                 "HwSchTemplate.CheckHwSchTemplateExists", _argsT);
         }
 
@@ -164,7 +164,7 @@ namespace Data.DAO
         /// <param name="ProfId"></param>
         public IList<HwSchTemplate> GetInfoByProfId(int ProfId)
         {
-            IList<HwSchTemplate> _HwSchTemplate = (IList<HwSchTemplate>)SqlMapper.QueryForList<HwSchTemplate>(
+            IList<HwSchTemplate> _HwSchTemplate = SqlMapper.QueryForList<HwSchTemplate>(
                 "HwSchTemplate.GetInfoByProfId", ProfId);
 
             return _HwSchTemplate;

@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHwSchedulingByWhere(HwScheduling _HwScheduling)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HwScheduling.SearchHwSchedulingByWhere", _HwScheduling);
             return _resultT;
         }
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwScheduling> SearchHwSchedulingByContent(IList<Int64> Ids)
         {
-            var _listHwScheduling = (IList<HwScheduling>)SqlMapper.QueryForList<HwScheduling>(
+            var _listHwScheduling = SqlMapper.QueryForList<HwScheduling>(
                 "HwScheduling.SearchHwSchedulingByContent", Ids);
             return _listHwScheduling;
         }
@@ -74,7 +74,7 @@ namespace Data.DAO
         }
         public int SearchHwSchedulingCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HwScheduling.SearchHwSchedulingCount", Ids);
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwScheduling> SearchHwSchedulingById(IList<Int64> Ids)
         {
-            var _listHwScheduling = (IList<HwScheduling>)SqlMapper.QueryForList<HwScheduling>(
+            var _listHwScheduling = SqlMapper.QueryForList<HwScheduling>(
                 "HwScheduling.SearchHwSchedulingById", Ids);
             return _listHwScheduling;
         }
@@ -101,7 +101,7 @@ namespace Data.DAO
             _argsT.Add("WorkId", WorkId);
             _argsT.Add("WorkType", WorkType);
 
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                 "HwScheduling.CheckHwSchedulingExists", _argsT);
         }
 
@@ -123,7 +123,7 @@ namespace Data.DAO
             string TimeLimit = Util.GetTimeLimit(BeginTime);
             _argsT.Add("TimeLimit", TimeLimit);
 
-            IList<long> _ret = (IList<long>)SqlMapper.QueryForList<long>(
+            IList<long> _ret = SqlMapper.QueryForList<long>(
                 "HwScheduling.GetIdByProfTime", _argsT);
             return _ret;
         }
@@ -217,7 +217,7 @@ namespace Data.DAO
             string TimeLimit = Util.GetTimeLimit(BeginTime);
             _argsT.Add("TimeLimit", TimeLimit);
 
-            IList<HwScheduling> _ret = (IList<HwScheduling>)SqlMapper.QueryForList<HwScheduling>(
+            IList<HwScheduling> _ret = SqlMapper.QueryForList<HwScheduling>(
                 "HwScheduling.GetInfoByProfTime", _argsT);
             return _ret;
         }

@@ -36,7 +36,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<PageKey> SearchHwSchedulingLogByWhere(HwSchedulingLog _HwSchedulingLog)
         {
-            IList<PageKey> _resultT = (IList<PageKey>)SqlMapper.QueryForList<PageKey>(
+            IList<PageKey> _resultT = SqlMapper.QueryForList<PageKey>(
                 "HwSchedulingLog.SearchHwSchedulingLogByWhere", _HwSchedulingLog);
             return _resultT;
         }
@@ -47,7 +47,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwSchedulingLog> SearchHwSchedulingLogByContent(IList<Int64> Ids)
         {
-            var _listHwSchedulingLog = (IList<HwSchedulingLog>)SqlMapper.QueryForList<HwSchedulingLog>(
+            var _listHwSchedulingLog = SqlMapper.QueryForList<HwSchedulingLog>(
                 "HwSchedulingLog.SearchHwSchedulingLogByContent", Ids);
             return _listHwSchedulingLog;
         }
@@ -72,7 +72,7 @@ namespace Data.DAO
         }
         public int SearchHwSchedulingLogCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                     "HwSchedulingLog.SearchHwSchedulingLogCount", Ids);
         }
         /// <summary>
@@ -82,7 +82,7 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<HwSchedulingLog> SearchHwSchedulingLogById(IList<Int64> Ids)
         {
-            var _listHwSchedulingLog = (IList<HwSchedulingLog>)SqlMapper.QueryForList<HwSchedulingLog>(
+            var _listHwSchedulingLog = SqlMapper.QueryForList<HwSchedulingLog>(
                 "HwSchedulingLog.SearchHwSchedulingLogById", Ids);
             return _listHwSchedulingLog;
         }
@@ -101,7 +101,7 @@ namespace Data.DAO
             _argsT.Add("OperaDepId", OperaDepId);
             _argsT.Add("Type", Type);
 
-            return (int)SqlMapper.QueryForObject<int>(
+            return SqlMapper.QueryForObject<int>(
                 "HwSchedulingLog.CheckHwSchedulingLogExists", _argsT);
         }
 

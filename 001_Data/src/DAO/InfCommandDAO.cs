@@ -86,7 +86,7 @@ namespace Data.DAO
             m.Add("Id", Id);
             m.Add("Type", Type);
             m.Add("FlagEnd", FlagEnd);
-            return (int)SqlMapper.QueryForObject<int>("InfCommand.CheckInfCommandExists", m);
+            return SqlMapper.QueryForObject<int>("InfCommand.CheckInfCommandExists", m);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Data.DAO
         /// <returns>Data.Model.ProcessFinish</returns>
         public Data.Model.ProcessFinish SearchSingleProcessFinish(Int64 Id)
         {
-        	Data.Model.ProcessFinish _ProcessFinish = (Data.Model.ProcessFinish)SqlMapper.QueryForObject<Data.Model.ProcessFinish>("ProcessFinish.SearchSingleProcessFinish", Id);
+        	Data.Model.ProcessFinish _ProcessFinish = SqlMapper.QueryForObject<Data.Model.ProcessFinish>("ProcessFinish.SearchSingleProcessFinish", Id);
             return _ProcessFinish;
         }
         
@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns>List<PageKey></returns>
         public IList<PageKey> SearchProcessFinishByWhere(Data.Model.ProcessFinish _ProcessFinish)
         {
-			IList<PageKey> _ProcessFinishList = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ProcessFinish.SearchProcessFinishByWhere",_ProcessFinish);
+			IList<PageKey> _ProcessFinishList = SqlMapper.QueryForList<PageKey>("ProcessFinish.SearchProcessFinishByWhere",_ProcessFinish);
             return _ProcessFinishList;
         }
         
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessFinish></returns>
         public IList<Data.Model.ProcessFinish> SearchProcessFinishByContent(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessFinish> _ProcessFinishList = (IList<Data.Model.ProcessFinish>)SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.SearchProcessFinishByContent",Ids);
+			IList<Data.Model.ProcessFinish> _ProcessFinishList = SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.SearchProcessFinishByContent",Ids);
             return _ProcessFinishList;
         }
 
@@ -79,7 +79,7 @@ namespace Data.DAO
         /// <returns>int</returns>
         public int SearchProcessFinishCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ProcessFinish.SearchProcessFinishCount", Ids);
+            return SqlMapper.QueryForObject<int>("ProcessFinish.SearchProcessFinishCount", Ids);
         }
         
         /// <summary>
@@ -89,7 +89,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessFinish></returns>
         public IList<Data.Model.ProcessFinish> SearchProcessFinishById(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessFinish> _ProcessFinishList = (IList<Data.Model.ProcessFinish>)SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.SearchProcessFinishById",Ids);
+			IList<Data.Model.ProcessFinish> _ProcessFinishList = SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.SearchProcessFinishById",Ids);
             return _ProcessFinishList;
         }
         
@@ -105,7 +105,7 @@ namespace Data.DAO
             param.Add("Id", Id);
             param.Add("ReportProcessId", ReportProcessId);
 
-            return (int)SqlMapper.QueryForObject<int>("ProcessFinish.CheckProcessFinishExists", param);
+            return SqlMapper.QueryForObject<int>("ProcessFinish.CheckProcessFinishExists", param);
         }
         
         /// <summary>
@@ -120,7 +120,7 @@ namespace Data.DAO
             param.Add("Id", Id);
             param.Add("ReportProcessId", ReportProcessId);
 
-            IList<Data.Model.ProcessFinish> _ProcessFinishList = (IList<Data.Model.ProcessFinish>)SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.GetProcessFinishInfo",param);
+            IList<Data.Model.ProcessFinish> _ProcessFinishList = SqlMapper.QueryForList<Data.Model.ProcessFinish>("ProcessFinish.GetProcessFinishInfo",param);
             return _ProcessFinishList;
         }
         
@@ -134,7 +134,7 @@ namespace Data.DAO
             IDictionary param = new Hashtable();
             param.Add("TimeLimit", TimeLimit);
             param.Add("ReportProcessId", ReportProcessId);
-            IList<Data.Model.GetProcessFinishAllInfo> _ProcessFinishList = (IList<Data.Model.GetProcessFinishAllInfo>)SqlMapper.QueryForList<Data.Model.GetProcessFinishAllInfo>("ProcessFinish.GetProcessFinishAllInfo",param);
+            IList<Data.Model.GetProcessFinishAllInfo> _ProcessFinishList = SqlMapper.QueryForList<Data.Model.GetProcessFinishAllInfo>("ProcessFinish.GetProcessFinishAllInfo",param);
             return _ProcessFinishList;
         }
 
@@ -180,7 +180,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessFinishLog.InsertProcessFinishLog", _ProcessFinishLog);
                     IList<long> _ProcessFinishLogIdList = new List<long>();
                     _ProcessFinishLogIdList.Add(_ProcessFinishLog.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessFinishLog.SearchProcessFinishLogCount", _ProcessFinishLogIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessFinishLog.SearchProcessFinishLogCount", _ProcessFinishLogIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -194,7 +194,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessFinish.InsertProcessFinish", _ProcessFinish);
                     IList<long> _ProcessFinishIdList = new List<long>();
                     _ProcessFinishIdList.Add(_ProcessFinish.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessFinish.SearchProcessFinishCount", _ProcessFinishIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessFinish.SearchProcessFinishCount", _ProcessFinishIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);

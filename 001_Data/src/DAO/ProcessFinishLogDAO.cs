@@ -27,7 +27,7 @@ namespace Data.DAO
         /// <returns>Data.Model.ProcessFinishLog</returns>
         public Data.Model.ProcessFinishLog SearchSingleProcessFinishLog(Int64 Id)
         {
-        	Data.Model.ProcessFinishLog _ProcessFinishLog = (Data.Model.ProcessFinishLog)SqlMapper.QueryForObject<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchSingleProcessFinishLog", Id);
+        	Data.Model.ProcessFinishLog _ProcessFinishLog = SqlMapper.QueryForObject<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchSingleProcessFinishLog", Id);
             return _ProcessFinishLog;
         }
         
@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns>List<PageKey></returns>
         public IList<PageKey> SearchProcessFinishLogByWhere(Data.Model.ProcessFinishLog _ProcessFinishLog)
         {
-			IList<PageKey> _ProcessFinishLogList = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ProcessFinishLog.SearchProcessFinishLogByWhere",_ProcessFinishLog);
+			IList<PageKey> _ProcessFinishLogList = SqlMapper.QueryForList<PageKey>("ProcessFinishLog.SearchProcessFinishLogByWhere",_ProcessFinishLog);
             return _ProcessFinishLogList;
         }
         
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessFinishLog></returns>
         public IList<Data.Model.ProcessFinishLog> SearchProcessFinishLogByContent(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = (IList<Data.Model.ProcessFinishLog>)SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchProcessFinishLogByContent",Ids);
+			IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchProcessFinishLogByContent",Ids);
             return _ProcessFinishLogList;
         }
 
@@ -79,7 +79,7 @@ namespace Data.DAO
         /// <returns>int</returns>
         public int SearchProcessFinishLogCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ProcessFinishLog.SearchProcessFinishLogCount", Ids);
+            return SqlMapper.QueryForObject<int>("ProcessFinishLog.SearchProcessFinishLogCount", Ids);
         }
         
         /// <summary>
@@ -89,7 +89,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessFinishLog></returns>
         public IList<Data.Model.ProcessFinishLog> SearchProcessFinishLogById(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = (IList<Data.Model.ProcessFinishLog>)SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchProcessFinishLogById",Ids);
+			IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.SearchProcessFinishLogById",Ids);
             return _ProcessFinishLogList;
         }
         
@@ -108,7 +108,7 @@ namespace Data.DAO
             param.Add("OperaDepId", OperaDepId);
             param.Add("Type", Type);
 
-            return (int)SqlMapper.QueryForObject<int>("ProcessFinishLog.CheckProcessFinishLogExists", param);
+            return SqlMapper.QueryForObject<int>("ProcessFinishLog.CheckProcessFinishLogExists", param);
         }
         
         /// <summary>
@@ -126,7 +126,7 @@ namespace Data.DAO
             param.Add("OperaDepId", OperaDepId);
             param.Add("Type", Type);
 
-            IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = (IList<Data.Model.ProcessFinishLog>)SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.GetProcessFinishLogInfo",param);
+            IList<Data.Model.ProcessFinishLog> _ProcessFinishLogList = SqlMapper.QueryForList<Data.Model.ProcessFinishLog>("ProcessFinishLog.GetProcessFinishLogInfo",param);
             return _ProcessFinishLogList;
         }
         
@@ -136,7 +136,7 @@ namespace Data.DAO
         /// <returns></returns>
         public long GetId(long ReportProcessId)
         {
-            return (long)SqlMapper.QueryForObject<Int64>("ProcessFinishLog.GetId", ReportProcessId);
+            return SqlMapper.QueryForObject<Int64>("ProcessFinishLog.GetId", ReportProcessId);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Data.DAO
         /// <returns>Data.Model.ProcessIdentifyGerm</returns>
         public Data.Model.ProcessIdentifyGerm SearchSingleProcessIdentifyGerm(Int64 Id)
         {
-        	Data.Model.ProcessIdentifyGerm _ProcessIdentifyGerm = (Data.Model.ProcessIdentifyGerm)SqlMapper.QueryForObject<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchSingleProcessIdentifyGerm", Id);
+        	Data.Model.ProcessIdentifyGerm _ProcessIdentifyGerm = SqlMapper.QueryForObject<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchSingleProcessIdentifyGerm", Id);
             return _ProcessIdentifyGerm;
         }
         
@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns>List<PageKey></returns>
         public IList<PageKey> SearchProcessIdentifyGermByWhere(Data.Model.ProcessIdentifyGerm _ProcessIdentifyGerm)
         {
-			IList<PageKey> _ProcessIdentifyGermList = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ProcessIdentifyGerm.SearchProcessIdentifyGermByWhere",_ProcessIdentifyGerm);
+			IList<PageKey> _ProcessIdentifyGermList = SqlMapper.QueryForList<PageKey>("ProcessIdentifyGerm.SearchProcessIdentifyGermByWhere",_ProcessIdentifyGerm);
             return _ProcessIdentifyGermList;
         }
         
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyGerm></returns>
         public IList<Data.Model.ProcessIdentifyGerm> SearchProcessIdentifyGermByContent(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = (IList<Data.Model.ProcessIdentifyGerm>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchProcessIdentifyGermByContent",Ids);
+			IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchProcessIdentifyGermByContent",Ids);
             return _ProcessIdentifyGermList;
         }
 
@@ -79,7 +79,7 @@ namespace Data.DAO
         /// <returns>int</returns>
         public int SearchProcessIdentifyGermCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyGerm.SearchProcessIdentifyGermCount", Ids);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyGerm.SearchProcessIdentifyGermCount", Ids);
         }
         
         /// <summary>
@@ -89,7 +89,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyGerm></returns>
         public IList<Data.Model.ProcessIdentifyGerm> SearchProcessIdentifyGermById(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = (IList<Data.Model.ProcessIdentifyGerm>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchProcessIdentifyGermById",Ids);
+			IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.SearchProcessIdentifyGermById",Ids);
             return _ProcessIdentifyGermList;
         }
         
@@ -106,7 +106,7 @@ namespace Data.DAO
             param.Add("MicrobeGermId", MicrobeGermId);
             param.Add("FlagRetest", FlagRetest);
 
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyGerm.CheckProcessIdentifyGermExists", param);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyGerm.CheckProcessIdentifyGermExists", param);
         }
         
         /// <summary>
@@ -122,7 +122,7 @@ namespace Data.DAO
             param.Add("MicrobeGermId", MicrobeGermId);
             param.Add("FlagRetest", FlagRetest);
 
-            IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = (IList<Data.Model.ProcessIdentifyGerm>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.GetProcessIdentifyGermInfo",param);
+            IList<Data.Model.ProcessIdentifyGerm> _ProcessIdentifyGermList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGerm>("ProcessIdentifyGerm.GetProcessIdentifyGermInfo",param);
             return _ProcessIdentifyGermList;
         }
         
@@ -136,7 +136,7 @@ namespace Data.DAO
             IDictionary param = new Hashtable();
             param.Add("TimeLimit", TimeLimit);
             param.Add("ReportProcessId", ReportProcessId);
-            IList<Data.Model.GetProcessIdentifyGermAllInfo> _ProcessIdentifyGermList = (IList<Data.Model.GetProcessIdentifyGermAllInfo>)SqlMapper.QueryForList<Data.Model.GetProcessIdentifyGermAllInfo>("ProcessIdentifyGerm.GetProcessIdentifyGermAllInfo", param);
+            IList<Data.Model.GetProcessIdentifyGermAllInfo> _ProcessIdentifyGermList = SqlMapper.QueryForList<Data.Model.GetProcessIdentifyGermAllInfo>("ProcessIdentifyGerm.GetProcessIdentifyGermAllInfo", param);
             return _ProcessIdentifyGermList;
         }
 
@@ -182,7 +182,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessIdentifyGermLog.InsertProcessIdentifyGermLog", _ProcessIdentifyGermLog);
                     IList<long> _ProcessIdentifyGermLogIdList = new List<long>();
                     _ProcessIdentifyGermLogIdList.Add(_ProcessIdentifyGermLog.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogCount", _ProcessIdentifyGermLogIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogCount", _ProcessIdentifyGermLogIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -196,7 +196,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessIdentifyGerm.InsertProcessIdentifyGerm", _ProcessIdentifyGerm);
                     IList<long> _ProcessIdentifyGermIdList = new List<long>();
                     _ProcessIdentifyGermIdList.Add(_ProcessIdentifyGerm.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessIdentifyGerm.SearchProcessIdentifyGermCount", _ProcessIdentifyGermIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessIdentifyGerm.SearchProcessIdentifyGermCount", _ProcessIdentifyGermIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);

@@ -27,7 +27,7 @@ namespace Data.DAO
         /// <returns>Data.Model.ProcessIdentifyGermLog</returns>
         public Data.Model.ProcessIdentifyGermLog SearchSingleProcessIdentifyGermLog(Int64 Id)
         {
-        	Data.Model.ProcessIdentifyGermLog _ProcessIdentifyGermLog = (Data.Model.ProcessIdentifyGermLog)SqlMapper.QueryForObject<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchSingleProcessIdentifyGermLog", Id);
+        	Data.Model.ProcessIdentifyGermLog _ProcessIdentifyGermLog = SqlMapper.QueryForObject<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchSingleProcessIdentifyGermLog", Id);
             return _ProcessIdentifyGermLog;
         }
         
@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns>List<PageKey></returns>
         public IList<PageKey> SearchProcessIdentifyGermLogByWhere(Data.Model.ProcessIdentifyGermLog _ProcessIdentifyGermLog)
         {
-			IList<PageKey> _ProcessIdentifyGermLogList = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogByWhere",_ProcessIdentifyGermLog);
+			IList<PageKey> _ProcessIdentifyGermLogList = SqlMapper.QueryForList<PageKey>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogByWhere",_ProcessIdentifyGermLog);
             return _ProcessIdentifyGermLogList;
         }
         
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyGermLog></returns>
         public IList<Data.Model.ProcessIdentifyGermLog> SearchProcessIdentifyGermLogByContent(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = (IList<Data.Model.ProcessIdentifyGermLog>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogByContent",Ids);
+			IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogByContent",Ids);
             return _ProcessIdentifyGermLogList;
         }
 
@@ -79,7 +79,7 @@ namespace Data.DAO
         /// <returns>int</returns>
         public int SearchProcessIdentifyGermLogCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogCount", Ids);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogCount", Ids);
         }
         
         /// <summary>
@@ -89,7 +89,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyGermLog></returns>
         public IList<Data.Model.ProcessIdentifyGermLog> SearchProcessIdentifyGermLogById(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = (IList<Data.Model.ProcessIdentifyGermLog>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogById",Ids);
+			IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.SearchProcessIdentifyGermLogById",Ids);
             return _ProcessIdentifyGermLogList;
         }
         
@@ -108,7 +108,7 @@ namespace Data.DAO
             param.Add("OperaDepId", OperaDepId);
             param.Add("Type", Type);
 
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.CheckProcessIdentifyGermLogExists", param);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyGermLog.CheckProcessIdentifyGermLogExists", param);
         }
         
         /// <summary>
@@ -126,7 +126,7 @@ namespace Data.DAO
             param.Add("OperaDepId", OperaDepId);
             param.Add("Type", Type);
 
-            IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = (IList<Data.Model.ProcessIdentifyGermLog>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.GetProcessIdentifyGermLogInfo",param);
+            IList<Data.Model.ProcessIdentifyGermLog> _ProcessIdentifyGermLogList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyGermLog>("ProcessIdentifyGermLog.GetProcessIdentifyGermLogInfo",param);
             return _ProcessIdentifyGermLogList;
         }
         
@@ -136,7 +136,7 @@ namespace Data.DAO
         /// <returns></returns>
         public long GetId(long ReportProcessId)
         {
-            return (long)SqlMapper.QueryForObject<Int64>("ProcessIdentifyGermLog.GetId", ReportProcessId);
+            return SqlMapper.QueryForObject<Int64>("ProcessIdentifyGermLog.GetId", ReportProcessId);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Data.DAO
         /// <returns>Data.Model.ProcessIdentifyMedi</returns>
         public Data.Model.ProcessIdentifyMedi SearchSingleProcessIdentifyMedi(Int64 Id)
         {
-        	Data.Model.ProcessIdentifyMedi _ProcessIdentifyMedi = (Data.Model.ProcessIdentifyMedi)SqlMapper.QueryForObject<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchSingleProcessIdentifyMedi", Id);
+        	Data.Model.ProcessIdentifyMedi _ProcessIdentifyMedi = SqlMapper.QueryForObject<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchSingleProcessIdentifyMedi", Id);
             return _ProcessIdentifyMedi;
         }
         
@@ -38,7 +38,7 @@ namespace Data.DAO
         /// <returns>List<PageKey></returns>
         public IList<PageKey> SearchProcessIdentifyMediByWhere(Data.Model.ProcessIdentifyMedi _ProcessIdentifyMedi)
         {
-			IList<PageKey> _ProcessIdentifyMediList = (IList<PageKey>)SqlMapper.QueryForList<PageKey>("ProcessIdentifyMedi.SearchProcessIdentifyMediByWhere",_ProcessIdentifyMedi);
+			IList<PageKey> _ProcessIdentifyMediList = SqlMapper.QueryForList<PageKey>("ProcessIdentifyMedi.SearchProcessIdentifyMediByWhere",_ProcessIdentifyMedi);
             return _ProcessIdentifyMediList;
         }
         
@@ -49,7 +49,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyMedi></returns>
         public IList<Data.Model.ProcessIdentifyMedi> SearchProcessIdentifyMediByContent(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = (IList<Data.Model.ProcessIdentifyMedi>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchProcessIdentifyMediByContent",Ids);
+			IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchProcessIdentifyMediByContent",Ids);
             return _ProcessIdentifyMediList;
         }
 
@@ -79,7 +79,7 @@ namespace Data.DAO
         /// <returns>int</returns>
         public int SearchProcessIdentifyMediCount(IList<Int64> Ids)
         {
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyMedi.SearchProcessIdentifyMediCount", Ids);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyMedi.SearchProcessIdentifyMediCount", Ids);
         }
         
         /// <summary>
@@ -89,7 +89,7 @@ namespace Data.DAO
         /// <returns>List<Data.Model.ProcessIdentifyMedi></returns>
         public IList<Data.Model.ProcessIdentifyMedi> SearchProcessIdentifyMediById(IList<Int64> Ids)
         {
-			IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = (IList<Data.Model.ProcessIdentifyMedi>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchProcessIdentifyMediById",Ids);
+			IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.SearchProcessIdentifyMediById",Ids);
             return _ProcessIdentifyMediList;
         }
         
@@ -107,7 +107,7 @@ namespace Data.DAO
             param.Add("FlagRetest", FlagRetest);
             param.Add("Method", Method);
 
-            return (int)SqlMapper.QueryForObject<int>("ProcessIdentifyMedi.CheckProcessIdentifyMediExists", param);
+            return SqlMapper.QueryForObject<int>("ProcessIdentifyMedi.CheckProcessIdentifyMediExists", param);
         }
         
         /// <summary>
@@ -124,7 +124,7 @@ namespace Data.DAO
             param.Add("FlagRetest", FlagRetest);
             param.Add("Method", Method);
 
-            IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = (IList<Data.Model.ProcessIdentifyMedi>)SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.GetProcessIdentifyMediInfo",param);
+            IList<Data.Model.ProcessIdentifyMedi> _ProcessIdentifyMediList = SqlMapper.QueryForList<Data.Model.ProcessIdentifyMedi>("ProcessIdentifyMedi.GetProcessIdentifyMediInfo",param);
             return _ProcessIdentifyMediList;
         }
         
@@ -169,7 +169,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessIdentifyMediLog.InsertProcessIdentifyMediLog", _ProcessIdentifyMediLog);
                     IList<long> _ProcessIdentifyMediLogIdList = new List<long>();
                     _ProcessIdentifyMediLogIdList.Add(_ProcessIdentifyMediLog.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessIdentifyMediLog.SearchProcessIdentifyMediLogCount", _ProcessIdentifyMediLogIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessIdentifyMediLog.SearchProcessIdentifyMediLogCount", _ProcessIdentifyMediLogIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -183,7 +183,7 @@ namespace Data.DAO
                     _sqlMapper.Insert("ProcessIdentifyMedi.InsertProcessIdentifyMedi", _ProcessIdentifyMedi);
                     IList<long> _ProcessIdentifyMediIdList = new List<long>();
                     _ProcessIdentifyMediIdList.Add(_ProcessIdentifyMedi.Id);
-                    tempResult = (int)_sqlMapper.QueryForObject<int>("ProcessIdentifyMedi.SearchProcessIdentifyMediCount", _ProcessIdentifyMediIdList);
+                    tempResult = _sqlMapper.QueryForObject<int>("ProcessIdentifyMedi.SearchProcessIdentifyMediCount", _ProcessIdentifyMediIdList);
                     if (!tempResult.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -221,7 +221,7 @@ namespace Data.DAO
             IDictionary param = new Hashtable();
             param.Add("TimeLimit", TimeLimit);
             param.Add("ReportProcessId", ReportProcessId);
-            IList<Data.Model.GetProcessIdentifyMediAllInfo> _ProcessIdentifyMediList = (IList<Data.Model.GetProcessIdentifyMediAllInfo>)SqlMapper.QueryForList<Data.Model.GetProcessIdentifyMediAllInfo>("ProcessIdentifyMedi.GetProcessIdentifyMediAllInfo", param);
+            IList<Data.Model.GetProcessIdentifyMediAllInfo> _ProcessIdentifyMediList = SqlMapper.QueryForList<Data.Model.GetProcessIdentifyMediAllInfo>("ProcessIdentifyMedi.GetProcessIdentifyMediAllInfo", param);
             return _ProcessIdentifyMediList;
         }
     }

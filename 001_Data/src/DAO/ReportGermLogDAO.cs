@@ -199,7 +199,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -217,7 +217,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listReportGermLog.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
                     if (!intRowAffected.Equals(_listReportGermLog.Count))
                     {
                         session.RollBackTransaction(false);
@@ -251,7 +251,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listReportGerm.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(_listReportGerm.Count))
                     {
                         session.RollBackTransaction(false);
@@ -320,7 +320,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -338,7 +338,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listReportGermLog.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
                     if (!intRowAffected.Equals(_listReportGermLog.Count))
                     {
                         session.RollBackTransaction(false);
@@ -356,7 +356,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listReportGerm.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(_listReportGerm.Count))
                     {
                         session.RollBackTransaction(false);
@@ -409,7 +409,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -426,7 +426,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listReportGerm.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(_listReportGerm.Count))
                     {
                         session.RollBackTransaction(false);
@@ -521,7 +521,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -536,7 +536,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGermLog.InsertReportGermLog", _ReportGermLog);
                     IList<long> list = new List<long>();
                     list.Add(_ReportGermLog.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -564,7 +564,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGerm.InsertReportGerm", _ReportGerm);
                     IList<long> list = new List<long>();
                     list.Add(_ReportGerm.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -633,7 +633,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -648,7 +648,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportMicrobeLog.InsertReportMicrobeLog", _ReportMicrobeLog);
                     IList<long> list = new List<long>();
                     list.Add(_ReportMicrobeLog.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportMicrobeLog.SearchReportMicrobeLogCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportMicrobeLog.SearchReportMicrobeLogCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -664,7 +664,7 @@ namespace Data.DAO
                     IList<long> list = new List<long>();
                     list.Add(_ReportMicrobe.Id);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportMicrobe.SearchReportMicrobeCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportMicrobe.SearchReportMicrobeCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -691,7 +691,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGermLog.InsertReportGermLog", _ReportGermLog);
                     IList<long> list = new List<long>();
                     list.Add(_ReportGermLog.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -706,7 +706,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGerm.InsertReportGerm", _ReportGerm);
                     IList<long> list = new List<long>();
                     list.Add(_ReportGerm.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -749,7 +749,7 @@ namespace Data.DAO
                     IList<long> list = new List<long>();
                     list.Add(_ReportMark.Id);
 
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportMark.SearchReportMarkCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportMark.SearchReportMarkCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -765,7 +765,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportDelay.InsertReportDelay", _ReportDelay);
                     IList<long> list = new List<long>();
                     list.Add(_ReportDelay.Id);
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportDelay.SearchReportDelayCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportDelay.SearchReportDelayCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -804,7 +804,7 @@ namespace Data.DAO
             IDictionary dict2 = new Hashtable();
             dict2.Add("ReportBarcodeId", ReportBarcodeId);
             dict2.Add("MediResult", MediResult);
-            return (int)SqlMapper.QueryForObject<int>("ReportGermLog.CheckGermMedi", dict2);
+            return SqlMapper.QueryForObject<int>("ReportGermLog.CheckGermMedi", dict2);
         }
         #endregion
 
@@ -820,7 +820,7 @@ namespace Data.DAO
             IDictionary dict2 = new Hashtable();
             dict2.Add("ReportBarcodeId", ReportBarcodeId);
             dict2.Add("GermLogId", GermLogId);
-            return (IList<GermInfoByDanger>)SqlMapper.QueryForList<GermInfoByDanger>("ReportGermLog.GermInfoByDanger", dict2);
+            return SqlMapper.QueryForList<GermInfoByDanger>("ReportGermLog.GermInfoByDanger", dict2);
         }
         #endregion
 
@@ -856,7 +856,7 @@ namespace Data.DAO
                     dict2.Add("Id", TemplateId);
                     dict2.Add("Status", List_Status);
 
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", dict2);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -874,7 +874,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = listInsertReportMediLog.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportMediLog.SearchReportMediLogCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportMediLog.SearchReportMediLogCount", list);
                     if (!intRowAffected.Equals(listInsertReportMediLog.Count))
                     {
                         session.RollBackTransaction(false);
@@ -908,7 +908,7 @@ namespace Data.DAO
                     }
 
                     IList<long> list = _listInsertReportMedi.Select(key => key.Id).ToList();
-                    intRowAffected = (int)mapper1.QueryForObject<int>("ReportMedi.SearchReportMediCount", list);
+                    intRowAffected = mapper1.QueryForObject<int>("ReportMedi.SearchReportMediCount", list);
                     if (!intRowAffected.Equals(_listInsertReportMedi.Count))
                     {
                         session.RollBackTransaction(false);
@@ -923,7 +923,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGermLog.InsertReportGermLog", insertReportGermLog);
                     IList<long> list = new List<long>();
                     list.Add(insertReportGermLog.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGermLog.SearchReportGermLogCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -938,7 +938,7 @@ namespace Data.DAO
                     mapper1.Insert("ReportGerm.InsertReportGerm", insertReportGerm);
                     IList<long> list = new List<long>();
                     list.Add(insertReportGerm.Id);
-                    intRowAffected = intRowAffected + (int)mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
+                    intRowAffected = intRowAffected + mapper1.QueryForObject<int>("ReportGerm.SearchReportGermCount", list);
                     if (!intRowAffected.Equals(1))
                     {
                         session.RollBackTransaction(false);
@@ -988,7 +988,7 @@ namespace Data.DAO
             IDictionary dict2 = new Hashtable();
             dict2.Add("ReportBarcodeId", TemplateId);
             dict2.Add("GermId", GermId);
-            return (long)SqlMapper.QueryForObject<long>("ReportGermLog.SearchSingleReportGermLogGermId", dict2);
+            return SqlMapper.QueryForObject<long>("ReportGermLog.SearchSingleReportGermLogGermId", dict2);
         }
         #endregion
 
@@ -1000,7 +1000,7 @@ namespace Data.DAO
             dict.Add("TimeLimit", TimeLimit);
             dict.Add("ReportBarcodeId", ReportBarcodeId);
             dict.Add("GermId", GermId);
-            return (IList<ReportGermImg>)SqlMapper.QueryForList<ReportGermImg>("ReportGermImg.GetReportGermImg", dict);
+            return SqlMapper.QueryForList<ReportGermImg>("ReportGermImg.GetReportGermImg", dict);
         }
         #endregion
 

@@ -187,7 +187,7 @@ namespace Data.DAO
             ht.Add("Type", Type);
             ht.Add("DepId", DepId);
             ht.Add("InspHspId", InspHspId);
-            return (int)base.SqlMapper.QueryForObject<int>("ReportSendLog.GetCountCorrection", ht);
+            return base.SqlMapper.QueryForObject<int>("ReportSendLog.GetCountCorrection", ht);
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace Data.DAO
             ht.Add("TimeLimit", TimeLimit);
             ht.Add("BarcodeId", BarcodeId);
 
-            return (DateTime)base.SqlMapper.QueryForObject<DateTime>("ReportSendLog.GetReportTimeByBarcodeId", ht);
+            return base.SqlMapper.QueryForObject<DateTime>("ReportSendLog.GetReportTimeByBarcodeId", ht);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Data.DAO
         /// <returns>用户ID</returns>
         public long GerOperIdByTemplateId(long TemplateId)
         {
-            return (long)base.SqlMapper.QueryForObject<long>("ReportSendLog.GerOperIdByTemplateId", TemplateId);
+            return base.SqlMapper.QueryForObject<long>("ReportSendLog.GerOperIdByTemplateId", TemplateId);
         }
     }
 }
