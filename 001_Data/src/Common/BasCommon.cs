@@ -1101,7 +1101,7 @@ namespace Data.Common
             {
                 var tempPlive = listBoundType.OrderByDescending(key => listBoundType1.Contains(key.BoundType) ? 10 + key.BoundType : (key.BoundType)).First();
                 ht["DangerFlag"] = tempPlive.DangerFlag;
-                ht["BoundType"] = (Int16)tempPlive.BoundType;
+                ht["BoundType"] = tempPlive.BoundType;
 
                 returnData.State = 1;
                 return returnData;

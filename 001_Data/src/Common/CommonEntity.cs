@@ -37,7 +37,7 @@ namespace Data.Common
     {
         public bool Equals(ComparerMV2 x, ComparerMV2 y)
         {
-            return (x as ComparerMV2).Key == (y as ComparerMV2).Key;
+            return x.Key == y.Key;
         }
 
         public int GetHashCode(ComparerMV2 obj)
@@ -46,7 +46,7 @@ namespace Data.Common
             {
                 return 0;
             }
-            return (obj as ComparerMV2).Key.GetHashCode();
+            return obj.Key.GetHashCode();
         }
     }
     /// <summary>
@@ -81,7 +81,7 @@ namespace Data.Common
     {
         public bool Equals(ComparerMV3 x, ComparerMV3 y)
         {
-            return (x as ComparerMV3).Key == (y as ComparerMV3).Key;
+            return x.Key == y.Key;
         }
 
         public int GetHashCode(ComparerMV3 obj)
@@ -90,7 +90,7 @@ namespace Data.Common
             {
                 return 0;
             }
-            return (obj as ComparerMV3).Key.GetHashCode();
+            return obj.Key.GetHashCode();
         }
     }
     /// <summary>

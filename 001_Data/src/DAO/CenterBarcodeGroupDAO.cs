@@ -251,7 +251,7 @@ namespace Data.DAO
                     }
                     IList<long> Ids = listCenterBarcodeFee.Select(key => key.Id).ToList();
                     Num = sqlMapper.QueryForObject<int>("CenterBarcodeFee.SearchCenterBarcodeFeeCount", Ids);
-                    if (!Num.Equals((int)listCenterBarcodeFee.Count))
+                    if (!Num.Equals(listCenterBarcodeFee.Count))
                     {
                         sqlMapSession.RollBackTransaction(false);
                         code = -4;
@@ -268,7 +268,7 @@ namespace Data.DAO
                     }
                     IList<long> IdsRegister = listCenterRegisterImge.Select(key => key.Id).ToList();
                     Num = sqlMapper.QueryForObject<int>("CenterRegisterImge.SearchCenterRegisterImgeCount", IdsRegister);
-                    if (!Num.Equals((int)listCenterRegisterImge.Count))
+                    if (!Num.Equals(listCenterRegisterImge.Count))
                     {
                         sqlMapSession.RollBackTransaction(false);
                         code = -5;
@@ -283,7 +283,7 @@ namespace Data.DAO
                     {
                         Num = Num + sqlMapper.Update("CenterRegisterImge.UpdateCenterRegisterImge", CenterRegisterImge);
                     }
-                    if (!Num.Equals((int)listUpdateCenterRegisterImge.Count))
+                    if (!Num.Equals(listUpdateCenterRegisterImge.Count))
                     {
                         sqlMapSession.RollBackTransaction(false);
                         code = -51;
@@ -300,7 +300,7 @@ namespace Data.DAO
                     }
                     IList<long> IdsCenterBarcode = listCenterBarcode.Select(key => key.Id).ToList();
                     Num = sqlMapper.QueryForObject<int>("CenterBarcode.SearchCenterBarcodeCount", IdsCenterBarcode);
-                    if (!Num.Equals((int)listCenterBarcode.Count))
+                    if (!Num.Equals(listCenterBarcode.Count))
                     {
                         sqlMapSession.RollBackTransaction(false);
                         code = -6;

@@ -349,7 +349,7 @@ namespace Data.DAO
             __dal_temp_dic_.Add("CenterHspId", CenterHspId);
             __dal_temp_dic_.Add("DictFeeId", DictFeeId);
             __dal_temp_dic_.Add("HspId", HspId);
-            return (int)SqlMapper.Update("CenterGdisDetail.UpdateStatusByDictFeeIdHspId", __dal_temp_dic_);
+            return SqlMapper.Update("CenterGdisDetail.UpdateStatusByDictFeeIdHspId", __dal_temp_dic_);
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Data.DAO
 		///<returns></returns>
 		public int DelCenterGdisDetailByStatus0()
         {
-            return (int)SqlMapper.Delete("CenterGdisDetail.DelCenterGdisDetailByStatus0", null);
+            return SqlMapper.Delete("CenterGdisDetail.DelCenterGdisDetailByStatus0", null);
         }
         #endregion
     }

@@ -160,7 +160,7 @@ namespace Data.DAO
                 {
                     count = 0;
 
-                    count = (int)mapper.Update("InspFee.UpdateInspFee", updateInspFee);
+                    count = mapper.Update("InspFee.UpdateInspFee", updateInspFee);
 
                     if (!count.Equals(1))
                     {

@@ -56,7 +56,7 @@ namespace Data.DAO
         /// </summary>
         public int UpdateCenterRegister(CenterRegister _CenterRegister)
         {
-            return (int)SqlMapper.Update("CenterRegister.UpdateCenterRegister", _CenterRegister);
+            return SqlMapper.Update("CenterRegister.UpdateCenterRegister", _CenterRegister);
         }
 
         /// <summary>

@@ -116,7 +116,7 @@ namespace Data.DAO
                 if (side.Equals(1))
                 {
                     rowCount = 0;
-                    rowCount = (int)mapper.Update("InspBarcode.UpdateInspBarcode", inspBarcode);
+                    rowCount = mapper.Update("InspBarcode.UpdateInspBarcode", inspBarcode);
 
                     if (!rowCount.Equals(1))
                     {

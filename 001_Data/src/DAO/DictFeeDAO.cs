@@ -17,7 +17,7 @@ namespace Data.DAO
 
         public IList<PageKey> SearchDictFeeByWhere(DictFee _DictFee)
         {
-            IList<PageKey> lstObj = SqlMapper.QueryForList<PageKey>("DictFee.SearchDictFeeByWhere", (DictFee)FilterHelper.ObjTrimString(_DictFee));
+            IList<PageKey> lstObj = SqlMapper.QueryForList<PageKey>("DictFee.SearchDictFeeByWhere", FilterHelper.ObjTrimString(_DictFee));
             return lstObj;
         }
 
@@ -29,7 +29,7 @@ namespace Data.DAO
 
         public int UpdateDictFee(DictFee _DictFee)
         {
-            return SqlMapper.Update("DictFee.UpdateDictFee", (DictFee)FilterHelper.ObjTrimString(_DictFee));
+            return SqlMapper.Update("DictFee.UpdateDictFee", FilterHelper.ObjTrimString(_DictFee));
         }
         public void InsertDictFee(DictFee _DictFee)
         {

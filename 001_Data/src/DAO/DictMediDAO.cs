@@ -57,7 +57,7 @@ namespace Data.DAO
             {
                 _DictMedi.EngName = "";
             }
-            _DictMedi = (Data.Model.DictMedi)FilterHelper.ObjTrimString(_DictMedi);
+            _DictMedi = FilterHelper.ObjTrimString(_DictMedi);
             int result = SqlMapper.Update("DictMedi.UpdateDictMedi", _DictMedi);
             return result;
         }
@@ -86,7 +86,7 @@ namespace Data.DAO
         /// <param name="_DictMedi">DictMedi</param>
         public void InsertDictMedi(Data.Model.DictMedi _DictMedi)
         {
-            _DictMedi = (Data.Model.DictMedi)FilterHelper.ObjTrimString(_DictMedi);
+            _DictMedi = FilterHelper.ObjTrimString(_DictMedi);
             SqlMapper.Insert("DictMedi.InsertDictMedi", _DictMedi);
         }
 

@@ -137,11 +137,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
@@ -337,11 +337,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
@@ -484,11 +484,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
@@ -612,11 +612,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
@@ -719,11 +719,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
@@ -921,11 +921,11 @@ namespace Data.DAO
             int flag = 0;
             if (Mapper.LocalSession == null)
             {
-                session = (IDalSession)Mapper.BeginTransaction(true);
+                session = Mapper.BeginTransaction(true);
             }
             else
             {
-                session = (IDalSession)Mapper.BeginTransaction(false);
+                session = Mapper.BeginTransaction(false);
             }
             try
             {
