@@ -55,7 +55,7 @@ namespace Interface.Controllers
             try
             {
                 Utility.ReturnDTO responseResult = new Utility.ReturnDTO();
-                HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+                HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
                 int SOftId = Convert.ToInt32(request.Headers["Soft"]);
                 responseResult = Service.ContagionService.AddContagion(addContagionData);
                 //记录日志
@@ -141,7 +141,7 @@ namespace Interface.Controllers
         [HttpGet]
         public Utility.ReturnDTO<RelFeeInfoData> FeeInfo(long FeeId, int SampleId)
         {
-            HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+            HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
             int SOftId = Convert.ToInt32(request.Headers["Soft"]);
             return ContagionService.FeeInfo(FeeId, SampleId, SOftId);
         }
@@ -154,7 +154,7 @@ namespace Interface.Controllers
         [HttpGet]
         public Utility.ReturnDTO<ApplyGroupInfoData> ApplyGroupInfo(string RelApplyGroupId)
         {
-            HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+            HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
             int SOftId = Convert.ToInt32(request.Headers["Soft"]);
             return ContagionService.ApplyGroupInfo(RelApplyGroupId, SOftId);
         }

@@ -30,7 +30,7 @@ namespace Interface.Controllers
             try
             {
                 Utility.ReturnDTO responseResult = new Utility.ReturnDTO();
-                HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+                HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
                 int SOftId = Convert.ToInt32(request.Headers["Soft"]);
                 responseResult = Service.GdsService.UpdateGdsInfo(updateGdsInfo, SOftId);
                 //记录日志
@@ -57,7 +57,7 @@ namespace Interface.Controllers
             try
             {
                 Utility.ReturnDTO responseResult = new Utility.ReturnDTO();
-                HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+                HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
                 int SOftId = Convert.ToInt32(request.Headers["Soft"]);
                 if (addGdsBuyInfoData.Note == null)
                 {
@@ -90,7 +90,7 @@ namespace Interface.Controllers
         public IList<GetGdsBuyInfoData> GetGdsBuyInfo()
         {
             IList<GetGdsBuyInfoData> responseResult = new List<GetGdsBuyInfoData>();
-            HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+            HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
             int SOftId = Convert.ToInt32(request.Headers["Soft"]);
             responseResult = Service.GdsService.GetGdsBuyInfo(SOftId);
             return responseResult;
@@ -104,7 +104,7 @@ namespace Interface.Controllers
         [SwaggerRequestExample(typeof(RequestSynchKeyCallBack), typeof(RequestSynchKeyCallBackExample), null, typeof(Newtonsoft.Json.Converters.StringEnumConverter))]
         public Utility.ReturnDTO SynchKeyCallBack(RequestSynchKeyCallBack Info)
         {
-            HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+            HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
             int soft = Convert.ToInt32(request.Headers["Soft"]);
             return InspService.SynchKeyCallBack(soft, Info.Type, Info.Key);
         }

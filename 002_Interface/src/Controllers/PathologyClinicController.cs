@@ -49,7 +49,7 @@ namespace Interface.Controllers
         [HttpGet]
         public IList<NeedClinicInfo> NeedClinic()
         {
-            HttpRequestBase request = (HttpRequestBase)((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
+            HttpRequestBase request = ((HttpContextWrapper)Request.Properties["MS_HttpContext"]).Request;
             int SOftId = Convert.ToInt32(request.Headers["Soft"]);
             return PathologyClinicService.NeedClinic(SOftId);
         }

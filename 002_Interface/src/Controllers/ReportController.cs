@@ -290,7 +290,7 @@ namespace Interface.Controllers
             }
             catch (Exception ex)
             {
-                BasCommon.InsertLog((object)(ex.Message + "&" + ex.StackTrace + "&" + ex.Source), Barcode, new { HspId, Barcode }, 105);
+                BasCommon.InsertLog((ex.Message + "&" + ex.StackTrace + "&" + ex.Source), Barcode, new { HspId, Barcode }, 105);
             }
             return new ReturnDTO();
         }

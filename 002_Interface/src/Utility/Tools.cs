@@ -126,11 +126,11 @@ namespace Interface.Utility
             }
             Stream so = new FileStream(SavePath, FileMode.Create);
             byte[] by = new byte[1024];
-            int osize = st.Read(by, 0, (int)by.Length);
+            int osize = st.Read(by, 0, by.Length);
             while (osize > 0)
             {
                 so.Write(by, 0, osize);
-                osize = st.Read(by, 0, (int)by.Length);
+                osize = st.Read(by, 0, by.Length);
             }
             so.Close();
             st.Close();
