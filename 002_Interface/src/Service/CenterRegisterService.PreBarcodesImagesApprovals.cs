@@ -152,12 +152,12 @@ namespace Interface.Service
 
             Model.InspBarcode inspBarcode = new Model.InspBarcode();
             inspBarcode.Barcode = barcode;
-            inspBarcode.Id = Data.Common.BasCommon.GetSerialNumber(144);
+            inspBarcode.Id = Data.Common.BasCommon.GetSerialNumber((short)Data.Common.BasCommon.SerialNumType.InspBarcode);
             inspBarcode.Status = 1;
             inspBarcode.IdHspOut = "";
 
             Model.InspApply inspApply = new Model.InspApply();
-            inspApply.Id = Data.Common.BasCommon.GetSerialNumber(140);
+            inspApply.Id = Data.Common.BasCommon.GetSerialNumber((short)Data.Common.BasCommon.SerialNumType.InspApply);
             inspApply.IdHspOut = "";
             inspApply.BirthDate = System.DateTime.Now;
             inspApply.UpdateTime = System.DateTime.Now;
@@ -175,7 +175,7 @@ namespace Interface.Service
 
             Model.CenterRegister centerRegister = new Model.CenterRegister();
             centerRegister.BarcodeId = inspBarcode.Id;
-            centerRegister.Id = Data.Common.BasCommon.GetSerialNumber(355);
+            centerRegister.Id = Data.Common.BasCommon.GetSerialNumber((short)Data.Common.BasCommon.SerialNumType.CenterRegister);
             centerRegister.Status = 1;
             centerRegister.ApplyId = inspApply.Id;
 

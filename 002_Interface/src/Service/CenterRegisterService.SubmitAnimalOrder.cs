@@ -373,7 +373,7 @@ namespace Interface.Service
             _InspApply.Diagnosis = EasyApply.Diagnosis;
             _InspApply.History = "";
             _InspApply.IdCard = "";
-            _InspApply.Id = BasCommon.GetSerialNumber((short)140);
+            _InspApply.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspApply);
             _InspApply.IdHspOut = EasyApply.IdHspOut;
             string _IdHspOut = EasyApply.IdHspOut;
             _InspApply.PatientId = EasyApply.IdHspOut;
@@ -449,15 +449,15 @@ namespace Interface.Service
                 listInspApplyGroup.Add(_InspApplyGroup);
                 InspOpenLog _InspOpenLog = new InspOpenLog();
                 listInspOpenLog.Add(_InspOpenLog);
-                _InspOpenLog.Id = BasCommon.GetSerialNumber((short)142);
-                HisFeeLog.Id = BasCommon.GetSerialNumber((short)154);
+                _InspOpenLog.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspOpenLog);
+                HisFeeLog.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.HisFeeLog);
                 _InspApplyGroup.ApplyId = _InspApply.Id;
                 _InspApplyGroup.ExcuteLogId = -1;
                 _InspApplyGroup.FastFlag = ApplyGroup.FastFlag;
                 _InspApplyGroup.FeeId = ApplyGroup.FeeId;
                 _InspApplyGroup.FeeLogId = HisFeeLog.Id;
                 _InspApplyGroup.FeeName = fee.FeeName;
-                _InspApplyGroup.Id = BasCommon.GetSerialNumber((short)141);
+                _InspApplyGroup.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspApplyGroup);
                 _InspApplyGroup.ScienceFlag = ApplyGroup.ScienceFlag;
                 _InspApplyGroup.InspPrice = ApplyGroup.InspPrice;
                 _InspApplyGroup.NosignLogId = -1;
@@ -523,7 +523,7 @@ namespace Interface.Service
                     centerApplyPrice.CenterHspId = CenterHsp;
                     centerApplyPrice.DictFeeId = DictFeeId;
                     centerApplyPrice.HspId = thisEasyAnimalApply.HspId;
-                    centerApplyPrice.Id = BasCommon.GetSerialNumber((short)354);
+                    centerApplyPrice.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.CenterApplyPrice);
                     centerApplyPrice.Price = ApplyGroup.DisPrice;
                     centerApplyPrice.Count = 1;
                     listCenterApplyPriceNew.Add(centerApplyPrice);
@@ -580,7 +580,7 @@ namespace Interface.Service
                     _InspBarcodeGroup.ApplyGroupId = _InspApplyGroup.Id;
                     _InspBarcodeGroup.BarcodeId = BarcodeId;
                     _InspBarcodeGroup.DepId = EasyApply.ApplyDep;
-                    _InspBarcodeGroup.Id = BasCommon.GetSerialNumber((short)145);
+                    _InspBarcodeGroup.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspBarcodeGroup);
                     _InspBarcodeGroup.OperateId = EasyApply.ApplyDocId;
                     _InspBarcodeGroup.OperateName = EasyApply.ApplyDoc;
                     _InspBarcodeGroup.OperateStatus = (short)2;
@@ -595,7 +595,7 @@ namespace Interface.Service
                     thisInspBarcode.Barcode = BasCommon.GetBarcode(CenterHsp, (short)0, (short)0, EasyApply.PatientType, ShareId);
                     thisInspBarcode.DeliverLogId = -1;
                     thisInspBarcode.ExcuteDep = ApplyGroup.ExcuteDepId;
-                    thisInspBarcode.Id = BasCommon.GetSerialNumber((short)144);
+                    thisInspBarcode.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspBarcode);
                     thisInspBarcode.IdHspOut = EasyApply.IdHspOut;
                     thisInspBarcode.PatientType = EasyApply.PatientType;
                     thisInspBarcode.SampleFomartId = ApplyGroup.SampleFomartId;
@@ -606,7 +606,7 @@ namespace Interface.Service
                     CenterRegister thisCenterRegister = new CenterRegister();
 
                     listCenterRegister.Add(thisCenterRegister);
-                    thisCenterRegister.Id = BasCommon.GetSerialNumber((short)355);
+                    thisCenterRegister.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.CenterRegister);
                     thisCenterRegister.ApplyDep = EasyApply.ApplyDep;
                     thisCenterRegister.ApplyDoc = EasyApply.ApplyDoc;
                     thisCenterRegister.ApplyDocId = EasyApply.ApplyDocId;
@@ -631,7 +631,7 @@ namespace Interface.Service
                     _InspBarcodeGroup.ApplyGroupId = _InspApplyGroup.Id;
                     _InspBarcodeGroup.BarcodeId = thisInspBarcode.Id;
                     _InspBarcodeGroup.DepId = EasyApply.ApplyDep;
-                    _InspBarcodeGroup.Id = BasCommon.GetSerialNumber((short)145);
+                    _InspBarcodeGroup.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspBarcodeGroup);
                     _InspBarcodeGroup.OperateId = EasyApply.ApplyDocId;
                     _InspBarcodeGroup.OperateName = EasyApply.ApplyDoc;
                     _InspBarcodeGroup.OperateStatus = (short)2;
@@ -666,7 +666,7 @@ namespace Interface.Service
                     thisInspCollectLog.Content = "";
                     thisInspCollectLog.CreateTime = EasyApply.CollectTime;
                     thisInspCollectLog.DepId = EasyApply.ApplyDep;
-                    thisInspCollectLog.Id = BasCommon.GetSerialNumber((short)155);
+                    thisInspCollectLog.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.InspCollectLog);
                     thisInspCollectLog.OperId = EasyApply.CollectDocId;
                     thisInspCollectLog.OperName = EasyApply.CollectDoc;
                     listInspCollectLog.Add(thisInspCollectLog);
