@@ -500,7 +500,7 @@ namespace Interface.Service
 
                 Data.Model.DomFileLog domlog = new Data.Model.DomFileLog();
                 domlog.FileId = item.FileId;
-                domlog.Id = BasCommon.GetSerialNumber(285);
+                domlog.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFileLog);
                 domlog.OperaDepId = idlist[0].Id;
                 domlog.OperaId = info.OpenDocId;
                 domlog.OperaName = info.OpenName;
@@ -517,7 +517,7 @@ namespace Interface.Service
                     //添加用户联系表
                     Data.Model.DomFileUser dfu = new Data.Model.DomFileUser();
                     dfu.FileCode = dfiles.FileCode;
-                    dfu.Id = Data.Common.BasCommon.GetSerialNumber(284);
+                    dfu.Id = Data.Common.BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFileUser);
                     dfu.RelId = item.FileId;
                     dfu.Status = 1;
                     dfu.Type = 4;
@@ -558,7 +558,7 @@ namespace Interface.Service
                     ms.CopyTo(fs);
                 }
 
-                long FileCode = BasCommon.GetSerialNumber(282);
+                long FileCode = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFile);
                 var dfis = domfilecol.GetDomFileInfo(-1, null, null, -1, FileName + CenterId.ToString(), timelimit);
                 if (dfis.Count.Equals(1))
                 {
@@ -569,7 +569,7 @@ namespace Interface.Service
                 dfile.DepId = idlist[0].Id;
                 dfile.FileCode = FileCode;
                 dfile.FolderId = FolderId;
-                dfile.Id = BasCommon.GetSerialNumber(282);
+                dfile.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFile);
                 dfile.Location = Newfolder + Path.DirectorySeparatorChar + FileName;
                 dfile.Name = FileName;
                 dfile.Note = "";
@@ -581,7 +581,7 @@ namespace Interface.Service
 
                 Data.Model.DomFileLog dlog = new Data.Model.DomFileLog();
                 dlog.FileId = dfile.Id;
-                dlog.Id = BasCommon.GetSerialNumber(285);
+                dlog.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFileLog);
                 dlog.OperaDepId = idlist[0].Id;
                 dlog.OperaId = info.OpenDocId;
                 dlog.OperaName = info.OpenName;
@@ -592,7 +592,7 @@ namespace Interface.Service
 
                 Data.Model.DomFileUser duser = new Data.Model.DomFileUser();
                 duser.FileCode = dfile.FileCode;
-                duser.Id = BasCommon.GetSerialNumber(284);
+                duser.Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFileUser);
                 duser.RelId = dfile.Id;
                 duser.Status = 1;//自有文件夹
                 duser.Type = 1;
@@ -610,7 +610,7 @@ namespace Interface.Service
 
                 foreach (var item in addApply)
                 {
-                    edmainsert.Add(new Data.Model.DomFileApply() { Id = BasCommon.GetSerialNumber(472), ApplyId = item.Key, Status = 1, FileCode = FileCode });
+                    edmainsert.Add(new Data.Model.DomFileApply() { Id = BasCommon.GetSerialNumber((short)BasCommon.SerialNumType.DomFileApply), ApplyId = item.Key, Status = 1, FileCode = FileCode });
                 }
                 foreach (var item in removeApply)
                 {
