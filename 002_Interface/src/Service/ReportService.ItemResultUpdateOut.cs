@@ -142,7 +142,7 @@ namespace Interface.Service
                     updateIds.Add(cal.Id);
                     ReportItemResultLog _updateItemResultLog = cal;
                     _updateItemResultLog.HandFlag = 0;
-                    _updateItemResultLog.Id = Data.Common.BasCommon.GetSerialNumber((short)167);
+                    _updateItemResultLog.Id = Data.Common.BasCommon.GetSerialNumber(BasConst.ReportItemResultLog);
                     _updateItemResultLog.MessageFlag = 0;
                     _updateItemResultLog.Result = calResult;
                     _updateItemResultLog.NumberResult = calResult;
@@ -153,7 +153,7 @@ namespace Interface.Service
 
                     #region 插入审批流水
                     ReportItemResult _updateItemResult = new ReportItemResult();
-                    _updateItemResult.Id = Data.Common.BasCommon.GetSerialNumber((short)166);
+                    _updateItemResult.Id = Data.Common.BasCommon.GetSerialNumber(BasConst.ReportItemResult);
                     _updateItemResult.OperaName = "auto";
                     _updateItemResult.OperaDepId = _GetByIdReportBarcode.DepId;
                     _updateItemResult.OperaId = _GetByIdReportBarcode.OperId;

@@ -133,7 +133,7 @@ namespace Interface.Service
                 }
                 listGermLog.Add(oldGermLog);  //细菌log
 
-                oldGermLog.Id = BasCommon.GetSerialNumber((short)194);
+                oldGermLog.Id = BasCommon.GetSerialNumber(BasConst.ReportGermLog);
                 oldGermLog.DangerFlag = single.DangerFlag.Equals((short)-1) ? oldGermLog.DangerFlag : single.DangerFlag; //危急值标志
                 if (single.GermAmount != null)
                     oldGermLog.GermAmount = single.GermAmount; //菌落计数
@@ -148,7 +148,7 @@ namespace Interface.Service
 
                 ReportGerm GermChange = new ReportGerm();   //有药敏的细菌信息
                 listChange.Add(GermChange);         //增加到新组
-                GermChange.Id = BasCommon.GetSerialNumber((short)195);
+                GermChange.Id = BasCommon.GetSerialNumber(BasConst.ReportGerm);
                 GermChange.MachineGermLogId = oldGermLog.Id; //细菌ID
                 GermChange.OperaDepId = -1;
                 GermChange.OperaId = UserId;
@@ -228,7 +228,7 @@ namespace Interface.Service
                     }
                     ReportMediLog MediLog = new ReportMediLog();
                     listMediLog.Add(MediLog);
-                    MediLog.Id = BasCommon.GetSerialNumber((short)196);
+                    MediLog.Id = BasCommon.GetSerialNumber(BasConst.ReportMediLog);
                     MediLog.Bound = Bound; //qual的范围值
                     MediLog.CommentContent = Medi.CommentContent; //备注
                     int NaturalMedi = CacheInfo.GetGermNaturalMedi()
@@ -282,7 +282,7 @@ namespace Interface.Service
 
                     ReportMedi MediChange = new ReportMedi();
                     listMediChange.Add(MediChange);
-                    MediChange.Id = BasCommon.GetSerialNumber((short)197);
+                    MediChange.Id = BasCommon.GetSerialNumber(BasConst.ReportMedi);
                     MediChange.OperaDepId = -1;
                     MediChange.OperaId = UserId;
                     MediChange.OperaName = RealName;
@@ -392,10 +392,10 @@ namespace Interface.Service
             _Checked = new ReportMicrobe { Id = _TemplateIdChecked, Status = 0 };
             ReportMicrobe Microbe = _ReportMicrobeDAO.SearchSingleReportMicrobe(_TemplateIdPending);
             _NewLog = _ReportMicrobeLogDAO.SearchSingleReportMicrobeLog(Microbe.ReportMicrobeLogId);
-            _NewLog.Id = BasCommon.GetSerialNumber((short)180);
+            _NewLog.Id = BasCommon.GetSerialNumber(BasConst.ReportMicrobeLog);
             _Microbe = new ReportMicrobe
             {
-                Id = BasCommon.GetSerialNumber((short)174),
+                Id = BasCommon.GetSerialNumber(BasConst.ReportMicrobe),
                 OperaDepId = DepId,
                 OperaId = UserId,
                 OperaName = RealName,
@@ -674,7 +674,7 @@ namespace Interface.Service
                 _BarCodeInfo.Status = (short)2;
                 _BarCodeInfo.OperName = requestOutReportPdfInfo.InspDoc;
 
-                _ReviewLog.Id = BasCommon.GetSerialNumber((short)170);
+                _ReviewLog.Id = BasCommon.GetSerialNumber(BasConst.ReportConfirmLog);
                 _ReviewLog.ConfirmType = 0;
                 _ReviewLog.CreateTime = BasCommon.GetCurrentDateTime();
                 _ReviewLog.OperId = -1;
@@ -687,7 +687,7 @@ namespace Interface.Service
                 _ReviewLog.OperaTime = DateTime.Parse(requestOutReportPdfInfo.ConfirmTime);
                 _BarCodeInfo.ConfirmLogId = _ReviewLog.Id;
 
-                _SendLog.Id = BasCommon.GetSerialNumber((short)171);
+                _SendLog.Id = BasCommon.GetSerialNumber(BasConst.ReportSendLog);
                 _SendLog.CreateTime = BasCommon.GetCurrentDateTime();
                 _SendLog.OperId = -1;
                 _SendLog.OperName = requestOutReportPdfInfo.SendDoc;

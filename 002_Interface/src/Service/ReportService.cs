@@ -652,7 +652,7 @@ namespace Interface.Service
                 {
                     listResultLogId.Add(item.Id);
                     var ritem = item;
-                    ritem.Id = BasCommon.GetSerialNumber((short)167);
+                    ritem.Id = BasCommon.GetSerialNumber(BasConst.ReportItemResultLog);
                     ritem.HandFlag = 0;
                     ritem.MessageFlag = 0;
                     ritem.ReportBarcodeId = TemplateId;
@@ -668,7 +668,7 @@ namespace Interface.Service
                     listReportItemResultLog.Add(ritem);
 
                     var rr = new ReportItemResult();
-                    rr.Id = BasCommon.GetSerialNumber((short)166);
+                    rr.Id = BasCommon.GetSerialNumber(BasConst.ReportItemResult);
                     rr.OperaName = "auto";
                     rr.OperaDepId = -1;
                     rr.OperaId = -1;
@@ -829,7 +829,7 @@ namespace Interface.Service
                     {
                         listResultLogId.Add(item.Id);
                         var ritem = item;
-                        ritem.Id = BasCommon.GetSerialNumber((short) 167);
+                        ritem.Id = BasCommon.GetSerialNumber(BasConst.ReportItemResultLog);
                         ritem.HandFlag = 0;
                         ritem.MessageFlag = 0;
                         ritem.ReportBarcodeId = TemplateId;
@@ -858,7 +858,7 @@ namespace Interface.Service
                         listReportItemResultLog.Add(ritem);
 
                         var rr = new ReportItemResult();
-                        rr.Id = BasCommon.GetSerialNumber((short)166);
+                        rr.Id = BasCommon.GetSerialNumber(BasConst.ReportItemResult);
                         rr.OperaName = "auto";
                         rr.OperaDepId = DepId;
                         rr.OperaId = OperId;
@@ -989,7 +989,7 @@ namespace Interface.Service
             }
             if (NeedToUpdateSample)
             {
-                _sample.Id = BasCommon.GetSerialNumber((short) 143);
+                _sample.Id = BasCommon.GetSerialNumber(BasConst.ReportSample);
                 barcode.SampleLogId = _sample.Id;
                 ReturnMsg.State = sDao.UpdateReportSampleRemark(null, _sample, barcode);
             }
@@ -1053,7 +1053,7 @@ namespace Interface.Service
             }
             sCache.Diagnosis = "";
             sCache.History = "";
-            sCache.Id = BasCommon.GetSerialNumber((short) 143);
+            sCache.Id = BasCommon.GetSerialNumber(BasConst.ReportSample);
             // ---默认为已签收
             sCache.SampleStatus = 1;
             sCache.IdCard = "";
