@@ -180,7 +180,7 @@ namespace Interface.Service
                         {
                             ReportItemRetestLog _updateRetestLog = retestLog;
                             updateRetestLogIds.Add(retestLog.Id);
-                            _updateRetestLog.Id = Data.Common.BasCommon.GetSerialNumber((short)209);
+                            _updateRetestLog.Id = Data.Common.BasCommon.GetSerialNumber((short)Data.Common.Util.SerialNumberType.ReportItemRetestLog);
                             string bound = _updateRetestLog.Bound;
                             _updateRetestLog.Result = updateItem.Result;
                             _updateRetestLog.NumberResult = updateItem.NumberResult;
@@ -202,7 +202,7 @@ namespace Interface.Service
                             #region 插入审批历史
 
                             ReportItemRetest _updateRetest = new ReportItemRetest();
-                            _updateRetest.Id = Data.Common.BasCommon.GetSerialNumber((short)208);
+                            _updateRetest.Id = Data.Common.BasCommon.GetSerialNumber((short)Data.Common.Util.SerialNumberType.ReportItemRetest);
                             _updateRetest.OperaName = "auto";
                             _updateRetest.RetestLogId = _updateRetestLog.Id;
                             _updateRetest.Status = (short)Data.Common.BasCommon.ResultOperateStatus.审核;

@@ -701,7 +701,7 @@ namespace Interface.Service
                 _BarCodeInfo.SendLogId = _SendLog.Id;
 
                 ReportBarcodeLog _BarCodeLog1 = new ReportBarcodeLog();
-                _BarCodeLog1.Id = BasCommon.GetSerialNumber((short)165);
+                _BarCodeLog1.Id = BasCommon.GetSerialNumber((short)Util.SerialNumberType.ReportBarcodeLog);
                 _BarCodeLog1.Content = "审核";
                 _BarCodeLog1.OperaDepId = -1;
                 _BarCodeLog1.OperaId = -1;
@@ -711,7 +711,7 @@ namespace Interface.Service
                 _BarCodeLog1.Type = (short)2;
 
                 ReportBarcodeLog _BarCodeLog2 = new ReportBarcodeLog();
-                _BarCodeLog2.Id = BasCommon.GetSerialNumber((short)165);
+                _BarCodeLog2.Id = BasCommon.GetSerialNumber((short)Util.SerialNumberType.ReportBarcodeLog);
                 _BarCodeLog2.Content = "发送";
                 _BarCodeLog2.OperaDepId = -1;
                 _BarCodeLog2.OperaId = -1;

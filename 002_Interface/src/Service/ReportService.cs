@@ -1096,7 +1096,7 @@ namespace Interface.Service
             barcode.OldGroupNameAll = "";
             barcode.Purpose = "";
             bLog.Content = "手工上机";
-            bLog.Id = BasCommon.GetSerialNumber((short) 165);
+            bLog.Id = BasCommon.GetSerialNumber((short)Enums.ColumnNo.DbReportBarcodeLog);
             bLog.OperaDepId = DepId;
             bLog.OperaId = -1;
             bLog.OperaName = "auto";
