@@ -125,7 +125,7 @@ namespace Data.Common
         public enum ResultOperateType : short { 结果生成 = 0 }
         /// <summary>报告标识状态 1 有效</summary>
         public enum MarkStatus : short { 记录 = 1 }
-        /// <summary>报告标识类型（同 ReortTools：17/18 危急值，4/5 阳性）</summary>
+        /// <summary>报告标识类型（同 ReportTools：17/18 危急值，4/5 阳性）</summary>
         public enum MarkType : short { 仪器异常或危急值 = 4, 仪器异常或危急值后 = 5, 仪器危机值 = 17, 仪器危机值复查后 = 18 }
         public enum ResultType : short { 异常 = 4, 危急 = 5 }
         /// <summary>GetTemplateIdByNumBarcode 的 IdType：0 样本号 1 条码</summary>

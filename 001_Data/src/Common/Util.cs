@@ -287,7 +287,7 @@ namespace Data.Common
 
         public static class BarcodeInfoChange
         {
-            /// <summary>0无改变(初值) 1改变; 3=仍为阳性(ReortTools)</summary>
+            /// <summary>0无改变(初值) 1改变; 3=仍为阳性(ReportTools)</summary>
             public enum Danger { NoChange = 0, Modify = 1 }
             public enum ErrorDangerChange { NoChange = 0, Modify = 1 }
         }

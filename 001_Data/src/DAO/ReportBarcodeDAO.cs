@@ -801,7 +801,7 @@ namespace Data.DAO
                     IList<long> aIdList = listReportBarcode.Where(key => key.Status.Equals(ReportBarcodeInterfaceBll.Status_Value_Send)).Select(key => key.Id).ToList();
                     if (aIdList.Count > 0)
                     {
-                        IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
+                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
                         if (aUpdateApplyGroupId.Count > 0)
                         {
                             IDictionary aMap = new Hashtable();
@@ -825,7 +825,7 @@ namespace Data.DAO
                     IList<long> aIdList = listReportBarcode.Where(key => key.Status.Equals(ReportBarcodeInterfaceBll.Status_Value_Confirming)).Select(key => key.Id).ToList();
                     if (aIdList.Count > 0)
                     {
-                        IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupComfirm(SqlMapper, aIdList, MachineId);
+                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupComfirm(SqlMapper, aIdList, MachineId);
                         if (aUpdateApplyGroupId.Count > 0)
                         {
                             IDictionary aMap = new Hashtable();
@@ -1070,7 +1070,7 @@ namespace Data.DAO
                     IList<long> aIdList = listReportBarcode.Where(key => key.Status.Equals(ReportBarcodeInterfaceBll.Status_Value_Send)).Select(key => key.Id).ToList();
                     if (aIdList.Count > 0)
                     {
-                        IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
+                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
                         if (aUpdateApplyGroupId.Count > 0)
                         {
                             IDictionary aMap = new Hashtable();
@@ -1298,7 +1298,7 @@ namespace Data.DAO
                 {
                     iResult = 0;
 
-                    IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupMachine(SqlMapper, aIdList);
+                    IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupMachine(SqlMapper, aIdList);
                     if (aUpdateApplyGroupId.Count > 0)
                     {
                         IDictionary aMap = new Hashtable();
@@ -1487,7 +1487,7 @@ namespace Data.DAO
                     iResult = 0;
 
                     IList<long> aIdList2 = listReportBarcode.Select(key => key.Id).ToList();
-                    IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupMachine(SqlMapper, aIdList2);
+                    IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupMachine(SqlMapper, aIdList2);
                     if (aUpdateApplyGroupId.Count > 0)
                     {
                         IDictionary aMap = new Hashtable();
@@ -1676,7 +1676,7 @@ namespace Data.DAO
                 {
                     iResult = 0;
 
-                    IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupSign(SqlMapper, aIdList);
+                    IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupSign(SqlMapper, aIdList);
                     if (aUpdateApplyGroupId.Count > 0)
                     {
                         IDictionary aMap = new Hashtable();
@@ -1833,7 +1833,7 @@ namespace Data.DAO
                 {
                     iResult = 0;
 
-                    IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupSign(SqlMapper, aIdList);
+                    IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupSign(SqlMapper, aIdList);
                     if (aUpdateApplyGroupId.Count > 0)
                     {
                         IDictionary aMap = new Hashtable();
@@ -3865,7 +3865,7 @@ namespace Data.DAO
                     }
                     if (aIdList.Count > 0)
                     {
-                        IList<long> aUpdateApplyGroupId = ReortTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
+                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupSend(SqlMapper, aIdList, MachineId);
                         if (aUpdateApplyGroupId.Count > 0)
                         {
                             IDictionary aMap = new Hashtable();

@@ -457,7 +457,7 @@ namespace Interface.Service
                     reportDelays.Clear();
                     if (animalSample == null) animalSample = new AnimalSample();
 
-                    ReortTools.ChangeAgeScope(ref reportItemResultLogDAO, ref lcxMachineid, ref samp, ref sampFormart, ref reportSample, ref lcxtemplateid, ref resultItemIds, ref ReportItemResultLogs, reportBarcode.DepId, -1, "auto",
+                    ReportTools.ChangeAgeScope(ref reportItemResultLogDAO, ref lcxMachineid, ref samp, ref sampFormart, ref reportSample, ref lcxtemplateid, ref resultItemIds, ref ReportItemResultLogs, reportBarcode.DepId, -1, "auto",
                             ref ReportItemResults, ref reportItemRetestLogDAO, ref retestLogId, ref ReportItemRetestLogs, ref ReportItemRetests, ref animalSample);
                    
                     int lcx1 = reportSampleDAO.UpdateReportSample(null, null, reportBarcode, ReportItemResultLogs, ReportItemResults, resultItemIds, ReportItemRetestLogs, ReportItemRetests, retestLogId, null, 0, null);

@@ -341,7 +341,7 @@ namespace Interface.Service
                 if (!Property.Equals((short)-1))
                 {
                     short beyond = 0;
-                    ReortTools.MarkYang(TemplateId, Property.Equals((short)1), -1, UserId, RealName, ref beyond);
+                    ReportTools.MarkYang(TemplateId, Property.Equals((short)1), -1, UserId, RealName, ref beyond);
                 }
             }
             else
@@ -529,7 +529,7 @@ namespace Interface.Service
                     }
 
                     long GroupAllId = -1;
-                    _ReturnDTO.State = ReortTools.UpdatePurpose(TemplateId, listP[0].GroupId, listP[0].SampleId, _GetDepHspByMachineId.HspId, _GetDepHspByMachineId.DepId, -1, "", out GroupAllId); //给培养目的并判断是否申请
+                    _ReturnDTO.State = ReportTools.UpdatePurpose(TemplateId, listP[0].GroupId, listP[0].SampleId, _GetDepHspByMachineId.HspId, _GetDepHspByMachineId.DepId, -1, "", out GroupAllId); //给培养目的并判断是否申请
                     #endregion
                     if (!_ReturnDTO.State.Equals(1))
                     {

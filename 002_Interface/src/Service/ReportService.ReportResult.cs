@@ -430,7 +430,7 @@ namespace Interface.Service {
             int Insert = tempReportMultistageDAO.InsertMultistage(ReportMultistageLog, ReportMultistage);
             if (Insert.Equals(1)) {
                 short ReportDangerFlag = (short)ReturnState.DangerFlag.未知;
-                Data.Common.ReortTools.MarkBloodYang(ApplyDepId, true, -1, ApplyId, OperaName, ref ReportDangerFlag);
+                Data.Common.ReportTools.MarkBloodYang(ApplyDepId, true, -1, ApplyId, OperaName, ref ReportDangerFlag);
             }
 
             returnDTO.State = Insert;

@@ -1518,7 +1518,7 @@ namespace Interface.Service
                 short dangContent_int = (short)Enums.DangerContent.noVaule;
                 short dangValue_int = (short)Enums.DangerValue.noVaule;
                 TReportItemResultLog_Old = TReportItemResultLogDAO.GetReportItemResultLogAllByReport(templateId, "Cache");
-                ReortTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangValue_int, out dangContent_int);
+                ReportTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangValue_int, out dangContent_int);
             }
             else 
             {

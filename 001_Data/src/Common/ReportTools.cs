@@ -6,7 +6,7 @@ using IBatisNet.DataMapper;
 
 namespace Data.Common
 {
-    public class ReortTools
+    public class ReportTools
     {
         #region 获取模板号
 
