@@ -1,7 +1,7 @@
 using System;
 namespace Data.Model
 {
-    public class SaveItemLeve
+    public class SaveItemLevel
     {
         public Int64 Id { get; set; }
         public String Density { get; set; }
