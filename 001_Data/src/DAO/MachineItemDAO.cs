@@ -193,9 +193,9 @@ namespace Data.DAO
         /// <summary>
         /// 更新机器项目是否打印
         /// </summary>
-        public void UpdateMachineItemPtint(List<MachienItemPrint> _MachienItemPrint)
+        public void UpdateMachineItemPtint(List<MachineItemPrint> _MachineItemPrint)
         {
-            foreach (var m in _MachienItemPrint)
+            foreach (var m in _MachineItemPrint)
             {
                 System.Collections.Hashtable _Cridentials = new System.Collections.Hashtable();
                 _Cridentials.Add("MachineId", m.MachineId);

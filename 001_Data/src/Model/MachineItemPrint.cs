@@ -2,7 +2,7 @@ using System;
 
 namespace Data.Model
 {
-    public class MachienItemPrint
+    public class MachineItemPrint
     {
         public Int64 ItemId { get; set; }
         public Int32 MachineId { get; set; }
