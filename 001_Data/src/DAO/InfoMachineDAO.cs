@@ -56,9 +56,9 @@ namespace Data.DAO
         /// </summary>
         /// <param name="Ids">主键的集合</param>
         /// <returns>返回一个集合</returns>
-        public IList<SearInfoMachine> SearchInfoMachineByContent(IList<long> Ids)
+        public IList<SearchInfoMachine> SearchInfoMachineByContent(IList<long> Ids)
         {
-            IList<SearInfoMachine> _InfoMachines=SqlMapper.QueryForList<SearInfoMachine>("InfoMachine.SearchInfoMachineByContent",Ids);
+            IList<SearchInfoMachine> _InfoMachines=SqlMapper.QueryForList<SearchInfoMachine>("InfoMachine.SearchInfoMachineByContent",Ids);
             return _InfoMachines;
         }
   

@@ -5,9 +5,9 @@ namespace Data.Model
     /// <summary>
     /// h_info_machine 表的扩在查询实体类
     /// </summary>
-    public class SearInfoMachine
+    public class SearchInfoMachine
     {
-        public SearInfoMachine()
+        public SearchInfoMachine()
         {
             Id = -1;
             MachineType = -1;
