@@ -1950,7 +1950,7 @@ namespace Data.Common
         /// <summary>
         /// 药敏Bound处理方式
         /// </summary> 
-        public static String ToBundMediJson(List<CacheInfo.BreakpointInfoV2> Bound, IList<Data.Model.SearchBasDictByClassNoM> MediResultType)
+        public static String ToBoundMediJson(List<CacheInfo.BreakpointInfoV2> Bound, IList<Data.Model.SearchBasDictByClassNoM> MediResultType)
         {
             if (Bound == null) return "";
 
@@ -2032,7 +2032,7 @@ namespace Data.Common
         /// 返回参考范围
         /// </summary>
         /// <param name="Bound">内容</param> 
-        public static String ToBundJson(List<MachineScopeBound> Bound)
+        public static String ToBoundJson(List<MachineScopeBound> Bound)
         {
             if (Bound == null) return "";
             bool PlusBound = false;

@@ -835,7 +835,7 @@ namespace Interface.Service
                     ReportTime = key.ReportTime.ToString(F), InspName = key.InspName, ReportName = key.ReportName, CommentContent = key.CommentContent,
                     Items = dao.ReportResultLeft(key.Id, limit).Concat(dao.ReportResultRight(key.Id, limit)).Select(r => new ResultItem
                     {
-                        ItemId = r.ItemId, ItemName = r.ItemName, ItemEname = r.ItemEname, Result = r.Result, ItemUnit = r.ItemUnit, Bound = BasCommon.ToBundJson(Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(r.Bound ?? "")), ResultStatus = r.ResultStatus, ResultDes = r.ResultDes
+                        ItemId = r.ItemId, ItemName = r.ItemName, ItemEname = r.ItemEname, Result = r.Result, ItemUnit = r.ItemUnit, Bound = BasCommon.ToBoundJson(Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(r.Bound ?? "")), ResultStatus = r.ResultStatus, ResultDes = r.ResultDes
                     }).ToList()
                 };
             }).ToList();

@@ -339,7 +339,7 @@ namespace Interface.Service {
                 foreach (GetItemInfoByInterFace tempItemInfo in listItemInfo) {
                     var bound = JsonConvert.DeserializeObject<List<Data.Model.MachineScopeBound>>(tempItemInfo.Bound);
                     ItemInfo ItemInfo = new ItemInfo();
-                    ItemInfo.Bound = Data.Common.BasCommon.ToBundJson(bound);
+                    ItemInfo.Bound = Data.Common.BasCommon.ToBoundJson(bound);
                     ItemInfo.ItemEName = tempItemInfo.ItemEName;
                     ItemInfo.ItemId = tempItemInfo.ItemId;
                     ItemInfo.ItemName = tempItemInfo.ItemName;

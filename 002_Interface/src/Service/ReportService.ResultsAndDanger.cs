@@ -124,7 +124,7 @@ namespace Interface.Service
                     foreach (var singleMedi in PatientMediInfo)
                     {
                         MediResultInfo MediInfo = new MediResultInfo();
-                        MediInfo.Bound = BasCommon.ToBundMediJson(JsonConvert.DeserializeObject<List<CacheInfo.BreakpointInfoV2>>(singleMedi.Bound), singleDict);
+                        MediInfo.Bound = BasCommon.ToBoundMediJson(JsonConvert.DeserializeObject<List<CacheInfo.BreakpointInfoV2>>(singleMedi.Bound), singleDict);
                         MediInfo.GermId = singleMedi.GermId;
                         MediInfo.MediEngName = singleMedi.MediEngName;
                         MediInfo.MediId = singleMedi.MediId;
@@ -150,7 +150,7 @@ namespace Interface.Service
                     var keyItemDataBound = JsonConvert.DeserializeObject<List<MachineScopeBound>>(key.Bound);
                     ItemInfo singleItemInfo = new ItemInfo();
 
-                    singleItemInfo.Bound = BasCommon.ToBundJson(keyItemDataBound);
+                    singleItemInfo.Bound = BasCommon.ToBoundJson(keyItemDataBound);
                     singleItemInfo.ItemEName = key.ItemEName;
                     singleItemInfo.ItemId = key.ItemId;
 

@@ -2224,7 +2224,7 @@ namespace Interface.Service
                     foreach (GetReportMediLogInfoByRBId reportMediLog in listReportMediLog)
                     {
                         MediResultData mediResultData = new MediResultData();
-                        mediResultData.Bound = BasCommon.ToBundMediJson(JsonConvert.DeserializeObject<List<BreakpointInfoV2>>(reportMediLog.Bound), listBasDict);
+                        mediResultData.Bound = BasCommon.ToBoundMediJson(JsonConvert.DeserializeObject<List<BreakpointInfoV2>>(reportMediLog.Bound), listBasDict);
                         mediResultData.CommentContent = reportMediLog.CommentContent;
                         mediResultData.FlagNatural = reportMediLog.FlagNatural;
                         mediResultData.GermId = reportMediLog.GermId;
@@ -2246,7 +2246,7 @@ namespace Interface.Service
                     foreach (GetReportItemResultLogInfo reportItemResultLog in listGetReportItemResultLog)
                     {
                         ItemResultData itemResultData = new ItemResultData();
-                        itemResultData.Bound = BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(reportItemResultLog.Bound));
+                        itemResultData.Bound = BasCommon.ToBoundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(reportItemResultLog.Bound));
                         itemResultData.Description = reportItemResultLog.Description;
                         itemResultData.Dilution = reportItemResultLog.Dilution;
                         itemResultData.GroupId = reportItemResultLog.GroupId;

@@ -580,7 +580,7 @@ namespace Interface.Utility
                                 theMethod = "";
                             }
                              
-                               ReportDataSet.微生物药敏结果.Add微生物药敏结果Row(Patient.Id.ToString(), single.GermId.ToString(), single.MediId.ToString(), theMethod, single.CommentContent, MediResult, Method, single.MediName, single.MediEngName, single.TestResult, MediId.ToString(), Data.Common.BasCommon.ToBundMediJson(JsonConvert.DeserializeObject<List<Data.Common.CacheInfo.BreakpointInfoV2>>(single.Bound), GetFeeType), single.Description, single.Paper); 
+                               ReportDataSet.微生物药敏结果.Add微生物药敏结果Row(Patient.Id.ToString(), single.GermId.ToString(), single.MediId.ToString(), theMethod, single.CommentContent, MediResult, Method, single.MediName, single.MediEngName, single.TestResult, MediId.ToString(), Data.Common.BasCommon.ToBoundMediJson(JsonConvert.DeserializeObject<List<Data.Common.CacheInfo.BreakpointInfoV2>>(single.Bound), GetFeeType), single.Description, single.Paper); 
                                 MediId++;
                            }
 
@@ -1132,9 +1132,9 @@ namespace Interface.Utility
                                 if (tempLeft != null && tempRight != null)
                                 {
                                     ReportDataSet.报告结果.Add报告结果Row((LeftIndex++).ToString(), tempLeft.ItemEname, tempLeft.ItemName
-                                        , tempLeft.Result, Data.Common.BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(tempLeft.Bound)),
+                                        , tempLeft.Result, Data.Common.BasCommon.ToBoundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(tempLeft.Bound)),
                                         tempLeft.ItemUnit, tempLeft.Id.ToString(), (LeftRightCount++).ToString(), tempRight.ItemEname, tempRight.ItemName, tempRight.Result,
-                                        Data.Common.BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(tempRight.Bound)),
+                                        Data.Common.BasCommon.ToBoundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(tempRight.Bound)),
                                         tempRight.ItemUnit,
                                         Data.Common.BasCommon.ToResultStateStr(tempLeft.ResultDes),
                                         Data.Common.BasCommon.ToResultStateStr(tempRight.ResultDes),
@@ -1152,7 +1152,7 @@ namespace Interface.Utility
                                 {
                                     var TemplateBound = Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(tempLeft.Bound);
                                     ReportDataSet.报告结果.Add报告结果Row((LeftIndex++).ToString(), tempLeft.ItemEname, tempLeft.ItemName
-                                        , tempLeft.Result, Data.Common.BasCommon.ToBundJson(TemplateBound), tempLeft.ItemUnit, tempLeft.Id.ToString(),
+                                        , tempLeft.Result, Data.Common.BasCommon.ToBoundJson(TemplateBound), tempLeft.ItemUnit, tempLeft.Id.ToString(),
                                          null, null, null, null, null, null,
                                         Data.Common.BasCommon.ToResultStateStr(tempLeft.ResultDes), null, tempLeft.MethodName, null, tempLeft.ItemDes, null, tempLeft.Remarks, null,
                                         tempLeft.GroupName, null, tempLeft.GroupOrder, 9999, tempLeft.ScoreComments, null, Data.Common.BasCommon.GetScopeDescription(TemplateBound, (int)tempLeft.ResultStatus), null,
@@ -1166,7 +1166,7 @@ namespace Interface.Utility
                                     ReportDataSet.报告结果.Add报告结果Row(null, null, null,
                                         null, null, null, tempRight.Id.ToString()
                                         , (LeftRightCount++).ToString(), tempRight.ItemEname, tempRight.ItemName,
-                                        tempRight.Result, Data.Common.BasCommon.ToBundJson(TemplateBound),
+                                        tempRight.Result, Data.Common.BasCommon.ToBoundJson(TemplateBound),
                                         tempRight.ItemUnit, null,
                                         Data.Common.BasCommon.ToResultStateStr(tempRight.ResultDes),
                                           null, tempRight.MethodName,
@@ -1191,7 +1191,7 @@ namespace Interface.Utility
                                 ReportResult temp = TemplateLeftRight[k];
                                 var TemplateBound = Newtonsoft.Json.JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound);
                                 ReportDataSet.报告结果.Add报告结果Row((k + 1).ToString(), temp.ItemEname, temp.ItemName
-                                    , temp.Result, Data.Common.BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound)),
+                                    , temp.Result, Data.Common.BasCommon.ToBoundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(temp.Bound)),
                                     temp.ItemUnit, temp.Id.ToString(),
                                     null, null, null, null, null, null,
                                     Data.Common.BasCommon.ToResultStateStr(temp.ResultDes), null, temp.MethodName, null,
@@ -1805,7 +1805,7 @@ namespace Interface.Utility
                 }
                 var GetDescribe = Data.Common.BasCommon.ToResultStateStr(BasDict.Where(key => key.SubClassNo.Equals(single.ResultStatus)).Select(key => key.Describe).First());
 
-                single.Bound = BasCommon.ToBundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(single.Bound));
+                single.Bound = BasCommon.ToBoundJson(JsonConvert.DeserializeObject<List<MachineScopeBound>>(single.Bound));
                 single.Describe = GetDescribe;
                 DealResult.Add(single);
                 Item.Add(single.ItemId);
