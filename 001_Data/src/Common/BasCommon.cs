@@ -2686,7 +2686,7 @@ namespace Data.Common
         /// 查询时间查询区域
         /// </summary>
         /// <param name="TimeLimit">时间区域</param> 
-        public static IList<string> GetArryLimint(string TimeLimit)
+        public static IList<string> GetArrayLimit(string TimeLimit)
         {
             IList<string> ArryLimit = new List<string>();
             switch (TimeLimit)

@@ -525,7 +525,7 @@ namespace Data.Common
             return result;
         }
 
-        public static IList<Int64> ApplyGroupComfirm(ISqlMapper SqlMapper, IList<Int64> listReportBarcodeId, Int32 MachineId)
+        public static IList<Int64> ApplyGroupConfirm(ISqlMapper SqlMapper, IList<Int64> listReportBarcodeId, Int32 MachineId)
         {
             IList<Int64> result = new List<Int64>();
             DAO.ReportBarcodeDAO _ReportBarcodeDAO = new DAO.ReportBarcodeDAO();

@@ -54,7 +54,7 @@ namespace Data.Common
         /// </summary>
         public static IList<string> GetAllLimit(string TimeLimit)
         {
-            return BasCommon.GetArryLimint(TimeLimit);
+            return BasCommon.GetArrayLimit(TimeLimit);
         }
         #endregion
 

@@ -532,7 +532,7 @@ namespace Data.DAO
         /// <param name="listReportItemRetestLog">项目复查结果日志</param>
         /// <param name="listReportItemRetest">项目复查结果</param>
         /// <param name="listItemRetestLogId">删除项目复查的结果日志</param>
-        public short ComfirmSample(IList<ReportBarcode> listReportBarcode, IList<ReportSendLog> listReportSendLog, IList<ReportConfirmLog> listReportConfirmLog
+        public short ConfirmSample(IList<ReportBarcode> listReportBarcode, IList<ReportSendLog> listReportSendLog, IList<ReportConfirmLog> listReportConfirmLog
             , IList<ReportBarcodeLog> listReportBarcodeLog, IList<TatSample> listTatSample, IList<ReportItemResultLog> listReportItemResultLog, IList<ReportItemResult> listReportItemResult, IList<long> listItemResultLogId
             , IList<ReportItemRetestLog> listReportItemRetestLog, IList<ReportItemRetest> listReportItemRetest, IList<long> listItemRetestLogId, IList<ReportDelay> listReportDelay, int MachineId)
         {
@@ -825,7 +825,7 @@ namespace Data.DAO
                     IList<long> aIdList = listReportBarcode.Where(key => key.Status.Equals(ReportBarcodeInterfaceBll.Status_Value_Confirming)).Select(key => key.Id).ToList();
                     if (aIdList.Count > 0)
                     {
-                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupComfirm(SqlMapper, aIdList, MachineId);
+                        IList<long> aUpdateApplyGroupId = ReportTools.ApplyGroupConfirm(SqlMapper, aIdList, MachineId);
                         if (aUpdateApplyGroupId.Count > 0)
                         {
                             IDictionary aMap = new Hashtable();
@@ -865,7 +865,7 @@ namespace Data.DAO
         /// </summary>
         /// <param name="listReportBarcode">检验申请表</param>
         /// <param name="listReportBarcodeLog">标本条码日志</param>
-        public short PreComfirmSample(IList<ReportBarcode> listReportBarcode, IList<ReportBarcodeLog> listReportBarcodeLog, int MachineId)
+        public short PreConfirmSample(IList<ReportBarcode> listReportBarcode, IList<ReportBarcodeLog> listReportBarcodeLog, int MachineId)
         {
             IBatisNet.DataMapper.ISqlMapper SqlMapper = this.SqlMapper;
             IBatisNet.DataMapper.ISqlMapSession session;

@@ -21,7 +21,7 @@ namespace Interface.Service
             string PathName = string.Empty;
             if (Reproductive.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Reproductive, PathReproductiveSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Reproductive, PathReproductiveSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -32,7 +32,7 @@ namespace Interface.Service
 
             if (Lymph.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Lymph, PathLymphSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Lymph, PathLymphSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -42,7 +42,7 @@ namespace Interface.Service
             }
             if (Digestive.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Digestive, PathDigestiveSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Digestive, PathDigestiveSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -53,7 +53,7 @@ namespace Interface.Service
 
             if (Urinary.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Urinary, PathUrinarySet);
+                List<string> temp_path = GetPathIdOnlyInfo(Urinary, PathUrinarySet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -63,7 +63,7 @@ namespace Interface.Service
             }
             if (Bones.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Bones, PathBonesSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Bones, PathBonesSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -74,7 +74,7 @@ namespace Interface.Service
 
             if (Nervous.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Nervous, PathNervousSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Nervous, PathNervousSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -84,7 +84,7 @@ namespace Interface.Service
             }
             if (Respiratory.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Respiratory, PathRespiratorySet);
+                List<string> temp_path = GetPathIdOnlyInfo(Respiratory, PathRespiratorySet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -95,7 +95,7 @@ namespace Interface.Service
 
             if (Skin.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Skin, PathSkinSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Skin, PathSkinSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];
@@ -106,7 +106,7 @@ namespace Interface.Service
 
             if (Other.Trim() != string.Empty)
             {
-                List<string> temp_path = GetPathIdOnyInfo(Other, PathOtherSet);
+                List<string> temp_path = GetPathIdOnlyInfo(Other, PathOtherSet);
                 if (temp_path.Count == 2)
                 {
                     PathId += temp_path[0];

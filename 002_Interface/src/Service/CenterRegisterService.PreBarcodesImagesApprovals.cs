@@ -580,7 +580,7 @@ ds, null, null);
         /// <param name="info"></param>
         /// <param name="list"></param>
         /// <returns></returns>
-        private static List<String> GetPathIdOnyInfo(string info, Dictionary<string, string> list)
+        private static List<String> GetPathIdOnlyInfo(string info, Dictionary<string, string> list)
         {
             List<String> result = new List<String>();
             string[] names = info.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
