@@ -94,7 +94,7 @@ namespace Data.DAO
             return mediClist;
         }
         #endregion HasExistsMedic
-        #region UpdateGremMedic
+        #region UpdateGermMedic
 
             /// <summary>
             /// 修改细菌药敏组合关系
@@ -102,7 +102,7 @@ namespace Data.DAO
             /// <param name="InsertMediItem">需要添加的项</param>
             /// <param name="UpdateMediItem">需要修改的项</param>
             /// <returns>1：执行正确</returns>
-        public int UpdateGremMedic(IList<DictGermMedi> InsertMediItem, IList<DictGermMedi> UpdateMediItem)
+        public int UpdateGermMedic(IList<DictGermMedi> InsertMediItem, IList<DictGermMedi> UpdateMediItem)
         {
 
             ////需要修改项

@@ -72,7 +72,7 @@ namespace Data.DAO
 				return 0;
 			}
 		}
-		public IList<DictSample> SearSempHasGroup()
+		public IList<DictSample> SearchSampleHasGroup()
 		{
 			var lstResult = SqlMapper.QueryForList<DictSample>("DictSample.SearSempleHasGroup", null);
 			return lstResult;

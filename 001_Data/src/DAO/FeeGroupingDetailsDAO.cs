@@ -32,7 +32,7 @@ namespace Data.DAO
             return SqlMapper.Delete("FeeGroupingDetails.DeleteFeeGroupingDetails", _Id);
         }
 
-        public int DeleteFeeGroupnigDetailsByFeeId(long _FeeId)
+        public int DeleteFeeGroupingDetailsByFeeId(long _FeeId)
         {
             return SqlMapper.Delete("FeeGroupingDetails.DeleteFeeGroupingDetailsByFeeId", _FeeId);
         }

@@ -91,7 +91,7 @@ namespace Data.DAO
         /// 根据专业搜索仪器
         /// </summary>
         /// <returns></returns>
-        public IList<BasInfoMachineAccordProf> SearMachineAcordProf(int ProfId)
+        public IList<BasInfoMachineAccordProf> SearchMachineAccordProf(int ProfId)
         {
             return SqlMapper.QueryForList<BasInfoMachineAccordProf>("InfoMachine.SearMachineAccordingProf", ProfId);
             

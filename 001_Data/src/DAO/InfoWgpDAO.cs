@@ -90,7 +90,7 @@ namespace Data.DAO
         /// </summary>
         /// <param name="DepId"></param>
         /// <returns></returns>
-        public IList<InfoWgpName> SearWgpAccordingDep(int DepId)
+        public IList<InfoWgpName> SearchWgpAccordingDep(int DepId)
         {
             return SqlMapper.QueryForList<InfoWgpName>("InfoWgp.SearWkpAccordingDep", DepId);
         }

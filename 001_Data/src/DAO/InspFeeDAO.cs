@@ -123,7 +123,7 @@ namespace Data.DAO
         /// <summary>
         /// 查询对应检验项目修改医院
         /// </summary>
-        public IList<AllInspFee> SearAllInspFee(int HspId)
+        public IList<AllInspFee> SearchAllInspFee(int HspId)
         {
             return this.SqlMapper.QueryForList<AllInspFee>("InspFee.searAllInspFeeSampleInfoMap", HspId);
         }
