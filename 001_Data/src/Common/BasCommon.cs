@@ -2801,7 +2801,7 @@ namespace Data.Common
                         if (!CheckBarcode.CollectLogId.Equals(-1))
                         {
                             tempInspCollectLogCheck = new InspCollectLogDAO().SearchSingleInspCollectLog(CheckBarcode.CollectLogId);
-                            if (!tempInspCollectLogCheck.CollectType.Equals((Int16)EnumType.conllectLog_Type.product))
+                            if (!tempInspCollectLogCheck.CollectType.Equals((Int16)EnumType.collectLog_Type.product))
                             {
                                 tempInspCollectLogCheck = null;
                             }
@@ -2812,7 +2812,7 @@ namespace Data.Common
                             DateTime UploadTime = tempInspPrintLog.PrintTime;
                             Model.InspCollectLog newInspCollectLog = new Model.InspCollectLog();
                             newInspCollectLog.BarcodeId = BarcodeId;
-                            newInspCollectLog.CollectType = (Int16)EnumType.conllectLog_Type.product;
+                            newInspCollectLog.CollectType = (Int16)EnumType.collectLog_Type.product;
                             newInspCollectLog.Content = "";
                             DateTime StartTime = CheckBarcode.SignTime.AddMinutes(-Double.Parse(timeTemp[1]));
                             DateTime EndTime = CheckBarcode.SignTime.AddMinutes(-Double.Parse(timeTemp[0]));

@@ -83,7 +83,7 @@ namespace Data.Common
         public enum deliverLog_Type { product = 2 }
 
         /// <summary>采集类型: 补录 (chosen; 0 = 正常采集)</summary>
-        public enum conllectLog_Type { product = 2 }
+        public enum collectLog_Type { product = 2 }
 
         /// <summary>结果计算类型: 0数值 1文字 (GetBoundType)</summary>
         public enum resultCalcType { numberType = 0, charType = 1 }

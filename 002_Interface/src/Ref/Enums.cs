@@ -6,7 +6,7 @@ namespace Ref
     public static class Enums
     {
         /// <summary>报告状态（PrintTool：0 未审核 1 编辑 2 确认，只有这三种；确认即发送）</summary>
-        public enum ReportBarcodeStatus : short { Audit = 1, Confirn = 2, Send = 2 }
+        public enum ReportBarcodeStatus : short { Audit = 1, Confirm = 2, Send = 2 }
         /// <summary>辅助打印标志（chosen）</summary>
         public enum HelpPrintFlag : short { noStatus = 0 }
         /// <summary>流水类别</summary>
@@ -29,7 +29,7 @@ namespace Ref
         /// <summary>GetTemplateIdByNumBarcode 的 IdType：1 条码</summary>
         public enum InspBarcodeStatus : short { Apply = 1 }
         /// <summary>MachineSample 的 FlagSampleTime：0 取当前时间（SignTime 为空）</summary>
-        public enum PrintWarningStauts : short { Print = 0 }
+        public enum PrintWarningStatus : short { Print = 0 }
         /// <summary>MachineSample 的 FlagInspTime（chosen）</summary>
         public enum MachineStatus : short { Auto = 0 }
         public enum OperType { NoName = -1 }
@@ -37,8 +37,8 @@ namespace Ref
         /// <summary>UpdateReportInfo 返回 1 成功</summary>
         public enum FeeUpdateStatus : short { Update = 1 }
         /// <summary>危急值内容/值（chosen）</summary>
-        public enum DangerContent : short { noVaule = 0 }
-        public enum DangerValue : short { noVaule = 0 }
+        public enum DangerContent : short { NoValue = 0 }
+        public enum DangerValue : short { NoValue = 0 }
         /// <summary>近期就诊（chosen）/不限（-1）</summary>
         public enum ReportVisitType : short { NoStatus = -1, Recently = 1 }
         public enum ReportEmergencySelect : short { No = -1 }

@@ -1143,7 +1143,7 @@ namespace Interface.Service
             List<SendSampleConfig> TSendSampleConfig_Item = Newtonsoft.Json.JsonConvert.DeserializeObject<List<SendSampleConfig>>(TSend_SampleConfig[0]);
             List<SendSampleConfig> BarcodeMachineSoft_Record = TSendSampleConfig_Item.Where(key => key.SoftId.Equals(SoftId)).ToList();
             int machineid = BarcodeMachineSoft_Record[0].MachineId;
-            IList<long> templateIds = TReportTemplateLogDAO.GetTemplateIdByMachineIdBarcode(Barcode, "Month", machineid, new List<short>{(short)(Enums.ReportBarcodeStatus.Confirn).GetHashCode(),(short)(Enums.ReportBarcodeStatus.Send)});
+            IList<long> templateIds = TReportTemplateLogDAO.GetTemplateIdByMachineIdBarcode(Barcode, "Month", machineid, new List<short>{(short)(Enums.ReportBarcodeStatus.Confirm).GetHashCode(),(short)(Enums.ReportBarcodeStatus.Send)});
             if (templateIds.Count.Equals(0))
             {
                 IList<long> templateIdT = TReportTemplateLogDAO.GetTemplateIdByMachineIdBarcode(Barcode, "Month", machineid, new List<short>{(short)(Enums.ReportBarcodeStatus.Audit).GetHashCode()});
@@ -1187,7 +1187,7 @@ namespace Interface.Service
             ReportBarcode TReportBarcodeItem = new ReportBarcode();
             TReportBarcodeItem.GroupIdAll = "null"; TReportBarcodeItem.GroupNameAll = "null"; TReportBarcodeItem.OldGroupIdAll = "null"; TReportBarcodeItem.OldGroupNameAll = "null"; TReportBarcodeItem.Purpose = "null";
             TReportBarcodeItem.Id = templateId;
-            TReportBarcodeItem.Status = (short)Enums.ReportBarcodeStatus.Confirn;
+            TReportBarcodeItem.Status = (short)Enums.ReportBarcodeStatus.Confirm;
             TReportBarcodeItem.HelpPrintFlag = (short)Enums.HelpPrintFlag.noStatus;
             TReportBarcodeItem.PrintFlag = 0;
             
@@ -1310,7 +1310,7 @@ namespace Interface.Service
             long templateId = -1;
             long BarcodeId = TInspBarcodeDAO.SearchSingleInspBarcode(Constant.InvalidId, Barcode, "Cache").Id;
 
-            ReturnDTO Tmu_Register_Return=MachineSample(BarcodeId,machineid, Constant.InvalidId, (int)Constant.InvalidId, tmuid, machinehspId, out templateId, Constant.InvalidId, "auto", "", "", "", "", (int)Enums.PrintWarningStauts.Print, (int)Enums.MachineStatus.Auto);
+            ReturnDTO Tmu_Register_Return=MachineSample(BarcodeId,machineid, Constant.InvalidId, (int)Constant.InvalidId, tmuid, machinehspId, out templateId, Constant.InvalidId, "auto", "", "", "", "", (int)Enums.PrintWarningStatus.Print, (int)Enums.MachineStatus.Auto);
             if (Tmu_Register_Return.State.Equals(1))
             {
                 TReturnDTO.State = 1; TReturnDTO.Message = "登记成功";
@@ -1515,8 +1515,8 @@ namespace Interface.Service
                     TReturnDTO.State = 1; TReturnDTO.Message = "更新成功";
                 }
 
-                short dangContent_int = (short)Enums.DangerContent.noVaule;
-                short dangValue_int = (short)Enums.DangerValue.noVaule;
+                short dangContent_int = (short)Enums.DangerContent.NoValue;
+                short dangValue_int = (short)Enums.DangerValue.NoValue;
                 TReportItemResultLog_Old = TReportItemResultLogDAO.GetReportItemResultLogAllByReport(templateId, "Cache");
                 ReportTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangValue_int, out dangContent_int);
             }
@@ -2085,7 +2085,7 @@ namespace Interface.Service
             reportSendLog.OperId = RealSendId;
             reportSendLog.OperName = requestAddReport.SendName;
             reportSendLog.ReportBarcodeId = reportBarcode.Id;
-            reportSendLog.Type = (short)EnumController.ReportSendType.NormaSend;
+            reportSendLog.Type = (short)EnumController.ReportSendType.NormalSend;
             reportSendLog.Content = "";
             reportSendLog.DepId = OutDepId;
             reportSendLog.OperaId = RealSendId;

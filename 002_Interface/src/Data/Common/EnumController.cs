@@ -26,7 +26,7 @@ namespace Data.Common
         /// <summary>折点类型（chosen）</summary>
         public enum BreakpointType : short { Bacteria = 0 }
         public enum ReportConfirmLogType : short { NormalConfirm = 0 }
-        public enum ReportSendType : short { NormaSend = 0 }
+        public enum ReportSendType : short { NormalSend = 0 }
         /// <summary>InfInspRel 类型（0 为申请组合，2 报告：AddReport 按类型 2 查重）</summary>
         public enum RelType2_IdType : short { ReportId = 2 }
         /// <summary>字典状态 1 启用</summary>
