@@ -1004,11 +1004,11 @@ namespace Data.Common
             //获取常规缓存所有数据
             IList<Data.Model.SearchDictSampleTypeByMachine> SearchDictSampleTypeByMachine = new Data.DAO.DictSampleDAO().SearchDictSampleTypeByMachine(-1);
             //获取所有仪器
-            IEnumerable<int> DictMachne = SearchDictSampleTypeByMachine.Select(key => key.MachineId);
+            IEnumerable<int> DictMachine = SearchDictSampleTypeByMachine.Select(key => key.MachineId);
 
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (int MachineId in DictMachne)
+                foreach (int MachineId in DictMachine)
                 {
                     IEnumerable<Data.Model.SearchDictSampleTypeByMachine> sampleList = (from key in SearchDictSampleTypeByMachine where key.MachineId.Equals(MachineId) select key);
 
@@ -1053,10 +1053,10 @@ namespace Data.Common
             IList<Data.Model.SearchMachineGroupItemAllInfo> SearchMachineGroupItemAllInfo = new Data.DAO.MachineGroupItemDAO().SearchMachineGroupItemAllInfo(-1);
             //获取所有仪器
             IList<Data.Model.MachineGroup> MachineGroup = new Data.DAO.MachineGroupDAO().GetMachineGroupInfo(-1,null,-1,null,null,null,new List<short>(1),null,null,null);
-            var InfoMachne = MachineGroup.Select(key => new { key.MachineId, key.GroupId });
+            var InfoMachine = MachineGroup.Select(key => new { key.MachineId, key.GroupId });
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (var machineGroup in InfoMachne)
+                foreach (var machineGroup in InfoMachine)
                 {
                     int MachineId = machineGroup.MachineId;
                     int GroupId = machineGroup.GroupId;
@@ -1153,10 +1153,10 @@ namespace Data.Common
             bool result = false;
             Data.DAO.InfoMachineDAO InfoMachineDAO = new Data.DAO.InfoMachineDAO();
             IList<Data.Model.SearchInfoMachineConfig> SearchInfoMachineConfig = InfoMachineDAO.SearchInfoMachineConfig(-1);
-            IEnumerable<int> InfoMachne = SearchInfoMachineConfig.Select(key => key.Id).Distinct();
+            IEnumerable<int> InfoMachine = SearchInfoMachineConfig.Select(key => key.Id).Distinct();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (int MachineId in InfoMachne)
+                foreach (int MachineId in InfoMachine)
                 {
                     StackExchange.Redis.IDatabase cache = conn.GetDatabase(MachineId % 5 + 11);
 
@@ -1342,10 +1342,10 @@ namespace Data.Common
                     searchItemValues.Add(searchItemValuesData);
                 }
             }
-            IEnumerable<int> InfoMachne = searchItemValues.Select(key => key.MachineId).Distinct();
+            IEnumerable<int> InfoMachine = searchItemValues.Select(key => key.MachineId).Distinct();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (int MachineId in InfoMachne)
+                foreach (int MachineId in InfoMachine)
                 {
                     List<Data.Model.MachineItemValuesSearch> ListSearchItemValues = searchItemValues.Where(key => key.MachineId.Equals(MachineId)).ToList();
                     StackExchange.Redis.IDatabase cache = conn.GetDatabase(MachineId % 5 + 11);
@@ -2282,10 +2282,10 @@ namespace Data.Common
             Status.Add(1);
             //获取常规缓存所有数据
             IList<Data.Model.GetMachineMediInfo> MediInfo = new Data.DAO.MachineMediDAO().GetMachineMediInfo(-1, null, null, Status, null);
-            IEnumerable<int> InfoMachne = MediInfo.Select(key => key.MachineId);
+            IEnumerable<int> InfoMachine = MediInfo.Select(key => key.MachineId);
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (int MachineId in InfoMachne)
+                foreach (int MachineId in InfoMachine)
                 {
                     List<Data.Model.GetMachineMediInfo> ListMediInfo = MediInfo.Where(key => key.MachineId.Equals(MachineId)).ToList();
                     StackExchange.Redis.IDatabase cache = conn.GetDatabase(MachineId % 5 + 11);
@@ -2334,11 +2334,11 @@ namespace Data.Common
             Status.Add(1);
             //获取常规缓存所有数据
             IList<Data.Model.GetMachineGermInfo> GermInfo = new Data.DAO.MachineGermDAO().GetMachineGermInfo(-1, null, null, Status, null);
-            IEnumerable<int> InfoMachne = GermInfo.Select(key => key.MachineId).Distinct();
+            IEnumerable<int> InfoMachine = GermInfo.Select(key => key.MachineId).Distinct();
 
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                foreach (int MachineId in InfoMachne)
+                foreach (int MachineId in InfoMachine)
                 {
                     List<Data.Model.GetMachineGermInfo> ListGermInfo = GermInfo.Where(key => key.MachineId.Equals(MachineId)).ToList();
                     StackExchange.Redis.IDatabase cache = conn.GetDatabase(MachineId % 5 + 11);
@@ -2550,8 +2550,8 @@ namespace Data.Common
             IList<PatientData> listPatientInfo = new List<PatientData>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(DepId.ToString() + "_PatientInfo");
                 if (Data != null)
                     listPatientInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<List<PatientData>>(Data);
@@ -2568,8 +2568,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 result = cache.StringSet(DepId.ToString() + "_PatientInfo", Newtonsoft.Json.JsonConvert.SerializeObject(listPatientInfo), new TimeSpan(365, 0, 0, 0));
             }
             return result;
@@ -2585,8 +2585,8 @@ namespace Data.Common
             InspInfoData InspInfo = new InspInfoData();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(RelBarcode + "_InspInfo");
                 if (Data != null)
                     InspInfo = Newtonsoft.Json.JsonConvert.DeserializeObject<InspInfoData>(Data);
@@ -2605,8 +2605,8 @@ namespace Data.Common
             timeConverter.DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
 
                 IList<string> listBarcode = new List<string>();
                 //判断是否有存储条码号的key
@@ -2635,8 +2635,8 @@ namespace Data.Common
             IList<string> listBarcode = new List<string>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 //判断是否有存储条码号的key
                 if (cache.KeyExists("Insp_Barcode_" + HspId.ToString()))
                 {
@@ -2653,8 +2653,8 @@ namespace Data.Common
         {
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
 
                 //判断是否有存储条码号的key
                 if (cache.KeyExists("Insp_Barcode_" + HspId.ToString()))
@@ -2673,8 +2673,8 @@ namespace Data.Common
             IList<PreBarcodeData> listPreBarcodeData = new List<PreBarcodeData>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(HspId.ToString() + "_PreBarcodeInfo");
                 if (Data != null)
                     listPreBarcodeData = Newtonsoft.Json.JsonConvert.DeserializeObject<List<PreBarcodeData>>(Data);
@@ -2691,8 +2691,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 result = cache.StringSet(HspId.ToString() + "_PreBarcodeInfo", Newtonsoft.Json.JsonConvert.SerializeObject(listPreBarcodeData), new TimeSpan(31, 0, 0, 0));
             }
             return result;
@@ -2707,8 +2707,8 @@ namespace Data.Common
             IList<string> listIdCard = new List<string>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = 15;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = 15;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(HspId.ToString() + "_MicrobePatientInfo");
                 if (Data != null)
                     listIdCard = Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>(Data);
@@ -2725,8 +2725,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = 15;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = 15;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 result = cache.StringSet(HspId.ToString() + "_MicrobePatientInfo", Newtonsoft.Json.JsonConvert.SerializeObject(listIdCard), new TimeSpan(1, 0, 0, 0));
             }
             return result;
@@ -2741,8 +2741,8 @@ namespace Data.Common
             AddContagionData contagionData = null;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = 15;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = 15;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet("Contagion_" + ContagionId.ToString() + "_" + PatientIdCard);
                 if (Data != null)
                     contagionData = Newtonsoft.Json.JsonConvert.DeserializeObject<AddContagionData>(Data);
@@ -2759,8 +2759,8 @@ namespace Data.Common
             IList<string> listIdCard = new List<string>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = 15;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = 15;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet("Contagion_" + ContagionId.ToString() + "_IdCard");
                 if (Data != null)
                     listIdCard = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<string>>(Data);
@@ -2777,8 +2777,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = 15;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = 15;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
 
                 IList<string> listIdCard = new List<string>();
                 //判断是否有存储身份证号的key
@@ -2814,8 +2814,8 @@ namespace Data.Common
             IList<HospitalInfoData> listHospitalInfoData = new List<HospitalInfoData>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(HspId.ToString() + "_HospitalDepInfo");
                 if (Data != null)
                 {
@@ -2844,8 +2844,8 @@ namespace Data.Common
             IList<int> listHospitalDepId = new List<int>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(HspId.ToString() + "_HospitalDepInfo");
                 if (Data != null)
                     listHospitalDepId = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<int>>(Data);
@@ -2862,8 +2862,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 result = cache.StringSet(HspId.ToString() + "_HospitalDepInfo", Newtonsoft.Json.JsonConvert.SerializeObject(DepId), new TimeSpan(1, 0, 0, 0));
             }
             return result;
@@ -2879,8 +2879,8 @@ namespace Data.Common
             IList<HospitalInfoData> listHospitalInfoData = new List<HospitalInfoData>();
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 string Data = cache.StringGet(HspId.ToString() + "_" + DepId.ToString() + "_HospitalInfo");
                 if (Data != null)
                     listHospitalInfoData = Newtonsoft.Json.JsonConvert.DeserializeObject<IList<HospitalInfoData>>(Data);
@@ -2897,8 +2897,8 @@ namespace Data.Common
             bool result = false;
             using (StackExchange.Redis.ConnectionMultiplexer conn = StackExchange.Redis.ConnectionMultiplexer.Connect(System.Configuration.ConfigurationManager.AppSettings["RedisIP"].ToString()))
             {
-                int Reids = HspId % 10 + 5;
-                StackExchange.Redis.IDatabase cache = conn.GetDatabase(Reids);
+                int redisDb = HspId % 10 + 5;
+                StackExchange.Redis.IDatabase cache = conn.GetDatabase(redisDb);
                 result = cache.StringSet(HspId.ToString() + "_" + DepId.ToString() + "_HospitalInfo", Newtonsoft.Json.JsonConvert.SerializeObject(listHospitalInfoData), new TimeSpan(1, 0, 0, 0));
             }
             return result;
