@@ -793,43 +793,43 @@ namespace Data.Common
                 TimeLimit = Util.GetTimeLimit(StartTime.ToString("yyyy-MM-dd"));
             }
             //根据基础参考值
-            var UseSearchMachineScopeAgea = GetMachineScopeAge.Where(key => key.PetType.Equals(PetType)).Where(key => key.AgeUnit.Equals(AgeUnit)).Where(key => key.Sex.Equals(Sex) || key.Sex.Equals((Int16)EnumType.sampleSex.bothSex)).Where(key => key.ItemId.Equals(ItemId)).Where(key => key.AgeLowbound.CompareTo(Age) <= 0).Where(key => key.AgeUpbound.CompareTo(Age) >= 0).OrderBy(key => key.BoundType).ThenBy(key => key.Sex).ThenByDescending(key => key.AgeUnit).ThenByDescending(key => key.AgeUpbound - key.AgeLowbound).ToList();
-            if (UseSearchMachineScopeAgea.Count.Equals(0))
+            var UseSearchMachineScopeAge = GetMachineScopeAge.Where(key => key.PetType.Equals(PetType)).Where(key => key.AgeUnit.Equals(AgeUnit)).Where(key => key.Sex.Equals(Sex) || key.Sex.Equals((Int16)EnumType.sampleSex.bothSex)).Where(key => key.ItemId.Equals(ItemId)).Where(key => key.AgeLowbound.CompareTo(Age) <= 0).Where(key => key.AgeUpbound.CompareTo(Age) >= 0).OrderBy(key => key.BoundType).ThenBy(key => key.Sex).ThenByDescending(key => key.AgeUnit).ThenByDescending(key => key.AgeUpbound - key.AgeLowbound).ToList();
+            if (UseSearchMachineScopeAge.Count.Equals(0))
             {
-                UseSearchMachineScopeAgea = GetMachineScopeAge.Where(key => key.PetType.Equals(PetType)).Where(key => key.ItemId.Equals(ItemId)).Where(key => key.AgeLowbound.Equals(0)).Where(key => key.AgeUnit > AgeUnit).Where(key => key.Sex.Equals(Sex) || key.Sex.Equals((Int16)EnumType.sampleSex.bothSex)).OrderBy(key => key.BoundType).ThenBy(key => key.Sex).ThenByDescending(key => key.AgeUnit).ThenByDescending(key => key.AgeUpbound - key.AgeLowbound).ToList();
+                UseSearchMachineScopeAge = GetMachineScopeAge.Where(key => key.PetType.Equals(PetType)).Where(key => key.ItemId.Equals(ItemId)).Where(key => key.AgeLowbound.Equals(0)).Where(key => key.AgeUnit > AgeUnit).Where(key => key.Sex.Equals(Sex) || key.Sex.Equals((Int16)EnumType.sampleSex.bothSex)).OrderBy(key => key.BoundType).ThenBy(key => key.Sex).ThenByDescending(key => key.AgeUnit).ThenByDescending(key => key.AgeUpbound - key.AgeLowbound).ToList();
             }
             //检查范围科室约束
-            List<SearchMachineScopeAge> CheckDepIdMachineScopeAgea = new List<SearchMachineScopeAge>();
+            List<SearchMachineScopeAge> CheckDepIdMachineScopeAge = new List<SearchMachineScopeAge>();
             if (!ApplyDep.Equals(-1)) //科室为-1 为了获取到参考范围 需求中只要的有科室的才取
             {
-                foreach (SearchMachineScopeAge temp in UseSearchMachineScopeAgea)
+                foreach (SearchMachineScopeAge temp in UseSearchMachineScopeAge)
                 {
                     if (temp.DepId != null)
                     {
                         if (Regex.IsMatch(temp.DepId, @"(?<!\d)" + ApplyDep.ToString() + @"(?!\d)"))
                         {
-                            CheckDepIdMachineScopeAgea.Add(temp);
+                            CheckDepIdMachineScopeAge.Add(temp);
                         }
                     }
                 }
             }
-            if (CheckDepIdMachineScopeAgea.Count.Equals(0))
+            if (CheckDepIdMachineScopeAge.Count.Equals(0))
             {
-                UseSearchMachineScopeAgea = UseSearchMachineScopeAgea.Where(key => String.IsNullOrEmpty(key.DepId)).ToList();
+                UseSearchMachineScopeAge = UseSearchMachineScopeAge.Where(key => String.IsNullOrEmpty(key.DepId)).ToList();
             }
             else
             {
                 //检验是否已经取得科室参考值 有的话过滤成科室参考值 没有则取系统参考值 单独一项指标相同类型的参考值 只取科室相符的一个
                 //查看有没有科室参考值
-                var BoundType = CheckDepIdMachineScopeAgea.Select(key => key.BoundType);
+                var BoundType = CheckDepIdMachineScopeAge.Select(key => key.BoundType);
                 //去除掉 检测到科室参考值的类型
-                UseSearchMachineScopeAgea = UseSearchMachineScopeAgea.Where(key => !BoundType.Contains(key.BoundType)).ToList();
+                UseSearchMachineScopeAge = UseSearchMachineScopeAge.Where(key => !BoundType.Contains(key.BoundType)).ToList();
                 //添加科室范围
-                UseSearchMachineScopeAgea = UseSearchMachineScopeAgea.Union(CheckDepIdMachineScopeAgea).ToList();
+                UseSearchMachineScopeAge = UseSearchMachineScopeAge.Union(CheckDepIdMachineScopeAge).ToList();
             }
             //检测是否需要替换临界值
             IList<SearchMachineScopeAgeSimple> tempListNew = new List<SearchMachineScopeAgeSimple>();
-            foreach (SearchMachineScopeAge temp in UseSearchMachineScopeAgea)
+            foreach (SearchMachineScopeAge temp in UseSearchMachineScopeAge)
             {
                 //检测是否有过滤
                 var tempLis = tempListNew.Where(key => key.BoundType.Equals(temp.BoundType)).ToList();

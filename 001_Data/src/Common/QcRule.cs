@@ -78,10 +78,10 @@ namespace Data.Common
                         {
                             if (qis.TemplateNo.Equals(item.TemplateNumber))
                             {
-                                string[] sSpilt = qis.TimeRange.Split('-');
+                                string[] sSplit = qis.TimeRange.Split('-');
                                 int itemTime = Convert.ToInt32(DateTime.Parse(item.TemplateTime).ToString("HHmm"));
-                                int beginTime = Convert.ToInt32(sSpilt[0].Replace(":", ""));
-                                int endTime = Convert.ToInt32(sSpilt[1].Replace(":", ""));
+                                int beginTime = Convert.ToInt32(sSplit[0].Replace(":", ""));
+                                int endTime = Convert.ToInt32(sSplit[1].Replace(":", ""));
                                 if (beginTime > endTime)
                                 {
                                     if (itemTime >= beginTime && itemTime <= 2359)

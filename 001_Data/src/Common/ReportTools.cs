@@ -114,7 +114,7 @@ namespace Data.Common
         public static Int32 GenerateSample(ref Model.ReportBarcode _ReportBarcode, ref Model.ReportSample _ReportSample,
             ref Int32 MachineId, ref Int64 TemplateId, ref Int32 TemplateNo, ref string BeginTime,
             ref string EndTime, Int32 DepId, Int64 UserId, string RealName, Int32 SampleFomartId, Int32 SampleId,
-            ref DAO.ReportBarcodeDAO _ReportBarcodeDAO,string TimeRageBegin = " 00:00", string TimeRageEnd = " 23:59")
+            ref DAO.ReportBarcodeDAO _ReportBarcodeDAO,string TimeRangeBegin = " 00:00", string TimeRangeEnd = " 23:59")
         {
             _ReportBarcode = new Model.ReportBarcode();
             Model.ReportBarcodeLog _ReportBarcodeLog = new Model.ReportBarcodeLog();
@@ -122,7 +122,7 @@ namespace Data.Common
 
             bool flag_New = true;
 
-            Model.ReportTemplateLog _ReportTemplateLogModel = GetTemplateNo(MachineId, TemplateId, TemplateNo, BeginTime, EndTime, out flag_New,TimeRageBegin,TimeRageEnd);
+            Model.ReportTemplateLog _ReportTemplateLogModel = GetTemplateNo(MachineId, TemplateId, TemplateNo, BeginTime, EndTime, out flag_New,TimeRangeBegin,TimeRangeEnd);
             TemplateId = _ReportTemplateLogModel.Id;
 
             #region 增加样本数据
@@ -203,16 +203,16 @@ namespace Data.Common
                 _updateReportTemplateLog = _ReportTemplateLogModel;
             }
 
-            IDictionary paramaters = new Hashtable();
+            IDictionary parameters = new Hashtable();
 
-            paramaters.Add("MachineId", MachineId);
-            paramaters.Add("BeginTime", BeginTime);
-            paramaters.Add("EndTime", EndTime);
-            paramaters.Add("TemplateNumber", _ReportTemplateLogModel.TemplateNumber);
+            parameters.Add("MachineId", MachineId);
+            parameters.Add("BeginTime", BeginTime);
+            parameters.Add("EndTime", EndTime);
+            parameters.Add("TemplateNumber", _ReportTemplateLogModel.TemplateNumber);
 
             //增加标本信息
             Int32 result = _ReportBarcodeDAO.GenerateSample(_ReportSample, _ReportBarcode, _ReportBarcodeLog,
-                _newReportTemplateLog, _updateReportTemplateLog, paramaters);
+                _newReportTemplateLog, _updateReportTemplateLog, parameters);
 
             return result;
         }
@@ -928,10 +928,10 @@ namespace Data.Common
 
         #region 验证时间段
 
-        public static  bool CheckHwWork(Int32 SchWorkId,out string TimeRageBegin,out string TimeRageEnd)
+        public static  bool CheckHwWork(Int32 SchWorkId,out string TimeRangeBegin,out string TimeRangeEnd)
         {
-            TimeRageBegin = " 00:00";
-            TimeRageEnd = " 23:59";
+            TimeRangeBegin = " 00:00";
+            TimeRangeEnd = " 23:59";
             var Now = BasCommon.GetCurrentDateTime();
             Model.HwSchWork _HwSchWorkSchWork = new DAO.HwSchWorkDAO().SearchSingleHwSchWork(SchWorkId);
             if (_HwSchWorkSchWork != null)
@@ -939,22 +939,22 @@ namespace Data.Common
                 var singleTime = _HwSchWorkSchWork.TimeRange.Split(new char[] { '-' });
                 if (int.Parse(singleTime[0].Replace(":", "")) > int.Parse(singleTime[1].Replace(":", "")))
                 {
-                    TimeRageBegin = " " + singleTime[0];
-                    if (Now < DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRageBegin)
-                    || Now > DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRageEnd))
+                    TimeRangeBegin = " " + singleTime[0];
+                    if (Now < DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRangeBegin)
+                    || Now > DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRangeEnd))
                     {
-                        TimeRageBegin = " 00:00";
-                        TimeRageEnd = " " + singleTime[1];
+                        TimeRangeBegin = " 00:00";
+                        TimeRangeEnd = " " + singleTime[1];
                     }
                 }
                 else
                 {
-                    TimeRageBegin = " " + singleTime[0];
-                    TimeRageEnd = " " + singleTime[1];
+                    TimeRangeBegin = " " + singleTime[0];
+                    TimeRangeEnd = " " + singleTime[1];
                 }
             }
-            if (Now < DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRageBegin)
-            || Now > DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRageEnd))
+            if (Now < DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRangeBegin)
+            || Now > DateTime.Parse(Now.ToString("yyyy-MM-dd") + TimeRangeEnd))
             {
                 return false;
             }

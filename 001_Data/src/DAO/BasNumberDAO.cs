@@ -168,13 +168,13 @@ namespace Data.DAO
         /// <param name="PageSize">每页条数</param>
         public IList<RCopyDataSqlV2> PCopyDataSqlV2(string Table, string IdKey, string Where, int PageIndex, int PageSize)
         {
-            PCopyDataSqlV2 modle = new PCopyDataSqlV2();
-            modle.Table = Table;
-            modle.IdKey = IdKey;
-            modle.Where = Where;
-            modle.PageIndex = PageIndex;
-            modle.PageSize = PageSize;
-            return SqlMapper.QueryForList<RCopyDataSqlV2>("BasNumber.PCopyDataSqlV2", modle);
+            PCopyDataSqlV2 model = new PCopyDataSqlV2();
+            model.Table = Table;
+            model.IdKey = IdKey;
+            model.Where = Where;
+            model.PageIndex = PageIndex;
+            model.PageSize = PageSize;
+            return SqlMapper.QueryForList<RCopyDataSqlV2>("BasNumber.PCopyDataSqlV2", model);
         }
 
         /// <summary>

@@ -35,8 +35,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoft> SearchInfSoftByContent(IList<Int64> Ids)
         {
-            IList<InfSoft> _InfSoftbyWhare = SqlMapper.QueryForList<InfSoft>("InfSoft.SearchInfSoftByContent", Ids);
-            return _InfSoftbyWhare;
+            IList<InfSoft> _InfSoftbyWhere = SqlMapper.QueryForList<InfSoft>("InfSoft.SearchInfSoftByContent", Ids);
+            return _InfSoftbyWhere;
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoft> SearchInfSoftById(IList<Int64> Ids)
         {
-            IList<InfSoft> _InfSoftbyWhare = SqlMapper.QueryForList<InfSoft>("InfSoft.SearchInfSoftById", Ids);
-            return _InfSoftbyWhare;
+            IList<InfSoft> _InfSoftbyWhere = SqlMapper.QueryForList<InfSoft>("InfSoft.SearchInfSoftById", Ids);
+            return _InfSoftbyWhere;
         }
         //查询软件是否存在
         public int CheckInfSoftExists(IList<int> Id, IList<short> Status)

@@ -35,8 +35,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftDealers> SearchInfSoftDealersByContent(IList<Int64> Ids)
         {
-            IList<InfSoftDealers> _InfSoftDealersbyWhare = SqlMapper.QueryForList<InfSoftDealers>("InfSoftDealers.SearchInfSoftDealersByContent", Ids);
-            return _InfSoftDealersbyWhare;
+            IList<InfSoftDealers> _InfSoftDealersbyWhere = SqlMapper.QueryForList<InfSoftDealers>("InfSoftDealers.SearchInfSoftDealersByContent", Ids);
+            return _InfSoftDealersbyWhere;
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftDealers> SearchInfSoftDealersById(IList<Int64> Ids)
         {
-            IList<InfSoftDealers> _InfSoftDealersbyWhare = SqlMapper.QueryForList<InfSoftDealers>("InfSoftDealers.SearchInfSoftDealersById", Ids);
-            return _InfSoftDealersbyWhare;
+            IList<InfSoftDealers> _InfSoftDealersbyWhere = SqlMapper.QueryForList<InfSoftDealers>("InfSoftDealers.SearchInfSoftDealersById", Ids);
+            return _InfSoftDealersbyWhere;
         }
         //查询软件经销商是否存在
         public int CheckInfSoftDealersExists(Int64 Id,

@@ -35,8 +35,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftHsp> SearchInfSoftHspByContent(IList<Int64> Ids)
         {
-            IList<InfSoftHsp> _InfSoftHspbyWhare = SqlMapper.QueryForList<InfSoftHsp>("InfSoftHsp.SearchInfSoftHspByContent", Ids);
-            return _InfSoftHspbyWhare;
+            IList<InfSoftHsp> _InfSoftHspbyWhere = SqlMapper.QueryForList<InfSoftHsp>("InfSoftHsp.SearchInfSoftHspByContent", Ids);
+            return _InfSoftHspbyWhere;
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftHsp> SearchInfSoftHspById(IList<Int64> Ids)
         {
-            IList<InfSoftHsp> _InfSoftHspbyWhare = SqlMapper.QueryForList<InfSoftHsp>("InfSoftHsp.SearchInfSoftHspById", Ids);
-            return _InfSoftHspbyWhare;
+            IList<InfSoftHsp> _InfSoftHspbyWhere = SqlMapper.QueryForList<InfSoftHsp>("InfSoftHsp.SearchInfSoftHspById", Ids);
+            return _InfSoftHspbyWhere;
         }
         //查询软件支持平台是否存在
         public int CheckInfSoftHspExists(Int64 Id,

@@ -35,8 +35,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftInterface> SearchInfSoftInterfaceByContent(IList<Int64> Ids)
         {
-            IList<InfSoftInterface> _InfSoftInterfacebyWhare = SqlMapper.QueryForList<InfSoftInterface>("InfSoftInterface.SearchInfSoftInterfaceByContent", Ids);
-            return _InfSoftInterfacebyWhare;
+            IList<InfSoftInterface> _InfSoftInterfacebyWhere = SqlMapper.QueryForList<InfSoftInterface>("InfSoftInterface.SearchInfSoftInterfaceByContent", Ids);
+            return _InfSoftInterfacebyWhere;
         }
 
         /// <summary>
@@ -73,8 +73,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<InfSoftInterface> SearchInfSoftInterfaceById(IList<Int64> Ids)
         {
-            IList<InfSoftInterface> _InfSoftInterfacebyWhare = SqlMapper.QueryForList<InfSoftInterface>("InfSoftInterface.SearchInfSoftInterfaceById", Ids);
-            return _InfSoftInterfacebyWhare;
+            IList<InfSoftInterface> _InfSoftInterfacebyWhere = SqlMapper.QueryForList<InfSoftInterface>("InfSoftInterface.SearchInfSoftInterfaceById", Ids);
+            return _InfSoftInterfacebyWhere;
         }
         //查询软件数据接口是否存在
         public int CheckInfSoftInterfaceExists(Int64 Id,

@@ -34,12 +34,12 @@ namespace Data.DAO
         /// 根据条件查找信息【InfoMachineExtended】
         /// </summary>
         /// <returns>返回列表</returns>
-        public IList<PageKey> SearchInfoMachineExtendedByWhere(int MachineId, string beginCreatTime, string endCreatTime, short Type)
+        public IList<PageKey> SearchInfoMachineExtendedByWhere(int MachineId, string beginCreateTime, string endCreateTime, short Type)
         {
             Hashtable paraMap = new Hashtable();
             paraMap.Add("MachineId", MachineId);
-            paraMap.Add("BeginCreatTime",beginCreatTime);
-            paraMap.Add("EndCreatTime", endCreatTime);
+            paraMap.Add("BeginCreatTime",beginCreateTime);
+            paraMap.Add("EndCreatTime", endCreateTime);
             paraMap.Add("Type",Type);
             IList<PageKey>  _InfoMachineExtendeds=SqlMapper.QueryForList<PageKey>("InfoMachineExtended.SearchInfoMachineExtendedByWhere", paraMap);
             return _InfoMachineExtendeds;

@@ -62,8 +62,8 @@ namespace Data.DAO
         /// <returns></returns>
         public IList<SearchInfoWgpByContentM> SearchInfoWgpByContent(IList<Int64> Ids)
         {
-            IList<SearchInfoWgpByContentM> _InfoWgpbyWhare = SqlMapper.QueryForList<SearchInfoWgpByContentM>("InfoWgp.SearchInfoWgpByContent", Ids);
-            return _InfoWgpbyWhare;
+            IList<SearchInfoWgpByContentM> _InfoWgpbyWhere = SqlMapper.QueryForList<SearchInfoWgpByContentM>("InfoWgp.SearchInfoWgpByContent", Ids);
+            return _InfoWgpbyWhere;
         }
 
         /// <summary>

@@ -1042,8 +1042,8 @@ namespace Data.DAO
             _hashtable.Add("Barcodes", Barcodes);
             _hashtable.Add("TimeLimit", TimeLimit);
 
-            IList<long> _resault = SqlMapper.QueryForList<long>("InspBarcode.GetIdByBarcode", _hashtable);
-            return _resault;
+            IList<long> _result = SqlMapper.QueryForList<long>("InspBarcode.GetIdByBarcode", _hashtable);
+            return _result;
         }
 
         /// <summary>
@@ -1149,8 +1149,8 @@ namespace Data.DAO
             _hashtable.Add("BeginTime", BeginTime);
             _hashtable.Add("EndTime", EndTime);
 
-            IList<GetStatusCount> _resault = SqlMapper.QueryForList<GetStatusCount>("InspBarcode.GetStatusCount", _hashtable);
-            return _resault;
+            IList<GetStatusCount> _result = SqlMapper.QueryForList<GetStatusCount>("InspBarcode.GetStatusCount", _hashtable);
+            return _result;
         }
 
 

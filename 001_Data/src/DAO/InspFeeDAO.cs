@@ -149,9 +149,9 @@ namespace Data.DAO
         /// </summary>
         public InspFee SearchSingleInspFeeById(long Id)
         {
-            InspFee _EntityListss;
-            _EntityListss = this.SqlMapper.QueryForObject<InspFee>("InspFee.SearchSingleInspFeeById", Id);
-            return _EntityListss;
+            InspFee _Entity;
+            _Entity = this.SqlMapper.QueryForObject<InspFee>("InspFee.SearchSingleInspFeeById", Id);
+            return _Entity;
         }
         /// <summary>
         /// 判断相同参数的检验项目是否存在

@@ -49,10 +49,10 @@ namespace Data.DAO
         /// <summary>
         /// 修改或者新增检验模板
         /// </summary>
-        public int UpdateFeeFeeTemp(IList<InspFeeFeeTemplate> InserFeeItem, IList<InspFeeFeeTemplate> UpdateFeetem)
+        public int UpdateFeeFeeTemp(IList<InspFeeFeeTemplate> InsertFeeItem, IList<InspFeeFeeTemplate> UpdateFeetem)
         {
             //新增操作
-            foreach (InspFeeFeeTemplate item in InserFeeItem)
+            foreach (InspFeeFeeTemplate item in InsertFeeItem)
             {
                 this.SqlMapper.Insert("InspFeeFeeTemplate.InsertInspFeeFeeTemplate", item);
             }

@@ -56,7 +56,7 @@ namespace Data.DAO
         /// <summary>
         /// 操作项目组合
         /// </summary>
-        public int UpdateFeeGroup(IList<InspFeeGroup> InserInspFeeGroup, IList<InspFeeGroup> UpdateInspFeeGroup, IList<long> FeeId)
+        public int UpdateFeeGroup(IList<InspFeeGroup> InsertInspFeeGroup, IList<InspFeeGroup> UpdateInspFeeGroup, IList<long> FeeId)
         {
             IBatisNet.DataMapper.ISqlMapSession tran = null;
             short flag = 1;
@@ -79,17 +79,17 @@ namespace Data.DAO
                         count += this.SqlMapper.Update("InspFeeGroup.UpdateStatus0ByFeeId", item);
                     }
                 }
-                if ((flag.Equals((short)1)) && (InserInspFeeGroup.Count > 0))
+                if ((flag.Equals((short)1)) && (InsertInspFeeGroup.Count > 0))
                 {
                     count = 0;
-                    foreach (InspFeeGroup item in InserInspFeeGroup)
+                    foreach (InspFeeGroup item in InsertInspFeeGroup)
                     {
                         this.SqlMapper.Insert("InspFeeGroup.InsertInspFeeGroup", item);
                     }
                     //查询新增的条数是否正确
-                    var _Id = InserInspFeeGroup.Select(key => key.Id).ToList();
+                    var _Id = InsertInspFeeGroup.Select(key => key.Id).ToList();
                     count = this.SqlMapper.QueryForObject<int>("InspFeeGroup.SearchInspFeeGroupCount", _Id);
-                    if (!count.Equals(InserInspFeeGroup.Count))
+                    if (!count.Equals(InsertInspFeeGroup.Count))
                     {
                         tran.RollBackTransaction(false);
                         flag = -3;

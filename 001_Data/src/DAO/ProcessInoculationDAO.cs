@@ -120,15 +120,15 @@ namespace Data.DAO
                 trans = mapper.BeginTransaction(false);
             }
             Int16 result = 1;
-            int transReuslt = 0;
+            int transResult = 0;
             try
             {
                 //将旧记录的Status 更新为0
                 if (result.Equals((Int16)1) && !OldId.Equals(-1L) && !OldId.Equals(0L))
                 {
-                    transReuslt = 0;
-                    transReuslt = mapper.Update("ProcessInoculationLog.UpdateProcessInoculationLogStatus0", OldId);
-                    if (!transReuslt.Equals(1))
+                    transResult = 0;
+                    transResult = mapper.Update("ProcessInoculationLog.UpdateProcessInoculationLogStatus0", OldId);
+                    if (!transResult.Equals(1))
                     {
                         trans.RollBackTransaction(false);
                         result = -2;
@@ -137,12 +137,12 @@ namespace Data.DAO
 
                 if (result.Equals((Int16)1))
                 {
-                    transReuslt = 0;
+                    transResult = 0;
                     mapper.Insert("ProcessInoculationLog.InsertProcessInoculationLog", _ProcessInoculationLog);
                     IList<long> ids = new List<long>();
                     ids.Add(_ProcessInoculationLog.Id);
-                    transReuslt = mapper.QueryForObject<int>("ProcessInoculationLog.SearchProcessInoculationLogCount", ids);
-                    if (!transReuslt.Equals(1))
+                    transResult = mapper.QueryForObject<int>("ProcessInoculationLog.SearchProcessInoculationLogCount", ids);
+                    if (!transResult.Equals(1))
                     {
                         trans.RollBackTransaction(false);
                         result = -3;
@@ -152,12 +152,12 @@ namespace Data.DAO
                 //插入新记录
                 if (result.Equals((Int16)1))
                 {
-                    transReuslt = 0;
+                    transResult = 0;
                     mapper.Insert("ProcessInoculation.InsertProcessInoculation", _ProcessInoculation);
                     IList<long> ids = new List<long>();
                     ids.Add(_ProcessInoculation.Id);
-                    transReuslt = mapper.QueryForObject<int>("ProcessInoculation.SearchProcessInoculationCount", ids);
-                    if (!transReuslt.Equals(1))
+                    transResult = mapper.QueryForObject<int>("ProcessInoculation.SearchProcessInoculationCount", ids);
+                    if (!transResult.Equals(1))
                     {
                         trans.RollBackTransaction(false);
                         result = -4;

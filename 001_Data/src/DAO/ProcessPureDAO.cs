@@ -130,15 +130,15 @@ namespace Data.DAO
                 trans = mapper.BeginTransaction(false);
             }
             Int16 result = 1;
-            int transReuslt = 0;
+            int transResult = 0;
             try
             {
                 //将旧记录的Status 更新为0
                 if (result.Equals((Int16)1) && !OldId.Equals(-1L) && !OldId.Equals(0L))
                 {
-                    transReuslt = 0;
-                    transReuslt = mapper.Update("ProcessPureLog.UpdateProcessPureLogStatus0", OldId);
-                    if (!transReuslt.Equals(1))
+                    transResult = 0;
+                    transResult = mapper.Update("ProcessPureLog.UpdateProcessPureLogStatus0", OldId);
+                    if (!transResult.Equals(1))
                     {
                         trans.RollBackTransaction(false);
                         result = -2;
@@ -147,13 +147,13 @@ namespace Data.DAO
                 //插入纯培养记录Log表
                 if (result.Equals((Int16)1) && !listProcessPureLog.Count.Equals(0))
                 {
-                    transReuslt = 0;
+                    transResult = 0;
                     foreach (ProcessPureLog obj in listProcessPureLog) {
                         mapper.Insert("ProcessPureLog.InsertProcessPureLog", obj);
                     }
                     var ids = listProcessPureLog.Select(key => key.Id).ToList();
-                    transReuslt = mapper.QueryForObject<int>("ProcessPureLog.SearchProcessPureLogCount", ids);
-                    if (!transReuslt.Equals(listProcessPureLog.Count))
+                    transResult = mapper.QueryForObject<int>("ProcessPureLog.SearchProcessPureLogCount", ids);
+                    if (!transResult.Equals(listProcessPureLog.Count))
                     {
                         trans.RollBackTransaction(false);
                         result = -3;
@@ -163,14 +163,14 @@ namespace Data.DAO
                 //插入纯培养信息表
                 if (result.Equals((Int16)1) && !listProcessPure.Count.Equals(0))
                 {
-                    transReuslt = 0;
+                    transResult = 0;
                     foreach (ProcessPure obj in listProcessPure)
                     {
                         mapper.Insert("ProcessPure.InsertProcessPure", obj);
                     }
                     var ids = listProcessPure.Select(key => key.Id).ToList();
-                    transReuslt = mapper.QueryForObject<int>("ProcessPure.SearchProcessPureCount", ids);
-                    if (!transReuslt.Equals(listProcessPure.Count))
+                    transResult = mapper.QueryForObject<int>("ProcessPure.SearchProcessPureCount", ids);
+                    if (!transResult.Equals(listProcessPure.Count))
                     {
                         trans.RollBackTransaction(false);
                         result = -4;
@@ -180,11 +180,11 @@ namespace Data.DAO
                 //插入纯培养阳性菌株图片表
                 if (result.Equals((Int16)1) && processPureImgs != null && processPureImgs.Count > 0)
                 {
-                    transReuslt = 0;
+                    transResult = 0;
                     mapper.Insert("ProcessPureImg.InsertProcessPureImg", processPureImgs);
                     var ids = processPureImgs.Select(o => o.Id).ToList();
-                    transReuslt = mapper.QueryForObject<int>("ProcessPureImg.SearchProcessPureImgCount", ids);
-                    if (!transReuslt.Equals(processPureImgs.Count))
+                    transResult = mapper.QueryForObject<int>("ProcessPureImg.SearchProcessPureImgCount", ids);
+                    if (!transResult.Equals(processPureImgs.Count))
                     {
                         trans.RollBackTransaction(false);
                         result = -5;

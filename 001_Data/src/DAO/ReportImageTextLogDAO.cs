@@ -104,12 +104,12 @@ namespace Data.DAO
         /// </summary>
         public short UpdateReportImageTextLog(long TemplateId, ReportImageText insertReportImageText, ReportImageTextLog insertReportImageTextLog, IList<ReportImgeResultLog> listImgeResultLog, IList<ReportImgeResult> listImgeResult, short OnlyImage)
         {
-            IBatisNet.DataMapper.ISqlMapper sqlmmap = this.SqlMapper;
+            IBatisNet.DataMapper.ISqlMapper sqlMap = this.SqlMapper;
             IBatisNet.DataMapper.ISqlMapSession sqlsession;
             short rs = 1;
             int norecord = 0;
             //当SqlMap 在Session之外执行时，用来做本地事务处理（底层ADO.NET来实现），这就是通常业务处理层用的 
-            if (sqlmmap.LocalSession == null)
+            if (sqlMap.LocalSession == null)
             {
                 sqlsession = this.SqlMapper.BeginTransaction(true); //打开连接并开启事务
             }
@@ -131,7 +131,7 @@ namespace Data.DAO
                         IDictionary param = new Hashtable();
                         param.Add("Id", TemplateId);
                         param.Add("Status", Status);
-                        norecord += sqlmmap.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", param);
+                        norecord += sqlMap.QueryForObject<int>("ReportBarcode.SearchReportBarcodeCountWhere", param);
                         if (!norecord.Equals(1))
                         {
                             sqlsession.RollBackTransaction(false);
@@ -141,16 +141,16 @@ namespace Data.DAO
                     if (rs.Equals((short)1))
                     {
                         norecord = 0;
-                        norecord += sqlmmap.Update("ReportImageText.UpdateStatus0ByReportBarcodeId", TemplateId);
+                        norecord += sqlMap.Update("ReportImageText.UpdateStatus0ByReportBarcodeId", TemplateId);
                     }
                     //插入新图文结果为1
                     if (rs.Equals((short)1))
                     {
                         norecord = 0;
-                        sqlmmap.Insert("ReportImageText.InsertReportImageText", insertReportImageText);
+                        sqlMap.Insert("ReportImageText.InsertReportImageText", insertReportImageText);
                         IList<long> Ids = new List<long>();
                         Ids.Add(insertReportImageText.Id);
-                        norecord = sqlmmap.QueryForObject<int>("ReportImageText.SearchReportImageTextCount", Ids);
+                        norecord = sqlMap.QueryForObject<int>("ReportImageText.SearchReportImageTextCount", Ids);
                         if (!norecord.Equals(1))
                         {
                             sqlsession.RollBackTransaction(false);
@@ -161,10 +161,10 @@ namespace Data.DAO
                     if (rs.Equals((short)1))
                     {
                         norecord = 0;
-                        sqlmmap.Insert("ReportImageTextLog.InsertReportImageTextLog", insertReportImageTextLog);
+                        sqlMap.Insert("ReportImageTextLog.InsertReportImageTextLog", insertReportImageTextLog);
                         IList<long> Ids = new List<long>();
                         Ids.Add(insertReportImageTextLog.Id);
-                        norecord = sqlmmap.QueryForObject<int>("ReportImageTextLog.SearchReportImageTextLogCount", Ids);
+                        norecord = sqlMap.QueryForObject<int>("ReportImageTextLog.SearchReportImageTextLogCount", Ids);
                         if (!norecord.Equals(1))
                         {
                             sqlsession.RollBackTransaction(false);
@@ -176,7 +176,7 @@ namespace Data.DAO
                 if (rs.Equals((short)1))
                 {
                     norecord = 0;
-                    norecord = sqlmmap.Update("ReportImgeResultLog.UpdateStatus0ByReportId", TemplateId);
+                    norecord = sqlMap.Update("ReportImgeResultLog.UpdateStatus0ByReportId", TemplateId);
                 }
                 //批量插入图像日志
                 if (rs.Equals((short)1) && !listImgeResultLog.Count.Equals(0))
@@ -184,10 +184,10 @@ namespace Data.DAO
                     norecord = 0;
                     foreach (ReportImgeResultLog d in listImgeResultLog)
                     {
-                        sqlmmap.Insert("ReportImgeResultLog.InsertReportImgeResultLog", d);
+                        sqlMap.Insert("ReportImgeResultLog.InsertReportImgeResultLog", d);
                     }
                     IList<long> Ids = listImgeResultLog.Select(key => key.Id).ToList();
-                    norecord = sqlmmap.QueryForObject<int>("ReportImgeResultLog.SearchReportImgeResultLogCount", Ids);
+                    norecord = sqlMap.QueryForObject<int>("ReportImgeResultLog.SearchReportImgeResultLogCount", Ids);
                     if (!norecord.Equals(listImgeResultLog.Count))
                     {
                         sqlsession.RollBackTransaction(false);
@@ -200,10 +200,10 @@ namespace Data.DAO
                     norecord = 0;
                     foreach (ReportImgeResult d in listImgeResult)
                     {
-                        sqlmmap.Insert("ReportImgeResult.InsertReportImgeResult", d);
+                        sqlMap.Insert("ReportImgeResult.InsertReportImgeResult", d);
                     }
                     IList<long> Ids = listImgeResult.Select(key => key.Id).ToList();
-                    norecord = sqlmmap.QueryForObject<int>("ReportImgeResult.SearchReportImgeResultCount", Ids);
+                    norecord = sqlMap.QueryForObject<int>("ReportImgeResult.SearchReportImgeResultCount", Ids);
                     if (!norecord.Equals(listImgeResult.Count))
                     {
                         sqlsession.RollBackTransaction(false);

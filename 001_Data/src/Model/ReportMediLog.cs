@@ -30,7 +30,7 @@ namespace Data.Model
 		private string _commentcontent;
 		private short _mediresult;
 		private short _grouping;
-		private string _medinane;
+		private string _mediname;
 		private string _medienname;
 		private string _bound;
 		private string _testresult;
@@ -102,8 +102,8 @@ namespace Data.Model
 		/// </summary>
 		public string MediName
 		{
-			set{ _medinane=value;}
-			get{return _medinane;}
+			set{ _mediname=value;}
+			get{return _mediname;}
 		}
 		/// <summary>
 		/// 药物英文名称
