@@ -29,9 +29,9 @@ namespace Interface.Service
             InspSignLog aSignLog = new InspSignLog();
             InspBarcode aInspBarcode = new InspBarcode();
             InspFeeDAO aInspFeeDAO = new InspFeeDAO();
-            InspBarcodeDAO aBarocdeDAO = new InspBarcodeDAO();
+            InspBarcodeDAO aBarcodeDAO = new InspBarcodeDAO();
             InspApplyGroupDAO aInspApplyGroup = new InspApplyGroupDAO();
-            InspBarcode baInspBarcode = aBarocdeDAO.SearchSingleInspBarcode(BarcodeId, "", "Year");
+            InspBarcode baInspBarcode = aBarcodeDAO.SearchSingleInspBarcode(BarcodeId, "", "Year");
             if (baInspBarcode==null)
             {
                 Result.State = -1;
@@ -97,7 +97,7 @@ namespace Interface.Service
                 aInspBarcode.SignDep = baInspBarcode.ExcuteDep;
                 aInspBarcode.SignLogId = aSignLog.Id;
                 aInspBarcode.SignTime = BasCommon.GetCurrentDateTime();
-                short RstId = aBarocdeDAO.SignSample(aSignLog, aInspBarcode, alList);
+                short RstId = aBarcodeDAO.SignSample(aSignLog, aInspBarcode, alList);
                 Result.State = RstId;
                 switch (RstId)
                 {

@@ -362,8 +362,8 @@ namespace Interface.Service
                     //获取折扣价
                     CenterBarcodeFee addCenterBarcodeFee = new CenterBarcodeFee();
                     addCenterBarcodeFee.CenterBarcodeId = addCenterBarcode.Id;
-                    long tempCenterprictId = -1;
-                    decimal tempCenterPrice = CenterTool.GetCenterPrice(rtemCenterBatch.ApplyHspId, tempBarcodeFeeInfos.FeeId, -1,ref tempCenterprictId,ref tempCenterHspId);
+                    long tempDictFeeId = -1;
+                    decimal tempCenterPrice = CenterTool.GetCenterPrice(rtemCenterBatch.ApplyHspId, tempBarcodeFeeInfos.FeeId, -1,ref tempDictFeeId,ref tempCenterHspId);
                     if (tempCenterPrice.Equals((decimal)-1))
                     {
                         redt.Message = "折扣价格有误（" + tempBarcodeFeeInfos.FeeName + "|" + tempBarcodeFeeInfos.FeeId + "）";

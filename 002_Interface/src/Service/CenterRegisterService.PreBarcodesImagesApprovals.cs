@@ -233,7 +233,7 @@ namespace Interface.Service
         public static Utility.ReturnDTO<IList<Interface.Example.GetApplyHspInfoByBusinessInfo>> GetApplyHspInfoByBusinessInfo(int CenterHspId, long BusinessId)
         {
             Utility.ReturnDTO<IList<Interface.Example.GetApplyHspInfoByBusinessInfo>> result = new Utility.ReturnDTO<IList<Example.GetApplyHspInfoByBusinessInfo>>();
-            IList<Interface.Example.GetApplyHspInfoByBusinessInfo> relustList = new List<Example.GetApplyHspInfoByBusinessInfo>();
+            IList<Interface.Example.GetApplyHspInfoByBusinessInfo> resultList = new List<Example.GetApplyHspInfoByBusinessInfo>();
 
             if (!BusinessId.Equals(-1))
             {
@@ -246,10 +246,10 @@ namespace Interface.Service
                     temp.PyCode = entry.PyCode;
                     temp.Rule = entry.Rule;
                     temp.WbCode = entry.WbCode;
-                    relustList.Add(temp);
+                    resultList.Add(temp);
                 }
 
-                if (relustList.Count.Equals(0))
+                if (resultList.Count.Equals(0))
                 {
                     Model.InfoUser currentUser = new Data.DAO.InfoUserDAO().SearchSingleInfoUserByUserId(BusinessId);
 
@@ -264,14 +264,14 @@ namespace Interface.Service
                             temp.PyCode = HspLevelInfo.PyCode;
                             temp.Rule = HspLevelInfo.Rule;
                             temp.WbCode = HspLevelInfo.WbCode;
-                            relustList.Add(temp);
+                            resultList.Add(temp);
                         }
                     }
                 }
   
             }
             result.State = 1;
-            result.Obj = relustList;
+            result.Obj = resultList;
             return result;
         }
 

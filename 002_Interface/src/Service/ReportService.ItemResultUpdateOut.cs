@@ -167,12 +167,12 @@ namespace Interface.Service
                 }
 
 
-                long retsetReportBarcodeId = _ReportItemRetestDAO.GetRetestByReportBarcodeId(TemplateId);
+                long retestReportBarcodeId = _ReportItemRetestDAO.GetRetestByReportBarcodeId(TemplateId);
 
                 #region 复查
                 if (updateItemResultLog.Count > 0)
                 {
-                    IList<ReportItemRetestLog> updateRetestLogAll = _ReportItemRetestLogDAO.GetReportItemRetestLogAllByReport(retsetReportBarcodeId);
+                    IList<ReportItemRetestLog> updateRetestLogAll = _ReportItemRetestLogDAO.GetReportItemRetestLogAllByReport(retestReportBarcodeId);
                     foreach (ReportItemResultLog updateItem in updateItemResultLog)
                     {
                         IEnumerable<ReportItemRetestLog> _updateRetestLogAll = updateRetestLogAll.Where(key => key.GroupId.Equals(updateItem.GroupId)).Where(key => key.ItemId.Equals(updateItem.ItemId));
@@ -221,9 +221,9 @@ namespace Interface.Service
                 if (Note == null)
                     Note = "";
                 short Result = -1;
-                if(new ReportRetestRelationDAO().CheckSameNumberByTemplateId(TemplateId, retsetReportBarcodeId) > 0)
+                if(new ReportRetestRelationDAO().CheckSameNumberByTemplateId(TemplateId, retestReportBarcodeId) > 0)
                 {
-                    Result = _ReportItemResultLogDAO.UpdateItemResult(new List<long>(),new List<ReportItemResultLog>(), new List<ReportItemResult>(), updateRetestLogIds, updateRetestLog, updateRetest, new List<ReportDelay>(), new ReportMark() { Id = -1 }, TemplateId, new List<ReportImgeResultLog>(), new  List<ReportImgeResult>(), new List<long>(),  Note, retsetReportBarcodeId);
+                    Result = _ReportItemResultLogDAO.UpdateItemResult(new List<long>(),new List<ReportItemResultLog>(), new List<ReportItemResult>(), updateRetestLogIds, updateRetestLog, updateRetest, new List<ReportDelay>(), new ReportMark() { Id = -1 }, TemplateId, new List<ReportImgeResultLog>(), new  List<ReportImgeResult>(), new List<long>(),  Note, retestReportBarcodeId);
                 }
                 else
                 {
@@ -310,7 +310,7 @@ namespace Interface.Service
                         }
                     }
                     #endregion
-                    Result = _ReportItemResultLogDAO.UpdateItemResult(updateIds, updateItemResultLog, updateItemResult, updateRetestLogIds, updateRetestLog, updateRetest, updateReportDelay, _markDz, TemplateId, updateimgLog, updateImg, updategroupIds,  Note,retsetReportBarcodeId);
+                    Result = _ReportItemResultLogDAO.UpdateItemResult(updateIds, updateItemResultLog, updateItemResult, updateRetestLogIds, updateRetestLog, updateRetest, updateReportDelay, _markDz, TemplateId, updateimgLog, updateImg, updategroupIds,  Note,retestReportBarcodeId);
                 }
            
                 if (Result.Equals((short)1))

@@ -61,19 +61,19 @@ namespace Interface.Service {
                         continue;
                     }
                     //如果都不存在
-                    Boolean falgNotExist = true;
+                    Boolean flagNotExist = true;
                     int itemId = 0;
                     foreach (Data.Common.MachineItemChannelInfo temp_key in temp) {
                         foreach (int item in ExistItem) {
                             itemId = temp_key.ItemId;
                             if (item.Equals(temp_key.ItemId)) {
-                                falgNotExist = false;
+                                flagNotExist = false;
                                 break;
                             }
                         }
                     }
 
-                    if (falgNotExist) {
+                    if (flagNotExist) {
                         listItemId.Add(itemId);
                     }
                 }
@@ -223,13 +223,13 @@ namespace Interface.Service {
                     EReportBarcode.GroupIdAll += ",";
                     EReportBarcode.GroupNameAll += ",";
                 }
-                IList<Data.Model.MachineGroup> listMachineGruop = new Data.DAO.MachineGroupDAO().GetMachineGroupInfo(-1, new List<int>() { MachineId }, -1, null, null, null, new List<short>() { (short)ReturnState.Status.有效 }, null, null, null);
+                IList<Data.Model.MachineGroup> listMachineGroup = new Data.DAO.MachineGroupDAO().GetMachineGroupInfo(-1, new List<int>() { MachineId }, -1, null, null, null, new List<short>() { (short)ReturnState.Status.有效 }, null, null, null);
                 foreach (int tempGroupId in listItemIdRemoveElitePSAndRf) {
-                    List<Data.Model.MachineGroup> listMachintGroup = listMachineGruop.Where(key => key.GroupId.Equals(tempGroupId)).ToList();
-                    if (listMachintGroup.Count > 0) {
-                        Data.Model.MachineGroup MachintGroup = listMachintGroup[0];
-                        EReportBarcode.GroupIdAll += MachintGroup.GroupId.ToString() + ",";
-                        EReportBarcode.GroupNameAll += MachintGroup.GroupAlias + ",";
+                    List<Data.Model.MachineGroup> listMatchedGroup = listMachineGroup.Where(key => key.GroupId.Equals(tempGroupId)).ToList();
+                    if (listMatchedGroup.Count > 0) {
+                        Data.Model.MachineGroup matchedGroup = listMatchedGroup[0];
+                        EReportBarcode.GroupIdAll += matchedGroup.GroupId.ToString() + ",";
+                        EReportBarcode.GroupNameAll += matchedGroup.GroupAlias + ",";
                         flag2 = true;
                     }
                 }

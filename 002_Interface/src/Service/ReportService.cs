@@ -1515,10 +1515,10 @@ namespace Interface.Service
                     TReturnDTO.State = 1; TReturnDTO.Message = "更新成功";
                 }
 
-                short dangContent_int = (short)Enums.DangerContent.NoValue;
-                short dangValue_int = (short)Enums.DangerValue.NoValue;
+                short dangerContent_int = (short)Enums.DangerContent.NoValue;
+                short dangerValue_int = (short)Enums.DangerValue.NoValue;
                 TReportItemResultLog_Old = TReportItemResultLogDAO.GetReportItemResultLogAllByReport(templateId, "Cache");
-                ReportTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangValue_int, out dangContent_int);
+                ReportTools.FlagErrorDanger(machineid, ref TReportItemResultLog_Old, ref templateId, ref TReportItemResultLogDAO, (int)Enums.OperType.NoName, Constant.InvalidId, "auto", out dangerValue_int, out dangerContent_int);
             }
             else 
             {
@@ -1997,8 +1997,8 @@ namespace Interface.Service
                 {
                     ReportMediLog reportMediLog = new ReportMediLog();
 
-                    IList<BreakpointInfo> listBreakponitInfo = new List<BreakpointInfo>();
-                    listBreakponitInfo.Add(new Data.Common.CacheInfo.BreakpointInfo()
+                    IList<BreakpointInfo> listBreakpointInfo = new List<BreakpointInfo>();
+                    listBreakpointInfo.Add(new Data.Common.CacheInfo.BreakpointInfo()
                     {
                         GermId = new List<int>(),
                         MediId = -1,
@@ -2006,7 +2006,7 @@ namespace Interface.Service
                         GermMediType = (short)EnumController.BreakpointType.Bacteria,
                         Type = (short)EnumController.DeputyFlag.None
                     });
-                    reportMediLog.Bound = JsonConvert.SerializeObject(listBreakponitInfo);
+                    reportMediLog.Bound = JsonConvert.SerializeObject(listBreakpointInfo);
                     reportMediLog.FlagNatural = mediResult.FlagNatural;
 
                     long RealGermId = 0;

@@ -43,12 +43,12 @@ namespace Interface.Utility
         /// <param name="HelpPrintFlag"></param>
         /// <returns></returns>
         public static HttpResponseMessage ReportPrint(List<long> Id, string TemplateTime,
-    short Print, long UserId, int DepId, string RealName, short HelpPrintFlag = -1, short checkeStatus = 1)
+    short Print, long UserId, int DepId, string RealName, short HelpPrintFlag = -1, short checkStatus = 1)
         {
             string Barcode = "";
             string PatientName = "";
             string ReportPrefix = "";
-            IList<System.IO.Stream> streams = ReportPdf(Id, TemplateTime, Print, UserId, DepId, RealName, HelpPrintFlag, out Barcode, out PatientName, out ReportPrefix, checkeStatus);
+            IList<System.IO.Stream> streams = ReportPdf(Id, TemplateTime, Print, UserId, DepId, RealName, HelpPrintFlag, out Barcode, out PatientName, out ReportPrefix, checkStatus);
             return CrystalReportPrint.HttpResponseMessage(streams, "");
         }
 
@@ -64,7 +64,7 @@ namespace Interface.Utility
         /// <param name="HelpPrintFlag"></param>
         /// <returns></returns>
         public static IList<System.IO.Stream> ReportPdf(List<long> Id, string TemplateTime,
-           short Print, long UserId, int DepId, string RealName, short HelpPrintFlag, out string Barcode, out string PatientName, out string ReportPrefix, short checkeStatus = 1)
+           short Print, long UserId, int DepId, string RealName, short HelpPrintFlag, out string Barcode, out string PatientName, out string ReportPrefix, short checkStatus = 1)
         {
             Barcode = "";
             PatientName = "";
@@ -98,10 +98,10 @@ namespace Interface.Utility
             //正式打印只打印已确认的报告
             if (Print.Equals(1))
             {
-                checkeStatus = 1;
+                checkStatus = 1;
             }
             IList<short> reportStatus = new List<short>() { 2 };
-            if (checkeStatus.Equals(0))
+            if (checkStatus.Equals(0))
             {
                 //报告单的条码，报告状态能为0 未审核，1 编辑状态，2 确认状态
                 reportStatus.Add(0);
@@ -110,7 +110,7 @@ namespace Interface.Utility
 
             Id = new ReportBarcodeLogDAO().GetIdByReportBarcode(ReportBarcodeLog, Id, reportStatus).ToList();
 
-            List<string> AnayleProperty = new List<string>();
+            List<string> AnalyseProperty = new List<string>();
             IList<System.IO.Stream> FileStream = new List<System.IO.Stream>();
             List<InspPrintLog> InspPrintLogs = new List<InspPrintLog>();
             InfoHspDAO InfoHspDAO = new InfoHspDAO();
@@ -437,10 +437,10 @@ namespace Interface.Utility
                         string Age = Patient.Age.Equals("200岁") ? "不详" : Patient.Age;
                         if (AnimalSample != null)
                         {
-                            Util.AgeDisplayData ageGage = JsonConvert.DeserializeObject<Util.AgeDisplayData>(AnimalSample.AgeDisplay);
-                            string DayUnit = ageGage.Day > 0 ? ageGage.Day.ToString() + "天" : "";
-                            string MonthUnit = ageGage.Month > 0 ? ageGage.Month.ToString() + "月" : "";
-                            string YearUnit = ageGage.Year > 0 ? ageGage.Year.ToString() + "岁" : "";
+                            Util.AgeDisplayData ageDisplay = JsonConvert.DeserializeObject<Util.AgeDisplayData>(AnimalSample.AgeDisplay);
+                            string DayUnit = ageDisplay.Day > 0 ? ageDisplay.Day.ToString() + "天" : "";
+                            string MonthUnit = ageDisplay.Month > 0 ? ageDisplay.Month.ToString() + "月" : "";
+                            string YearUnit = ageDisplay.Year > 0 ? ageDisplay.Year.ToString() + "岁" : "";
                             Age = YearUnit + MonthUnit + DayUnit;
                             if (Age == "")
                             {
@@ -1704,7 +1704,7 @@ namespace Interface.Utility
         /// <returns></returns>
         public static string GetItemInfo(int MachineId, string BeginTime, string EndTime, long TemplateId, out IList<GetResultByItemPatientId> DealResult)
         {
-            string StarTime = Util.GetTimeLimit(BeginTime);
+            string TimeLimit = Util.GetTimeLimit(BeginTime);
 
             DealResult = new List<GetResultByItemPatientId>();
             IList<GetResultByItemPatientId> result = new List<GetResultByItemPatientId>();
@@ -1716,7 +1716,7 @@ namespace Interface.Utility
             ReportTemplateLogDAO ReportTemplateLogDAO = new ReportTemplateLogDAO();
             DictItemDAO DictItemDAO = new DictItemDAO();
             GetGroupPatientIdById GetGroupPatientId =
-                   ReportBarcodeDAO.GetGroupPatientIdById(TemplateId, StarTime, BeginTime, EndTime);
+                   ReportBarcodeDAO.GetGroupPatientIdById(TemplateId, TimeLimit, BeginTime, EndTime);
             string ReportItemInfo = "";
             var BasDict = new BasDictDAO().SearchBasDictByClassNo(1022, 1, null);
             List<int> Item = new List<int>();
@@ -1750,10 +1750,10 @@ namespace Interface.Utility
                             Validity = MachineValidity[0].Validity;
                         }
                         DateTime YearMonthDay = DateTime.Now.AddDays(-Validity);//获取当前时间减去相应的时间
-                        StarTime = Util.GetTimeLimit(YearMonthDay.ToString("yyyy-MM-dd HH:mm"));
+                        TimeLimit = Util.GetTimeLimit(YearMonthDay.ToString("yyyy-MM-dd HH:mm"));
                         IList<long> ItemId = Items.Select(key => key.ItemId).ToList();
                         //获取患者PatientKey
-                        var ReportSampleNumberByMachineId = new ReportSampleDAO().GetPatientKeyById(StarTime, TemplateId);
+                        var ReportSampleNumberByMachineId = new ReportSampleDAO().GetPatientKeyById(TimeLimit, TemplateId);
                         if (ReportSampleNumberByMachineId != null)
                         {
                             //判断患者key，病历号为主键
@@ -1789,7 +1789,7 @@ namespace Interface.Utility
 
                                 }
                             }          
-                            result = ReportItemResultDAO.GetResultByItemPatientId(StarTime, YearMonthDay.ToString("yyyy-MM-dd HH:mm"),EndTime,PatientId,IdCard,BedNo,IdHspOut,ItemId,PatientType,-1, "",-1);
+                            result = ReportItemResultDAO.GetResultByItemPatientId(TimeLimit, YearMonthDay.ToString("yyyy-MM-dd HH:mm"),EndTime,PatientId,IdCard,BedNo,IdHspOut,ItemId,PatientType,-1, "",-1);
                         }
                     }
                 }

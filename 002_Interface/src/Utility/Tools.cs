@@ -234,9 +234,9 @@ namespace Interface.Utility
                 GdsBasisIdS.Add(GdsBasisId);
                 IList<int> ItemSize = new List<int>();
                 ItemSize.Add(Size);
-                IList<int> Factorys = new List<int>();
-                Factorys.Add(Factory);
-                IList<GdsBuyers> gdsBuysInfo = gdsBuyersDAO.GetGdsBuyersInfo(-1, BuyersId, status, GdsBasisIdS, ItemSize, null, Factorys, new List<int> { DepId });
+                IList<int> Factories = new List<int>();
+                Factories.Add(Factory);
+                IList<GdsBuyers> gdsBuysInfo = gdsBuyersDAO.GetGdsBuyersInfo(-1, BuyersId, status, GdsBasisIdS, ItemSize, null, Factories, new List<int> { DepId });
                 if (!gdsBuysInfo.Count.Equals(0))
                 {
                     GdsBuyersId = gdsBuysInfo[0].Id;
