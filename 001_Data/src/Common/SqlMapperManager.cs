@@ -40,7 +40,7 @@ namespace Data.Common
         /// </summary>
         /// <param name="mapperName">The name of mapper file, e.g. SqlMap.config. 
         /// The file must be put under application dir
-        /// and it's a embeded resource.
+        /// and it's a embedded resource.
         /// </param>
         /// <returns></returns>
         public static ISqlMapper GetMapper(string mapperName)

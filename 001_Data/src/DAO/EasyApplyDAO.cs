@@ -234,7 +234,7 @@ namespace Data.DAO
                         mark = -2;
                     }
                 }
-                //插入 anialApply
+                //插入 animalApply
                 if (mark.Equals(1) && _AnimalApply != null)
                 {
 

@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个质控项目品控图断点接收类型信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemLevelBreakpoint obeject</returns>
+		/// <returns>returns QcItemLevelBreakpoint object</returns>
 		public QcItemLevelBreakpoint SearchSingleQcItemLevelBreakpoint(Int64 Id)
 		{
 			var _QcItemLevelBreakpoint = SqlMapper.QueryForObject<QcItemLevelBreakpoint>("QcItemLevelBreakpoint.SearchSingleQcItemLevelBreakpoint", Id);

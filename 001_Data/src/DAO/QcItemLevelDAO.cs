@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个质控品控项目信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemLevel obeject</returns>
+		/// <returns>returns QcItemLevel object</returns>
 		public QcItemLevel SearchSingleQcItemLevel(Int64 Id)
 		{
 			var _QcItemLevel = SqlMapper.QueryForObject<QcItemLevel>("QcItemLevel.SearchSingleQcItemLevel", Id);

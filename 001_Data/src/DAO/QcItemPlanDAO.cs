@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个质控周期限值信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemPlan obeject</returns>
+		/// <returns>returns QcItemPlan object</returns>
 		public QcItemPlan SearchSingleQcItemPlan(Int64 Id)
 		{
 			var _QcItemPlan = SqlMapper.QueryForObject<QcItemPlan>("QcItemPlan.SearchSingleQcItemPlan", Id);

@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个质控当日质控品质控测试结果汇总信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemResult obeject</returns>
+		/// <returns>returns QcItemResult object</returns>
 		public QcItemResult SearchSingleQcItemResult(Int64 Id)
 		{
 			var _QcItemResult = SqlMapper.QueryForObject<QcItemResult>("QcItemResult.SearchSingleQcItemResult", Id);

@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个质控品质控测试结果及审核日志信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemResultLog obeject</returns>
+		/// <returns>returns QcItemResultLog object</returns>
 		public QcItemResultLog SearchSingleQcItemResultLog(Int64 Id)
 		{
 			var _QcItemResultLog = SqlMapper.QueryForObject<QcItemResultLog>("QcItemResultLog.SearchSingleQcItemResultLog", Id);

@@ -15,7 +15,7 @@ namespace Data.DAO
 		///  根据ID查询单个项目质控品信息对象
 		/// </summary>
 		/// <param name="Id">ID</param>
-		/// <returns>returns QcItemSample obeject</returns>
+		/// <returns>returns QcItemSample object</returns>
 		public QcItemSample SearchSingleQcItemSample(Int64 Id)
 		{
 			var _QcItemSample = SqlMapper.QueryForObject<QcItemSample>("QcItemSample.SearchSingleQcItemSample", Id);

@@ -530,7 +530,7 @@ namespace Data.DAO
 
 
         /// <summary>
-        /// 根据检验险种Id 得到numbet
+        /// 根据检验险种Id 得到number
         /// </summary>
         /// <param name="Id"></param>
         /// <returns></returns>
@@ -554,7 +554,7 @@ namespace Data.DAO
         }
 
         /// <summary>
-        /// 根据传来的对应报告 Id 得到 报告类型的 numbet
+        /// 根据传来的对应报告 Id 得到 报告类型的 number
         /// </summary>
         /// <param name="ReportBarcodeId"></param>
         /// <returns></returns>
@@ -594,7 +594,7 @@ namespace Data.DAO
         }
 
         /// <summary>
-        /// 得到前一报告(已上传,建议报告结果不为空) 的numbet
+        /// 得到前一报告(已上传,建议报告结果不为空) 的number
         /// </summary>
         /// <returns></returns>
         public long CheckReportEmpty(int MachineId, int TemplateNumber, short FlagPatientName, short FlagGroupName, IList<short> Status = null)

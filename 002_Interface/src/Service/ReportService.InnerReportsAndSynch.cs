@@ -379,7 +379,7 @@ namespace Interface.Service
                     string lcx = "Cache";
                     //判断数据缓存情况
                     lcx = Util.GetTimeLimit(reportTime);
-                    //通过Temlateid与本地判断是否存在于Cache中
+                    //通过TemplateId与本地判断是否存在于Cache中
                     long barcodeid = new ReportBarcodeDAO().GetBarcodeIdByTempldateIdTime(templateId, lcx);
                     //将数据从Cache中取出放入Commit中
                     int returnCount = new ReportBarcodeLogDAO().PDbaBackBusinessTables(templateId, barcodeid);
@@ -436,7 +436,7 @@ namespace Interface.Service
                     string lcx = "Cache";
                     //判断数据缓存情况
                     lcx = Util.GetTimeLimit(reportTime);
-                    //通过Temlateid与本地判断是否存在于Cache中
+                    //通过TemplateId与本地判断是否存在于Cache中
                     long barcodeid = new ReportBarcodeDAO().GetBarcodeIdByTempldateIdTime(templateId, lcx);
                     //将数据从Cache中取出放入Commit中
                     int returnCount = new ReportBarcodeLogDAO().PDbaBackBusinessTables(templateId, barcodeid);
