@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds the site if needed, starts PostgreSQL (throw-away cluster with the schema of 001_Data/Schema),
+# Builds the site if needed, starts PostgreSQL (throw-away cluster with the schema of Data/Schema),
 # Redis, fastcgi-mono-server4 and nginx on 127.0.0.1, and prints the base URL.
 # Ports: PostgreSQL and Redis from Web.config (ConnectionString, RedisIP); WEB_PORT and FCGI_PORT from the environment.
 set -e
@@ -7,12 +7,12 @@ ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=$ROOT/run
 WEB_PORT=${WEB_PORT:-58080}
 FCGI_PORT=${FCGI_PORT:-59000}
-PG_PORT=$(grep -o 'Port=[0-9]*' "$ROOT/002_Interface/Web.config" | head -1 | cut -d= -f2)
-REDIS_PORT=$(grep -o '"RedisIP" value="[^"]*"' "$ROOT/002_Interface/Web.config" | grep -o ':[0-9]*' | tr -d :)
+PG_PORT=$(grep -o 'Port=[0-9]*' "$ROOT/Interface/Web.config" | head -1 | cut -d= -f2)
+REDIS_PORT=$(grep -o '"RedisIP" value="[^"]*"' "$ROOT/Interface/Web.config" | grep -o ':[0-9]*' | tr -d :)
 mkdir -p "$RUN"
 
-if [ ! -f "$ROOT/002_Interface/bin/Interface.dll" ] || [ -n "$(find "$ROOT/001_Data" "$ROOT/002_Interface/src" "$ROOT/stubs" -newer "$ROOT/002_Interface/bin/Interface.dll" -type f \( -name '*.cs' -o -name '*.xml' -o -name '*.csproj' \) | head -1)" ]; then
-  dotnet build "$ROOT/002_Interface/Interface.csproj" -nologo -v q >"$RUN/build.log" 2>&1 || { tail -30 "$RUN/build.log"; exit 1; }
+if [ ! -f "$ROOT/Interface/bin/Interface.dll" ] || [ -n "$(find "$ROOT/Data" "$ROOT/Interface/src" "$ROOT/stubs" -newer "$ROOT/Interface/bin/Interface.dll" -type f \( -name '*.cs' -o -name '*.xml' -o -name '*.csproj' \) | head -1)" ]; then
+  dotnet build "$ROOT/Interface/Interface.csproj" -nologo -v q >"$RUN/build.log" 2>&1 || { tail -30 "$RUN/build.log"; exit 1; }
 fi
 
 # PostgreSQL
@@ -22,7 +22,7 @@ if ! runuser -u postgres -- "$PGBIN/pg_ctl" -D "$RUN/pg" status >/dev/null 2>&1;
   runuser -u postgres -- "$PGBIN/initdb" -D "$RUN/pg" -U postgres -A trust -E UTF8 >"$RUN/initdb.log"
   runuser -u postgres -- "$PGBIN/pg_ctl" -D "$RUN/pg" -l "$RUN/pg.log" -o "-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1" -w start >/dev/null
   psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -qc "CREATE DATABASE lis"
-  cat $(ls "$ROOT"/001_Data/Schema/*.sql | grep -v '\.data\.sql$') $(ls "$ROOT"/001_Data/Schema/*.data.sql 2>/dev/null) | psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d lis -q -v ON_ERROR_STOP=1 >/dev/null
+  cat $(ls "$ROOT"/Data/Schema/*.sql | grep -v '\.data\.sql$') $(ls "$ROOT"/Data/Schema/*.data.sql 2>/dev/null) | psql -h 127.0.0.1 -p "$PG_PORT" -U postgres -d lis -q -v ON_ERROR_STOP=1 >/dev/null
 fi
 
 # Redis
@@ -30,7 +30,7 @@ redis-cli -p "$REDIS_PORT" ping >/dev/null 2>&1 || redis-server --bind 127.0.0.1
 
 # fastcgi-mono-server4 (working directory = site root, so the relative folders of Web.config land there)
 if [ ! -f "$RUN/fcgi.pid" ] || ! kill -0 "$(cat "$RUN/fcgi.pid")" 2>/dev/null; then
-  cd "$ROOT/002_Interface"
+  cd "$ROOT/Interface"
   nohup fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:$FCGI_PORT >"$RUN/fcgi.log" 2>&1 </dev/null &
   echo $! >"$RUN/fcgi.pid"
   cd "$ROOT"
@@ -52,7 +52,7 @@ http {
   scgi_temp_path $RUN/nginx-scgi;
   server {
     listen 127.0.0.1:$WEB_PORT;
-    root $ROOT/002_Interface;
+    root $ROOT/Interface;
     location / {
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;

@@ -88,14 +88,14 @@ namespace Tests
             return "http://127.0.0.1:" + port + "/";
         }
 
-        /// <summary>The site root (002_Interface) and a setting of its Web.config.</summary>
+        /// <summary>The site root (Interface) and a setting of its Web.config.</summary>
         public static string Root
         {
             get
             {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (!File.Exists(Path.Combine(dir.FullName, "002_Interface", "Web.config"))) dir = dir.Parent;
-                return Path.Combine(dir.FullName, "002_Interface");
+                while (!File.Exists(Path.Combine(dir.FullName, "Interface", "Web.config"))) dir = dir.Parent;
+                return Path.Combine(dir.FullName, "Interface");
             }
         }
         public static string Setting(string key) => Regex.Match(File.ReadAllText(Path.Combine(Root, "Web.config")), "key=\"" + key + "\" value=\"([^\"]*)\"").Groups[1].Value;
