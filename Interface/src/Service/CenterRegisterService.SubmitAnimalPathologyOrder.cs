@@ -470,7 +470,8 @@ namespace Interface.Service
 
                 string err = "";
 
-                if (new SampleShareFeeDAO().GetShareFeeSimpleInfo(-1, new List<long>() { info.OrderDetail[0].FeeId }, centerHspId, -1).Count.Equals(0))
+                IList<GetShareFeeSimpleInfo> shareFeeInfo = new SampleShareFeeDAO().GetShareFeeSimpleInfo(-1, new List<long>() { info.OrderDetail[0].FeeId }, centerHspId, -1);
+                if (shareFeeInfo.Count.Equals(0))
                 {
                     Result.State = -1;
                     Result.Message = "医嘱未配置共管信息，请修改后重试。";
@@ -488,7 +489,6 @@ namespace Interface.Service
                 string LimitStr = Util.GetTimeLimit(RegisterId);
                 //获取登记下的医嘱
                 IList<GetInspFeeByRegisterId> inspApplyGroup = centerRegisterDao.GetInspFeeByRegisterId(RegisterId, LimitStr, "", "");
-                IList<GetShareFeeSimpleInfo> shareFeeInfo = new SampleShareFeeDAO().GetShareFeeSimpleInfo(-1, new List<long>() { FeeId }, centerHspId, -1);
                 long tempShareId = shareFeeInfo.Select(key => key.ShareId).First();
                 SampleShare shareInfo = new SampleShareDAO().SearchSingleSampleShare(tempShareId);
                 //加快开医嘱需要判断该登记是否为共管
