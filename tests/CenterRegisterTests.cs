@@ -402,8 +402,7 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
         }
 
         /// <summary>Age given as a number with a unit: the unit is stored and the age display (AnimalApply.AgeDisplay) is filled.
-        /// EditAnimalOrder = InterfaceCenter/Interface3.0 CenterRegisterService ("月" unit, "岁" display);
-        /// SubmitAnimalOrder = the BraretixVetSystem twin.</summary>
+        /// EditAnimalOrder and SubmitAnimalOrder ("月" unit, "岁" display).</summary>
         [Fact]
         public void AnimalAgesGivenWithAUnitKeepTheUnitAndTheDisplay()
         {
@@ -428,7 +427,7 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal("3|3|3|0", Site.Scalar(query, barcode, c.Apply));
         }
 
-        /// <summary>Service/CenterRegisterService SubmitAnimalPathologyOrder: an apply hospital without a dealer can order (no crash at dealerList[0]),
+        /// <summary>SubmitAnimalPathologyOrder: an apply hospital without a dealer can order (no crash at dealerList[0]),
         /// the client's collection time is kept on the barcode, the "岁" age is displayed, and an unreadable birth date (no age) stores no year-0001 birth date.</summary>
         [Fact]
         public void PathologyOrdersNeedNoDealerAndKeepCollectTimeAgeAndBirthDate()
@@ -451,7 +450,7 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal(1, (int)answer["State"]);
             Assert.EndsWith("|true", (string)Site.Scalar(query, (string)answer["Obj"][0]["Barcode"], c.Apply));
 
-            // the same birth-date fault in the BraretixVetSystem twin (SubmitAnimalOrder)
+            // the same birth date in SubmitAnimalOrder
             body = c.AnimalBody("AT1");
             body["BirthDate"] = "unknown";
             answer = c.Post("SubmitAnimalOrder", body);
