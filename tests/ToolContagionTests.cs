@@ -37,9 +37,9 @@ namespace Tests
 
         static string Text(byte[] bytes) => Encoding.UTF8.GetString(bytes);
 
-        static int Pages(string path)
+        static int Pages(string path, int soft = 0)
         {
-            var pdf = Fetch(path);
+            var pdf = Fetch(path, soft);
             Assert.Equal("application/pdf", pdf.Type);
             return int.Parse(Regex.Match(Text(pdf.Body), @"/Type\s*/Pages\s*/Count (\d+)").Groups[1].Value);
         }
@@ -71,7 +71,9 @@ namespace Tests
         {
             long report = NewReport(2, out string barcode);
 
-            Assert.True(Pages("api/Tool/ReportPrint?ReportId=" + report) > 0);
+            Assert.True(Pages("api/Tool/ReportPrint?ReportId=" + report, Site.NewSoft()) > 0);
+            // api/Tool/ReportPrint gives the report only to a registered calling system
+            Assert.Equal(HttpStatusCode.Unauthorized, Site.Send(HttpMethod.Get, "api/Tool/ReportPrint?ReportId=" + report, 0).StatusCode);
             Assert.StartsWith("%PDF", Text(Fetch("api/Tool/ReportPrintEncryption?ReportId=" + Uri.EscapeDataString(Encrypt(report.ToString()))).Body));
             var zip = Fetch("api/Tool/ReportDowload?ReportId=" + report);
             Assert.Equal("application/zip", zip.Type);
@@ -93,7 +95,7 @@ namespace Tests
         public void ReportLinksGiveNothingForUnconfirmedReportsAndRefuseBadCiphers()
         {
             long report = NewReport(0, out _);
-            Assert.Empty(Fetch("api/Tool/ReportPrint?ReportId=" + report).Body);
+            Assert.Empty(Fetch("api/Tool/ReportPrint?ReportId=" + report, Site.NewSoft()).Body);
             Assert.Equal(HttpStatusCode.Forbidden, Site.Send(HttpMethod.Get, "api/Tool/ReportPrintEncryption?ReportId=bad", 0).StatusCode);
         }
 

@@ -194,6 +194,8 @@ namespace Interface.Controllers
         [Route("ReportPrint")]
         public HttpResponseMessage ReportPrint(string ReportId)
         {
+            int soft = Convert.ToInt32((Request.Properties["MS_HttpContext"] as System.Web.HttpContextWrapper).Request.Headers["Soft"]);
+            if (!BasCommon.CheckAuthByHspId(soft, -1, -1, Request.RequestUri.AbsolutePath)) { return new HttpResponseMessage(HttpStatusCode.Unauthorized); }
             List<long> ReportIds = new List<long>();
             if (ReportId.IndexOf(',').Equals(-1))
             {
