@@ -458,5 +458,21 @@ INSERT INTO BasDict (ClassNo, ClassName, SubClassNo, SubClassName, Describe, Sta
             Assert.Equal(true, Site.Scalar(@"SELECT i.BirthDate > now() - interval '1 day' FROM InspBarcode b JOIN CenterRegister r ON r.BarcodeId = b.Id
                 JOIN InspApply i ON i.Id = r.ApplyId WHERE b.Barcode = @p0 AND r.HspId = @p1", (string)answer["Obj"][0]["Barcode"], c.Apply));
         }
+
+        /// <summary>SubmitAnimalPathologyOrder: an order without an open time is refused, and the registration, barcode and apply
+        /// inserted before that check are not left behind.</summary>
+        [Fact]
+        public void PathologyOrderWithoutOpenTimeLeavesNoRegistration()
+        {
+            var c = new Center();
+            var body = c.AnimalBody("PN1");
+            body.Remove("OpenTime");
+            body["PatientName"] = "无时" + c.Id;
+            var answer = c.Post("SubmitAnimalPathologyOrder", body);
+            Assert.Equal(-1, (int)answer["State"]);
+            Assert.Equal("申请时间有误，请修改后重试。", (string)answer["Message"]);
+            Assert.Equal(0L, Site.Scalar("SELECT count(*) FROM CenterRegister WHERE HspId = @p0", c.Apply));
+            Assert.Equal(0L, Site.Scalar("SELECT count(*) FROM InspApply WHERE PatientName = @p0", "无时" + c.Id));
+        }
     }
 }

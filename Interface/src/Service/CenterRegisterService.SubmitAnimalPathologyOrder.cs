@@ -4,6 +4,7 @@ using System.Linq;
 using Data.Common;
 using Data.DAO;
 using Data.Model;
+using IBatisNet.DataMapper;
 using Interface.Utility;
 using Interface.Example;
 using Interface.Common;
@@ -477,6 +478,8 @@ namespace Interface.Service
                     Result.Message = "医嘱未配置共管信息，请修改后重试。";
                     return Result;
                 }
+                //登记至提交成功为同一事务，未提交的在返回时回滚
+                using ISqlMapSession session = centerRegisterDao.SqlMapper.BeginTransaction();
                 int result = centerRegisterDao.AddRegister(centerRegister, inspBarcode, inspApply, pathologyApply, animalApply);
                 long RegisterId = centerRegister.Id;
                 if (result < 1)
@@ -515,6 +518,7 @@ namespace Interface.Service
                 inspApplyGroup = inspApplyGroup.Where(key => key.FeeId.Equals(FeeId)).ToList();
                 if (inspApplyGroup.Count > 0)
                 {
+                    session.CommitTransaction(false);
                     Result.State = 1;
                     Result.Message = "医嘱重复";
                     return Result;
@@ -813,6 +817,7 @@ namespace Interface.Service
 
                     sendData.Add(inspData);
 
+                    session.CommitTransaction(false);
                     Result.Obj = sendData;
                     Result.State = 1;
                     Result.Message = "提交成功";
