@@ -142,15 +142,36 @@ namespace Data.DAO
         /// </summary>
         /// <param name="_Insert">待插入实体。</param>
         /// <param name="_Update">待更新实体。</param>
+        /// <returns>1 成功，-1 失败（全部回滚）。</returns>
         public int UpdateCenterDisHsp(IList<Data.Model.CenterDisHsp> _Insert,IList<Data.Model.CenterDisHsp> _Update)
         {
-            foreach (Data.Model.CenterDisHsp val in _Update)
+            int iTmp = 0;
+            ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+            try
             {
-                SqlMapper.Update("CenterDisHsp.UpdateCenterDisHsp", val);
+                foreach (Data.Model.CenterDisHsp val in _Update)
+                {
+                    iTmp = iTmp + SqlMapper.Update("CenterDisHsp.UpdateCenterDisHsp", val);
+                }
+                if (!iTmp.Equals(_Update.Count))
+                {
+                    session.RollBackTransaction(false);
+                    return -1;
+                }
+                foreach (Data.Model.CenterDisHsp val in _Insert)
+                {
+                    SqlMapper.Insert("CenterDisHsp.InsertCenterDisHsp", val);
+                }
+                session.CommitTransaction(false);
             }
-            foreach (Data.Model.CenterDisHsp val in _Insert)
+            catch (Exception)
             {
-                SqlMapper.Insert("CenterDisHsp.InsertCenterDisHsp", val);
+                session.RollBackTransaction(false);
+                return -1;
+            }
+            finally
+            {
+                session.Complete();
             }
             return 1;
         }
