@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
@@ -113,17 +114,31 @@ namespace Data.DAO
         /// </summary>
         /// <param name="_Insert"></param>
         /// <param name="_Update"></param>
-        /// <returns></returns>
+        /// <returns>1 成功，-1 失败（全部回滚）</returns>
         public int UpdateInspFeeRel(IList<InspFeeRel> _Insert, IList<InspFeeRel> _Update)
         {
-            foreach (InspFeeRel _item in _Update)
+            ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+            try
             {
-                SqlMapper.Update("InspFeeRel.UpdateInspFeeRel", _item);
-            }
+                foreach (InspFeeRel _item in _Update)
+                {
+                    SqlMapper.Update("InspFeeRel.UpdateInspFeeRel", _item);
+                }
 
-            foreach (InspFeeRel _item in _Insert)
+                foreach (InspFeeRel _item in _Insert)
+                {
+                    SqlMapper.Insert("InspFeeRel.InsertInspFeeRel", _item);
+                }
+                session.CommitTransaction(false);
+            }
+            catch (Exception)
             {
-                SqlMapper.Insert("InspFeeRel.InsertInspFeeRel", _item);
+                session.RollBackTransaction(false);
+                return -1;
+            }
+            finally
+            {
+                session.Complete();
             }
 
             return 1;
