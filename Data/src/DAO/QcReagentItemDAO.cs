@@ -1,6 +1,7 @@
 using Data.Common;
 using Data.Model;
 using IBatisNet.DataMapper;
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -120,16 +121,31 @@ namespace Data.DAO
         /// </summary>
         /// <param name="_InsertMachineItem">新增的试剂项目</param>
         /// <param name="_UpdateMachineItem">修改的试剂项目</param>
+        /// <returns>1 成功，-1 失败（全部回滚）</returns>
         public int UpdateMachineIdItemList(IList<QcReagentItem> _InsertMachineItem, IList<QcReagentItem> _UpdateMachineItem)
         {
-            foreach (var item in _UpdateMachineItem)
+            ISqlMapSession session = this.SqlMapper.LocalSession == null ? this.SqlMapper.BeginTransaction(true) : this.SqlMapper.BeginTransaction(false);
+            try
             {
-                this.SqlMapper.Update("QcReagentItem.UpdateQcReagentItem", item);
-            }
+                foreach (var item in _UpdateMachineItem)
+                {
+                    this.SqlMapper.Update("QcReagentItem.UpdateQcReagentItem", item);
+                }
 
-            foreach (var item in _InsertMachineItem)
+                foreach (var item in _InsertMachineItem)
+                {
+                    this.SqlMapper.Insert("QcReagentItem.InsertQcReagentItem", item);
+                }
+                session.CommitTransaction(false);
+            }
+            catch (Exception)
             {
-                this.SqlMapper.Insert("QcReagentItem.InsertQcReagentItem", item);
+                session.RollBackTransaction(false);
+                return -1;
+            }
+            finally
+            {
+                session.Complete();
             }
             return 1;
         }
