@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Data.Common;
 using Data.Model;
@@ -141,16 +142,37 @@ namespace Data.DAO
         /// <summary>
         /// 审核
         /// </summary>
+        /// <returns>1 成功，-1 失败（全部回滚）</returns>
         public int UpdateInfoHspSalesman(IList<InfoHspSalesman> _Insert, IList<InfoHspSalesman> _Update)
         {
-            foreach(InfoHspSalesman _Model in _Update)
+            int iTmp = 0;
+            ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+            try
             {
-                SqlMapper.Update("InfoHspSalesman.UpdateInfoHspSalesman", _Model);
-            }
+                foreach(InfoHspSalesman _Model in _Update)
+                {
+                    iTmp = iTmp + SqlMapper.Update("InfoHspSalesman.UpdateInfoHspSalesman", _Model);
+                }
+                if (!iTmp.Equals(_Update.Count))
+                {
+                    session.RollBackTransaction(false);
+                    return -1;
+                }
 
-            foreach (InfoHspSalesman _Model in _Insert)
+                foreach (InfoHspSalesman _Model in _Insert)
+                {
+                    SqlMapper.Insert("InfoHspSalesman.InsertInfoHspSalesman", _Model);
+                }
+                session.CommitTransaction(false);
+            }
+            catch (Exception)
             {
-                SqlMapper.Insert("InfoHspSalesman.InsertInfoHspSalesman", _Model);
+                session.RollBackTransaction(false);
+                return -1;
+            }
+            finally
+            {
+                session.Complete();
             }
             return 1;
         }
