@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -118,15 +119,27 @@ namespace Data.DAO
     /// </summary>
     public int UpdateSampleShareAndTatConfig(IList<SampleShareTat> _SampleShareTatInsert, IList<SampleShareTat> _SampleShareTatUpdate)
     {
-       
-
-        foreach (var obj in _SampleShareTatUpdate)
+        ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+        try
         {
-            SqlMapper.Update("SampleShareTat.UpdateSampleShareTat", obj);
+            foreach (var obj in _SampleShareTatUpdate)
+            {
+                SqlMapper.Update("SampleShareTat.UpdateSampleShareTat", obj);
+            }
+            foreach (var obj in _SampleShareTatInsert)
+            {
+                SqlMapper.Insert("SampleShareTat.InsertSampleShareTat", obj);
+            }
+            session.CommitTransaction(false);
         }
-        foreach (var obj in _SampleShareTatInsert)
+        catch (Exception)
         {
-            SqlMapper.Insert("SampleShareTat.InsertSampleShareTat", obj);
+            session.RollBackTransaction(false);
+            return -1;
+        }
+        finally
+        {
+            session.Complete();
         }
         return 1;
     }
