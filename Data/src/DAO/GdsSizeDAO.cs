@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Data.Model;
 using Data.Common;
+using IBatisNet.DataMapper;
 
 namespace Data.DAO
 {
@@ -156,10 +157,30 @@ namespace Data.DAO
         /// <returns></returns>
         public int UpdateGdsSizeList(IList<GdsSize> _Insert, IList<GdsSize> _Update)
         {
-            foreach (GdsSize _GdsSize in _Update)
-                SqlMapper.Update("GdsSize.UpdateGdsSize", _GdsSize);
-            foreach (GdsSize _GdsSize in _Insert)
-                SqlMapper.Insert("GdsSize.InsertGdsSize", _GdsSize);
+            int iTmp = 0;//临时结果
+            ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+            try
+            {
+                foreach (GdsSize _GdsSize in _Update)
+                    iTmp = iTmp + SqlMapper.Update("GdsSize.UpdateGdsSize", _GdsSize);
+                if (!iTmp.Equals(_Update.Count))
+                {
+                    session.RollBackTransaction(false);
+                    return -1;
+                }
+                foreach (GdsSize _GdsSize in _Insert)
+                    SqlMapper.Insert("GdsSize.InsertGdsSize", _GdsSize);
+                session.CommitTransaction(false);
+            }
+            catch (Exception)
+            {
+                session.RollBackTransaction(false);
+                return -1;
+            }
+            finally
+            {
+                session.Complete();
+            }
             return 1;
         }
 
