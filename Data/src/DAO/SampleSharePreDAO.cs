@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -94,15 +95,27 @@ namespace Data.DAO
     /// </summary>
     public int UpdateSampleSharePre(IList<SampleSharePre> _Insert, IList<SampleSharePre> _Update)
     {
-        
-
-        foreach (var obj in _Update)
+        ISqlMapSession session = SqlMapper.LocalSession == null ? SqlMapper.BeginTransaction(true) : SqlMapper.BeginTransaction(false);
+        try
         {
-            SqlMapper.Update("SampleSharePre.UpdateSampleSharePre", obj);
+            foreach (var obj in _Update)
+            {
+                SqlMapper.Update("SampleSharePre.UpdateSampleSharePre", obj);
+            }
+            foreach (var obj in _Insert)
+            {
+                SqlMapper.Insert("SampleSharePre.InsertSampleSharePre", obj);
+            }
+            session.CommitTransaction(false);
         }
-        foreach (var obj in _Insert)
+        catch (Exception)
         {
-            SqlMapper.Insert("SampleSharePre.InsertSampleSharePre", obj);
+            session.RollBackTransaction(false);
+            return -1;
+        }
+        finally
+        {
+            session.Complete();
         }
         return 1;
     }
