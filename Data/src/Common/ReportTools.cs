@@ -1164,7 +1164,7 @@ namespace Data.Common
                 }
                 FinalComments = _ScoreCommentsTemplate.Comments;
             }
-            if (FinalComments.IndexOf("{score_remark}") != -1)
+            if (_ReportScoreSum != null && FinalComments.IndexOf("{score_remark}") != -1)
             {
                 var listScoreRemark = new DAO.ScoreRemarkDAO().GetScoreRemarkInfo(-1, GroupId, new List<Int16>() { (Int16)Util.ScoreRemark.Status.Enable });
                 foreach (var singleScoreRemark in listScoreRemark)
